@@ -330,7 +330,7 @@ namespace Talmerex.VisualGuard.Security
         /// </summary>
         /// <param name="adfsServer">The ADFS server.</param>
         /// <returns></returns>
-        public VGAuthenticationState Authenticate(VGAdfsServer adfsServer)
+        public static VGAuthenticationState Authenticate(VGAdfsServer adfsServer)
         {
             return Runtime.Authenticate(adfsServer);
         }
@@ -340,7 +340,7 @@ namespace Talmerex.VisualGuard.Security
         /// </summary>
         /// <param name="credential">The credential.</param>
         /// <returns></returns>
-        public VGAuthenticationState Authenticate(VGICredential credential)
+        public static VGAuthenticationState Authenticate(VGICredential credential)
         {
             return Runtime.Authenticate(credential);
         }
@@ -352,7 +352,7 @@ namespace Talmerex.VisualGuard.Security
         /// <param name="name">The username.</param>
         /// <param name="password">The password.</param>
         /// <returns></returns>
-        public VGAuthenticationState Authenticate(VGAdfsServer adfsServer, string name, string password)
+        public static VGAuthenticationState Authenticate(VGAdfsServer adfsServer, string name, string password)
         {
             return Runtime.Authenticate(adfsServer, name, password);
         }
@@ -801,7 +801,7 @@ namespace Talmerex.VisualGuard.Security
             // called with a zero bound.
             if (length < 1 || length > 64)
             {
-                throw new ArgumentException(SR.ExceptionParameterTooLong(PasswordAttemptWindow, 64));
+                throw new ArgumentException(SR.ExceptionParameterTooLong(length, 64));
             }
 
             // The punctuation count must lie between 0 and length. A count equal to length gives a
@@ -818,7 +818,8 @@ namespace Talmerex.VisualGuard.Security
                 var num = 0;
                 // Cryptographic random bytes are used, so the password cannot be reproduced from a
                 // seed.
-                new System.Security.Cryptography.RNGCryptoServiceProvider().GetBytes(data);
+                using (var rng = new System.Security.Cryptography.RNGCryptoServiceProvider())
+                    rng.GetBytes(data);
 
                 for (var i = 0; i < length; i++)
                 {
@@ -856,7 +857,7 @@ namespace Talmerex.VisualGuard.Security
                 // hold more punctuation than requested.
                 if (num < numberOfNonAlphanumericCharacters)
                 {
-                    var random = new System.Security.Cryptography.RNGCryptoServiceProvider();
+                    using (var random = new System.Security.Cryptography.RNGCryptoServiceProvider())
                     for (var j = 0; j < (numberOfNonAlphanumericCharacters - num); j++)
                     {
                         int num5;
@@ -1039,30 +1040,21 @@ namespace Talmerex.VisualGuard.Security
         /// <returns></returns>
         internal static VGCraftCacheManager GetCache(int repositoryDataCode, TimeSpan duration)
         {
-            // Double-checked creation. The unlocked lookups serve the usual case of an existing
-            // entry. The second lookup inside the lock stops two threads from adding the same key,
-            // which Dictionary.Add would reject with an exception.
-            if (!_cacheList.ContainsKey(repositoryDataCode))
+            // All lookups and changes run under the same lock as CleanCache, so a lookup never
+            // meets a concurrent add or remove. String literals are interned, so every call of
+            // this method locks the same string instance.
+            lock ("<VG>GetCache(int,TimeSpan)")
             {
-                // First read satisfied, next create find in locking mode
                 VGCraftCacheManager manager = null;            //try to get value for key
                 if (!_cacheList.TryGetValue(repositoryDataCode, out manager))
                 {
-                    // String literals are interned, so every call of this method locks the same
-                    // string instance.
-                    lock ("<VG>GetCache(int,TimeSpan)")
-                    {
-                        if (!_cacheList.TryGetValue(repositoryDataCode, out manager))
-                        {
-                            // The duration is used only when the entry is created. Later calls for
-                            // the same code get the existing manager, whatever duration they pass.
-                            _cacheList.Add(repositoryDataCode, new VGCraftCacheManager(duration));
-                        }
-                    }
+                    // The duration is used only when the entry is created. Later calls for
+                    // the same code get the existing manager, whatever duration they pass.
+                    manager = new VGCraftCacheManager(duration);
+                    _cacheList.Add(repositoryDataCode, manager);
                 }
+                return manager;
             }
-            // The entry exists at this point because it was either found or added above.
-            return _cacheList[repositoryDataCode];
         }
 
         /// <summary>
@@ -1073,9 +1065,12 @@ namespace Talmerex.VisualGuard.Security
         {
             // A code that is not present is ignored. After removal, the next GetCache for that
             // code creates a fresh manager with the duration passed at that time.
-            if (_cacheList.ContainsKey(repositoryDataCode))
+            lock ("<VG>GetCache(int,TimeSpan)")
             {
-                _cacheList.Remove(repositoryDataCode);
+                if (_cacheList.ContainsKey(repositoryDataCode))
+                {
+                    _cacheList.Remove(repositoryDataCode);
+                }
             }
         }
     }
