@@ -29,7 +29,7 @@ namespace Talmerex.VisualGuard.Security.VGServer.Model
 			this.ApplicationId = application.ApplicationId;
 			this.ApplicationType = application.ApplicationType;
 			this.Comment = application.Comment;
-			this.DefaultRole = application.AnonymousRole;
+			this.DefaultRole = application.DefaultRole;
 			this.FrameworkType = application.FrameworkType;
 			this.GroupSelectionDisplayMode = application.GroupSelectionDisplayMode;
 			this.GroupSelectionMode = application.GroupSelectionMode;
