@@ -334,20 +334,23 @@ namespace Talmerex.VisualGuard.Security
                 string str = string.Empty;
                 str += e.StackTrace;
                 Exception current = e;
-                while (current.InnerException != null)
+                while (current != null)
                 {
-                    str += current.StackTrace;
+                    if (!object.ReferenceEquals(current, e))
+                    {
+                        str += current.StackTrace;
+                    }
 
                     // Exception details:
                     if (current is UnauthorizedAccessException)
                     {
                         if (VGOSPlatformInfo.IsWindows)
                         {
-                            str = SR.TraceWindowdIdentity(System.Security.Principal.WindowsIdentity.GetCurrent().Name);
+                            str += SR.TraceWindowdIdentity(System.Security.Principal.WindowsIdentity.GetCurrent().Name);
                         }
                         else
                         {
-                            str = SR.TraceWindowdIdentity(Environment.MachineName + "\\" + Environment.UserName);
+                            str += SR.TraceWindowdIdentity(Environment.MachineName + "\\" + Environment.UserName);
                         }
                         break;
                     }
