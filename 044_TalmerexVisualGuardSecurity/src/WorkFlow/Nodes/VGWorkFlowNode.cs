@@ -289,6 +289,7 @@ namespace Talmerex.VisualGuard.Security.WorkFlow.Nodes
                 catch (Exception e)
                 {
                     VGTrace.TraceException(e);
+                    throw;
                 }
             }
 
@@ -427,7 +428,7 @@ namespace Talmerex.VisualGuard.Security.WorkFlow.Nodes
                 {
                     variableValue = GetExpressionValue<object>(variable, dict);
 
-                    expressionText = System.Text.RegularExpressions.Regex.Replace(expressionText, variable, Convert.ToString(variableValue));
+                    expressionText = System.Text.RegularExpressions.Regex.Replace(expressionText, System.Text.RegularExpressions.Regex.Escape(variable) + @"(?!\w)", Convert.ToString(variableValue));
                 }
                 catch (Exception e)
                 {
