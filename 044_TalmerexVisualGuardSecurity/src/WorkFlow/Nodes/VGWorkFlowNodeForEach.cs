@@ -61,8 +61,8 @@ namespace Talmerex.VisualGuard.Security.WorkFlow.Nodes
         [VGWorkflowDataMember()]
         public int CurrentElement
         {
-            get;
-            set;
+            get { return currentElement; }
+            set { currentElement = value; }
         }
 
         /// <summary>
@@ -72,8 +72,8 @@ namespace Talmerex.VisualGuard.Security.WorkFlow.Nodes
         [VGWorkflowDataMember()]
         public string VariableName
         {
-            get;
-            set;
+            get { return variableName; }
+            set { variableName = value; }
         }
 
         /// <summary>
