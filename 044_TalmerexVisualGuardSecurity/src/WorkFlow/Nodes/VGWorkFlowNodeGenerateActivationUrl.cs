@@ -203,8 +203,15 @@ namespace Talmerex.VisualGuard.Security.WorkFlow.Nodes
                     queryParameterExist = true;
 
                 // The text of Url is appended to as configured rather than rebuilt from uri, so
-                // its own query and fragment stay where they were.
+                // its own query stays where it was; the param goes before its fragment.
                 string urlResult = this.Url;
+                string fragment = string.Empty;
+                int fragmentIndex = urlResult.IndexOf('#');
+                if (fragmentIndex >= 0)
+                {
+                    fragment = urlResult.Substring(fragmentIndex);
+                    urlResult = urlResult.Substring(0, fragmentIndex);
+                }
                 if (queryParameterExist)
                 {
                     urlResult = $"{urlResult}&param={parameterEncode}";
@@ -213,6 +220,7 @@ namespace Talmerex.VisualGuard.Security.WorkFlow.Nodes
                 {
                     urlResult = $"{urlResult}?param={parameterEncode}";
                 }
+                urlResult = urlResult + fragment;
 
                 // create context for url
                 context.Variables.Add(new VGWorkFlowVariable(VariableName) { Value = urlResult, VariableType = VGWorkFlowVariableType.String });
