@@ -7,7 +7,7 @@ using Talmerex.VisualGuard.Security.Membership;
 namespace Talmerex.VisualGuard.Security.WorkFlow.Nodes
 {
     /// <summary>
-    /// Workflow node that removes one user from one group; the user is found with GetUser and the
+    /// Workflow node that removes one user from one group; the user is found with GetUserById and the
     /// group by Guid.
     /// </summary>
     [Serializable()]
@@ -91,14 +91,14 @@ namespace Talmerex.VisualGuard.Security.WorkFlow.Nodes
         #region RemoveUserFromGroup
         private void RemoveUserFromGroup(VGWorkFlowContext context)
         {
-            // Here the user id is passed to GetUser, unlike the role node, which uses GetUserById.
+            // Here the user id is passed to GetUserById, as in the role node.
             string userId = this.GetValue<string>(context, UserId);
             Guid groupId = this.GetValue<Guid>(context, GroupId);
             VGMembershipUser user = null;
             VGGroup group = null;
 
             //Get User
-            user = context.Runtime.Membership.GetUser(userId);
+            user = context.Runtime.Membership.GetUserById(userId);
             // The user is checked before the group; either one missing throws before anything
             // changes.
             if (user == null)
