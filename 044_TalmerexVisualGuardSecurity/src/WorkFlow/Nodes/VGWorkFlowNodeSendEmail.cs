@@ -157,9 +157,9 @@ namespace Talmerex.VisualGuard.Security.WorkFlow.Nodes
                 // variable is read or anything is sent.
                 ValidateNode(context);
                 SendEmail(context, transition);
-                // This replaces the whole log, so the address warnings SendEmail added with += are
-                // lost on success.
-                transition.Log = "Email Sent successfully";
+                // This puts the success first, so the address warnings SendEmail added with += are
+                // kept after it.
+                transition.Log = "Email Sent successfully" + transition.Log;
                 transition.NextSequence = null;
                 return transition;
             }
