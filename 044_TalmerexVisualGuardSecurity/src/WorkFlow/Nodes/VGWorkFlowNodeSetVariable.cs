@@ -115,11 +115,14 @@ namespace Talmerex.VisualGuard.Security.WorkFlow.Nodes
         protected VGWorkFlowNodeSetVariable(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
-            // Only the name is restored; Value is not written by GetObjectData, so after a round
-            // trip it is null.
+            // The name and the value are restored when present in the serialized data.
             if (this._serializationValues.ContainsKey("variableName"))
             {
                 this._variableName = this._serializationValues.GetValue<string>("variableName");
+            }
+            if (this._serializationValues.ContainsKey("value"))
+            {
+                this._value = this._serializationValues.GetValue<object>("value");
             }
         }
         #endregion VGWorkFlowNodeSetVariable
@@ -142,9 +145,9 @@ namespace Talmerex.VisualGuard.Security.WorkFlow.Nodes
         {
             base.GetObjectData(info, context);
 
-            // Only variableName is stored with the base state; Value is not part of the serialized
-            // data.
+            // variableName and value are stored with the base state.
             this._serializationValues.SetValue<string>("variableName", this._variableName);
+            this._serializationValues.SetValue<object>("value", this._value);
             this._serializationValues.LoadSerializationInfo(info);
         }
         #endregion ISerializable
