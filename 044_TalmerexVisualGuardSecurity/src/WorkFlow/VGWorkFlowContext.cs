@@ -49,6 +49,8 @@ namespace Talmerex.VisualGuard.Security.WorkFlow
 
 		internal VGWorkFlowContext(VGSecurityRuntime runtime)
 		{
+			__runtime = runtime;
+			_variables = new VGWorkFlowVariables();
 		}
 
 		public VGWorkFlowContext(VGSecurityRuntime runtime, VGWorkFlowContext cxt, System.Guid sequenceId)
