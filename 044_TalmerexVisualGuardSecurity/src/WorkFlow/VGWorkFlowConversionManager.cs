@@ -229,11 +229,6 @@ namespace Talmerex.VisualGuard.Security.WorkFlow
             {
                 string value = ((VGEventLogVariable)variable).Value;
                 SetVariable(variables, variable.Name, value, variable.VariableType);
-                variables.Add(new VGWorkFlowVariable(variable.Name)
-                {
-                    VariableType = GetVGWorkFlowVariableType(variable.VariableType),
-                    Value = value
-                });
             }
         }
 
