@@ -249,7 +249,7 @@ namespace Talmerex.VisualGuard.Security.WorkFlow
 
                 //safety the process will never be stuck
                 if (TimeSpan.FromMinutes(1) < result.Delay)
-                    continue;
+                    break;
 
                 if (TimeSpan.Zero < result.Delay)
                 {
