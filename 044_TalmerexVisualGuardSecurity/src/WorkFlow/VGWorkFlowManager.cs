@@ -70,23 +70,26 @@ namespace Talmerex.VisualGuard.Security.WorkFlow
             VGWorkFlowExecutor executor = new VGWorkFlowExecutor(clone, processInfo);
             executor.SaveProcessInstance();
 
-            if (!this._cacheWFInstance.ContainsKey(processInfo.VGWorkFlowProcessId))
+            lock (this._cacheWFInstance)
             {
-                this._cacheWFInstance.Add(processInfo.VGWorkFlowProcessId, new List<VGWorkFlowExecutor>());
-            }
-
-            List<VGWorkFlowExecutor> executors = this._cacheWFInstance[processInfo.VGWorkFlowProcessId];
-            executors.Add(executor);
-            //if concurrency is not authorize we use queue and wait to execute it.
-            if (!processInfo.VGWorkFlowProcess.IsConcurrency)
-            {
-                if (1 < executors.Count)
+                if (!this._cacheWFInstance.ContainsKey(processInfo.VGWorkFlowProcessId))
                 {
-                    return;
+                    this._cacheWFInstance.Add(processInfo.VGWorkFlowProcessId, new List<VGWorkFlowExecutor>());
                 }
-            }
 
-            ThreadPool.QueueUserWorkItem(new WaitCallback(this.Execute), executor);
+                List<VGWorkFlowExecutor> executors = this._cacheWFInstance[processInfo.VGWorkFlowProcessId];
+                executors.Add(executor);
+                //if concurrency is not authorize we use queue and wait to execute it.
+                if (!processInfo.VGWorkFlowProcess.IsConcurrency)
+                {
+                    if (1 < executors.Count)
+                    {
+                        return;
+                    }
+                }
+
+                ThreadPool.QueueUserWorkItem(new WaitCallback(this.Execute), executor);
+            }
         }
 
         private void StartQueue(Object state)
@@ -94,12 +97,15 @@ namespace Talmerex.VisualGuard.Security.WorkFlow
             try
             {
                 Guid wfId = (Guid)state;
-                if (0 < this._cacheWFInstance[wfId].Count)
+                lock (this._cacheWFInstance)
                 {
-                    VGWorkFlowExecutor executor = this._cacheWFInstance[wfId].Find((X) => X.ProcessInstance.Status == VGWorkFlowProcessStatus.Wait);
-                    if (executor == null)
-                        return;
-                    ThreadPool.QueueUserWorkItem(new WaitCallback(this.Execute), executor);
+                    if (0 < this._cacheWFInstance[wfId].Count)
+                    {
+                        VGWorkFlowExecutor executor = this._cacheWFInstance[wfId].Find((X) => X.ProcessInstance.Status == VGWorkFlowProcessStatus.Wait);
+                        if (executor == null)
+                            return;
+                        ThreadPool.QueueUserWorkItem(new WaitCallback(this.Execute), executor);
+                    }
                 }
             }
             catch (Exception ex)
@@ -123,13 +129,16 @@ namespace Talmerex.VisualGuard.Security.WorkFlow
                 }
                 finally
                 {
-                    if (this._cacheWFInstance.ContainsKey(executor.ProcessInstance.VGWorkFlowProcessId))
+                    lock (this._cacheWFInstance)
                     {
-                        if (this._cacheWFInstance[executor.ProcessInstance.VGWorkFlowProcessId].Contains(executor))
+                        if (this._cacheWFInstance.ContainsKey(executor.ProcessInstance.VGWorkFlowProcessId))
                         {
-                            this._cacheWFInstance[executor.ProcessInstance.VGWorkFlowProcessId].Remove(executor);
+                            if (this._cacheWFInstance[executor.ProcessInstance.VGWorkFlowProcessId].Contains(executor))
+                            {
+                                this._cacheWFInstance[executor.ProcessInstance.VGWorkFlowProcessId].Remove(executor);
+                            }
+                            ThreadPool.QueueUserWorkItem(new WaitCallback(this.StartQueue), executor.ProcessInstance.VGWorkFlowProcessId);
                         }
-                        ThreadPool.QueueUserWorkItem(new WaitCallback(this.StartQueue), executor.ProcessInstance.VGWorkFlowProcessId);
                     }
 
                 }
