@@ -599,7 +599,7 @@ Write(Html.HiddenFor(m => m.MFAViewModel.SelectedOption, new { id = "selectedOpt
                                     //alert(data.data);
                                 }
                             },
-                            failed: function (err) {
+                            error: function (err) {
                                 //debugger;
                                 flagStopTimer = true;
                                 $(""#sectionTimeout"").hide();
@@ -700,7 +700,7 @@ Write(Html.HiddenFor(m => m.MFAViewModel.SelectedOption, new { id = "selectedOpt
                                     //alert(data.data);
                                 }
                             },
-                            failed: function (err) {
+                            error: function (err) {
                                 waitingDialog.hide();
                                 //alert(err);
                                 ShowValidationSummaryError(err");
@@ -819,7 +819,7 @@ Write(Html.HiddenFor(m => m.MFAViewModel.SelectedOption, new { id = "selectedOpt
                                     //alert(data.data);
                                 }
                             },
-                            failed: function (err) {
+                            error: function (err) {
                         ");
             WriteLiteral(@"        //alert(err);
                                 flagStopTimer = true;
