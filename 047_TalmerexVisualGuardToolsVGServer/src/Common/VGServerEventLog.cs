@@ -23,12 +23,15 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Common
         {
             try
             {
-                if (!_cache.ContainsKey(serverName))
+                lock (_cache)
                 {
-                    VGServerEventLog eventLog = new VGServerEventLog(serverName);
-                    _cache.Add(serverName, eventLog);
+                    if (!_cache.ContainsKey(serverName))
+                    {
+                        VGServerEventLog eventLog = new VGServerEventLog(serverName);
+                        _cache.Add(serverName, eventLog);
+                    }
+                    return _cache[serverName];
                 }
-                return _cache[serverName];
             }
             catch (Exception exception)
             {
