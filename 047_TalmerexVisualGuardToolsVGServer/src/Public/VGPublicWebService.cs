@@ -159,8 +159,10 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Public
             {
                 
             }
+            [DataMember]
             public string Id
             { get; set; }
+            [DataMember]
             public string Name
             { get; set; }
         }
@@ -1167,6 +1169,19 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Public
                     "adfsServerID parameter is invalid Format", exc);
             }
 
+            VGAdfsServer adfsServer = this._runtime.AdfsServers.GetAdfsServer(id);
+            if (adfsServer == null)
+                throw new VGWebFaultException(HttpStatusCode.BadRequest, string.Format("No found Adfs server with id ({0})", id.ToString()));
+            bool isFederatedUser = false;
+            foreach (var item in this._runtime.Membership.FindUsersInAdfsServer(adfsServer))
+            {
+                if (string.Equals(item.RepositoryId, userId, StringComparison.OrdinalIgnoreCase)
+                    && string.Equals(item.Principal.Name, userName, StringComparison.OrdinalIgnoreCase))
+                    isFederatedUser = true;
+            }
+            if (!isFederatedUser)
+                throw new VGWebFaultException(HttpStatusCode.BadRequest, "Don't find the federated user on this Adfs server");
+
             try
             {
                 var res = this._runtime.Membership.DeleteUserById(userId, true);
@@ -1648,7 +1663,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Public
                     throw new VGWebFaultException(HttpStatusCode.BadRequest, "no found 'vgtoken' parameter in data Post");
                 //We load Principal By vgtoken
                 if (VGSecurityManager.Runtime.LoadSecurity(new VGToken(tokenString)).IsFailed)
-                    throw new VGWebFaultException(HttpStatusCode.NonAuthoritativeInformation, "Not authorize");
+                    throw new VGWebFaultException(HttpStatusCode.Unauthorized, "Not authorize");
             }
 
             int eventID;
@@ -1867,6 +1882,9 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Public
                 throw new VGWebFaultException(HttpStatusCode.BadRequest, string.Format(exc.Message));
             }
 
+            if (user == null)
+                throw new VGWebFaultException(HttpStatusCode.BadRequest, "Don't find the user");
+
             Guid Id = Guid.Empty;
             string groupIdString = formsData.Get("GroupId");
             
@@ -1929,6 +1947,8 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Public
             {
                 throw new VGWebFaultException(HttpStatusCode.BadRequest, string.Format(exc.Message));
             }
+            if (user == null)
+                throw new VGWebFaultException(HttpStatusCode.BadRequest, "Don't find the user");
 
             if (string.IsNullOrWhiteSpace(attId))
             {
@@ -2633,7 +2653,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Public
                 ServiceHostBase wcfService = OperationContext.Current.Host;
                 if (wcfService is VGWebServiceHost)
                 {
-                    ((VGWebServiceHost)wcfService).WriteLog(result, System.Diagnostics.EventLogEntryType.Error, 4000);
+                    ((VGWebServiceHost)wcfService).WriteLog(exc.ToString(), System.Diagnostics.EventLogEntryType.Error, 4000);
                 }
                 throw exc;
             }
@@ -2643,9 +2663,9 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Public
                 ServiceHostBase wcfService = OperationContext.Current.Host;
                 if (wcfService is VGWebServiceHost)
                 {
-                    ((VGWebServiceHost)wcfService).WriteLog(result, System.Diagnostics.EventLogEntryType.Error, 4000);
+                    ((VGWebServiceHost)wcfService).WriteLog(exc.ToString(), System.Diagnostics.EventLogEntryType.Error, 4000);
                 }
-                throw new VGWebFaultException(HttpStatusCode.HttpVersionNotSupported, exc.Message);
+                throw new VGWebFaultException(HttpStatusCode.NotImplemented, exc.Message);
             }
 
             return new MemoryStream(Encoding.UTF8.GetBytes(result));
