@@ -21,6 +21,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.VGService
 		private string _vgRepositoryConfigPath;
 		private EventLog _eventLog;
 		private string _vgServerName;
+		private ServiceHost _hostWCF;
 
 		/// <summary>
 		/// Hooks resolution before any instance is built, so types from assemblies beside the
@@ -276,6 +277,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.VGService
 					hostWCF.Faulted += service_Faulted;
 					hostWCF.UnknownMessageReceived += service_UnknownMessageReceived;
 					hostWCF.Open();
+					_hostWCF = hostWCF;
 					
 				}
 				catch (Exception ex)
@@ -326,6 +328,18 @@ namespace Talmerex.VisualGuard.Tools.VGServer.VGService
 		/// </summary>
 		protected override void OnStop()
 		{
+			if (_hostWCF != null)
+			{
+				try
+				{
+					_hostWCF.Close();
+				}
+				catch (Exception)
+				{
+					_hostWCF.Abort();
+				}
+				_hostWCF = null;
+			}
 			EventLog.WriteEntry("Service stopped successfully.", EventLogEntryType.Information, 0, EventLogCategory);
 			base.OnStop();
 		}
