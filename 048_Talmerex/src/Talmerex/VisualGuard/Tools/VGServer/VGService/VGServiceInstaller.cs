@@ -86,9 +86,11 @@ namespace Talmerex.VisualGuard.Tools.VGServer.VGService
 		{
 			// Appends the service name to the image path, because the service reads its own name
 			// from its first argument; a second install run appends it again.
-			RegistryKey oKey = Registry.LocalMachine.OpenSubKey("System").OpenSubKey("CurrentControlSet").OpenSubKey("Services").OpenSubKey(serviceInstaller1.ServiceName, true);
-			string exePath = string.Format("{0} {1}", oKey.GetValue("ImagePath"), serviceInstaller1.ServiceName);
-			oKey.SetValue("ImagePath", exePath);
+			using (RegistryKey oKey = Registry.LocalMachine.OpenSubKey("System\\CurrentControlSet\\Services\\" + serviceInstaller1.ServiceName, true))
+			{
+				string exePath = string.Format("{0} {1}", oKey.GetValue("ImagePath"), serviceInstaller1.ServiceName);
+				oKey.SetValue("ImagePath", exePath);
+			}
 		}
 	}
 }
