@@ -77,7 +77,9 @@ namespace AspNetCoreGeneratedDocument
             Write(VGWebConsoleResource.SelectOnePermissionSetToGrantRole);
             WriteLiteral("\"\r\n                               data-selectonlyone-message=\"");
             Write(VGWebConsoleResource.SelectOnlyOnePermissionSetToGrantRole);
-            WriteLiteral("\"\r\n                               d\r\n                               href=\"#!\">\r\n                                <i class=\"fal fa-lg fa-fw fa-key\"></i><span>&nbsp;");
+            WriteLiteral("\"\r\n                               data-request-url=\"");
+            Write(Url.Action("GetGrantRevokeRoleModel", "PermissionSet", new { area = "VGApplication" }));
+            WriteLiteral("\"\r\n                               href=\"#!\">\r\n                                <i class=\"fal fa-lg fa-fw fa-key\"></i><span>&nbsp;");
             Write(VGWebConsoleResource.EditRoles);
             WriteLiteral("</span>\r\n                            </a>\r\n                            <a id=\"editPermissionSets\"\r\n                               class=\"dropdown-item ");
             Write(DisabledWhenDenied(canGrantRevokePermissionSetToPermissionSet));
