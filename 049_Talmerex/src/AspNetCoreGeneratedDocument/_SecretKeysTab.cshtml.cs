@@ -235,10 +235,12 @@ namespace AspNetCoreGeneratedDocument
                     e.component.refresh(true); 
                 }
                 else {
+                    ShowAlertMessage('Delete Secret Key', 'The secret key could not be deleted.', true);
                     
                 }
             },
             error: function (xhr, status, error) {
+                ShowAlertMessage('Delete Secret Key', 'The secret key could not be deleted.', true);
 
             }
         });
