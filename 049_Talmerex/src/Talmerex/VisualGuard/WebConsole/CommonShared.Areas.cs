@@ -197,7 +197,7 @@ namespace Talmerex.VisualGuard.WebConsole
             }
             // The type value becomes part of the CSS class, giving label-success, label-danger or
             // label-default. The message is inserted as-is, without HTML encoding.
-            return String.Format("<span class='center - block padding - 5 label label-{0}'>{1}</span>", type, message);
+            return String.Format("<span class='center-block padding-5 label label-{0}'>{1}</span>", type, message);
         }
 
         public static List<SelectListItem> EnumToSelectListItem<T>()

@@ -90,7 +90,7 @@ namespace Talmerex.VisualGuard.WebConsole.App_Helpers
         {
             // Always formats as MM/dd/yyyy, for example 03/07/2024, which is the same layout
             // ParseObject<DateTime> accepts.
-            return Convert.ToDateTime(dt).ToString("MM/dd/yyyy");
+            return Convert.ToDateTime(dt).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -382,9 +382,10 @@ namespace Talmerex.VisualGuard.WebConsole.App_Helpers
             }
             catch (Exception)
             {
-                Bitmap bitmapImage = new Bitmap(image);
-                bitmapImage.Save(path, image.RawFormat);
-                bitmapImage.Dispose();
+                using (Bitmap bitmapImage = new Bitmap(image))
+                {
+                    bitmapImage.Save(path, image.RawFormat);
+                }
             }
         }
 
@@ -407,7 +408,7 @@ namespace Talmerex.VisualGuard.WebConsole.App_Helpers
             }
             // The type value becomes part of the CSS class, giving label-success, label-danger or
             // label-default. The message is inserted as-is, without HTML encoding.
-            return String.Format("<span class='center - block padding - 5 label label-{0}'>{1}</span>", type, message);
+            return String.Format("<span class='center-block padding-5 label label-{0}'>{1}</span>", type, message);
         }
 
         /// <summary>
