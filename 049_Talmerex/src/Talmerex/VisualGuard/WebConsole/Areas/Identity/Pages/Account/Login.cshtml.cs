@@ -453,10 +453,10 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
                 if (Guid.Empty == requestId) { throw new VGInvalidOperationException("Invalid Request Id"); }
                 if (Guid.Empty == mfaAvailableId) { throw new VGInvalidOperationException("Invalid MFA Available Id"); }
 
-                CancellationTokenSource cancellation = new CancellationTokenSource();
+                CancellationTokenSource cancellation = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken);
                 VGMFACredentialRequest mfaRequestCredential = new VGMFACredentialRequest(requestId, mfaAvailableId);
 
-                mfaRequestCredential.CancelTokenSource = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken);
+                mfaRequestCredential.CancelTokenSource = cancellation;
 
                 try
                 {
@@ -966,9 +966,9 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
             CancellationTokenSource cancellation = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken);
             credential.CancelTokenSource = cancellation;
 
-            VGTrace.WriteVerbose($"Executing CancelSendOTP request. username: {0}", credential.Username);
+            VGTrace.WriteVerbose("Executing CancelSendOTP request. username: {0}", credential.Username);
             VGAuthenticationState state = _webconsoleManager.RuntimeV2.Authenticate(credential);
-            VGTrace.WriteVerbose($"OTPRequest ResultStatus : {0}", state.Status.ToString());
+            VGTrace.WriteVerbose("OTPRequest ResultStatus : {0}", state.Status.ToString());
 
             return state;
         }
@@ -1152,9 +1152,9 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.Identity.Pages.Account
                 VGPasswordLessCredential paswordLessCredential = new VGPasswordLessCredential(userName.Trim(), transportMode, authMode);
                 paswordLessCredential.CancelTokenSource = cancellation;
 
-                VGTrace.WriteVerbose($"Executing SendOTP request. username: {0}, action: {1}, Transport Mode: {2}, AuthenticationMode: {3} ", paswordLessCredential.Username, paswordLessCredential.Action.ToString(), paswordLessCredential.TransportMode.ToString(), paswordLessCredential.AuthenticationMode.ToString());
+                VGTrace.WriteVerbose("Executing SendOTP request. username: {0}, action: {1}, Transport Mode: {2}, AuthenticationMode: {3} ", paswordLessCredential.Username, paswordLessCredential.Action.ToString(), paswordLessCredential.TransportMode.ToString(), paswordLessCredential.AuthenticationMode.ToString());
                 resultStatus = _webconsoleManager.RuntimeV2.Authenticate(paswordLessCredential);
-                VGTrace.WriteVerbose($"OTPRequest ResultStatus : {0}", resultStatus.Status.ToString());
+                VGTrace.WriteVerbose("OTPRequest ResultStatus : {0}", resultStatus.Status.ToString());
 
                 return resultStatus;
             }
