@@ -162,11 +162,16 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGApplication.Controllers.API
             }
 
             int take = loadOptions.Take;
-            // The page size becomes Int32.MaxValue, so one page holds every record, and any page
-            // index above zero lies past the end of that single page.
+            // The page size becomes Int32.MaxValue, so one page holds every record and the total
+            // counts them all; the grid's page is then cut from that list.
             take = Int32.MaxValue; // Note: this sets the take to the "max" value, so all the records in the dataset are fetched.
+            dataSource = this.FetchData(loadOptions, searchFor, searchValue, applicationId, 0, take, out totalRecords);
+            if (0 < loadOptions.Take)
+            {
+                dataSource = dataSource.Skip(loadOptions.Skip).Take(loadOptions.Take).ToList();
+            }
 
-            return this.FetchData(loadOptions, searchFor, searchValue, applicationId, skip, take, out totalRecords);
+            return dataSource;
         }
 
         /// <summary>
