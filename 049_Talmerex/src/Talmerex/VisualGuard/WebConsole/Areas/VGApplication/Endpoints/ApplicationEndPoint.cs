@@ -248,9 +248,9 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGApplication.Endpoints
                     sortOrderBy = ApplicationSortOrder.Name;
                 }
             }
-            // Both paging arguments receive pageIndex, so pageSize is never forwarded;
+            // The page index and page size are forwarded;
             // GetApplications ignores both and returns the full filtered list.
-            return GetApplications(appId, pageIndex, pageIndex, sortOrderBy, sortByType, out totalRecords);
+            return GetApplications(appId, pageIndex, pageSize, sortOrderBy, sortByType, out totalRecords);
         }
 
         private List<ApplicationModel> GetApplications(Guid appId, int pageIndex, int pageSize, ApplicationSortOrder sortBy, VGSortOrderType orderBy, out int totalRecords)
