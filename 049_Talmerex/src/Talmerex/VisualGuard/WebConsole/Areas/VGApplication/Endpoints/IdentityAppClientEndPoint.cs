@@ -194,7 +194,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGApplication.Endpoints
                 {
                     secret.Value = model.SecretKey;
                     secret.Description = model.Description;
-                    secret.Expiration = model.Expiry;
+                    secret.Expiration = (DateTime.MinValue == model.Expiry ? DateTime.MaxValue : model.Expiry);
                     secret.IsOverwriteWhenDeployed = model.IsOverwriteWhenDeployed;
                 }
 
@@ -273,7 +273,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGApplication.Endpoints
                 var secretKeys = identityAppClient.Secrets.ToList();
                 // Duplicates are checked with case ignored, so "Key1" is refused when "key1"
                 // already exists.
-                var item = secretKeys.Where(x => x.Value.ToLower() == secretKey.SecretKey.ToLower()).FirstOrDefault();
+                var item = secretKeys.Where(x => x.Value.ToLower() == secretKey.SecretKey.Trim().ToLower()).FirstOrDefault();
                 if (item != null)
                 {
                     throw new VGInvalidOperationException("SecretKey already Exists with this name");
@@ -294,8 +294,8 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGApplication.Endpoints
                     secretKey.Expiry = DateTime.MaxValue;
                 }
 
-                // The value and description are trimmed only when stored, while the duplicate
-                // check above compares the untrimmed value.
+                // The value and description are trimmed when stored, and the duplicate check
+                // above compares the trimmed value.
                 item = new Talmerex.VisualGuard.Security.IdentityServer.VGSecret(secretKey.SecretKey.Trim(), secretKey.Description.Trim(), secretKey.Expiry);
 
                 item.IsOverwriteWhenDeployed = secretKey.IsOverwriteWhenDeployed;
