@@ -351,7 +351,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGApplication.Endpoints
                 //Getting the application id
                 var queryDictionary = Request.Query.ToDictionary(x => x.Key, x => x.Value);
 
-                if (!queryDictionary.ContainsKey("applicationId") && !queryDictionary.ContainsKey("filterValue"))
+                if (!queryDictionary.ContainsKey("applicationId"))
                 {
                     throw new VGInvalidOperationException(VGWebConsoleResource.NotFindParamToLoadPerms);
                 }
@@ -387,7 +387,11 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGApplication.Endpoints
             var pageSize = loadOptions.Take;
             //This create a in memory pagination because the data is received by http get without paging, excessing the size of the url, so we need to get the hole data
             pageSize = int.MaxValue;
-            result = FetchData(loadOptions, searchFor, searchValue, applicationId, pageIndex, pageSize, out totalRecords);
+            result = FetchData(loadOptions, searchFor, searchValue, applicationId, 0, pageSize, out totalRecords);
+            if (0 < loadOptions.Take)
+            {
+                result = result.Skip(loadOptions.Skip).Take(loadOptions.Take).ToList();
+            }
 
             return result;
         }

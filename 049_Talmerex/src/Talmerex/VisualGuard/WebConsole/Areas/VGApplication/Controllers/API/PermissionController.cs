@@ -106,9 +106,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGApplication.Controllers.API
 
                 Dictionary<string, string> kvpValues = this.Request.GetQueryNameValuePairs().ToDictionary(x => x.Key, x => x.Value);
 
-                // Passing only filterValue gets past this check, but the applicationId lookup
-                // below still throws KeyNotFoundException for it.
-                if (!kvpValues.ContainsKey("applicationId") && !kvpValues.ContainsKey("filterValue"))
+                if (!kvpValues.ContainsKey("applicationId"))
                 {
                     throw new VGInvalidOperationException("Could not param to load permissions.");
                 }
