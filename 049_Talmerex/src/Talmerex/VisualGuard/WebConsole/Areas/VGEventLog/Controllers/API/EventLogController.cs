@@ -73,6 +73,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGEventLog.Controllers.API
                 string filter = loadOptions.Filter[0].ToString();
 
                 var jarr = JArray.Parse(filter);
+                filter = null;
                 if (jarr.Count > 0)
                 {
                     foreach (var token in jarr)
