@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Web;
 
 using System.Web.Mvc;
@@ -33,8 +34,8 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGApplication.Controllers
             // One day in from each extreme of DateTime, so the default filter covers the whole
             // log. Stepping further past MinValue or MaxValue would throw
             // ArgumentOutOfRangeException. The fixed MM/dd/yyyy format gives e.g. "01/02/0001".
-            eventLogFilterModel.StartDate = (DateTime.MinValue.AddDays(1)).Date.ToString("MM/dd/yyyy");
-            eventLogFilterModel.EndDate = (DateTime.MaxValue.AddDays(-1)).Date.ToString("MM/dd/yyyy");
+            eventLogFilterModel.StartDate = (DateTime.MinValue.AddDays(1)).Date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+            eventLogFilterModel.EndDate = (DateTime.MaxValue.AddDays(-1)).Date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
 
             eventLogFilterModel.ApplicationId = appId;
 

@@ -12,6 +12,7 @@ using fwc = Talmerex.VisualGuard.Security.WebForm.Core;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using Talmerex.VisualGuard.Security.WebForm.Core;
 
@@ -35,8 +36,8 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGEventLog.Controllers
                 // The default range is one day inside DateTime's limits, so the range is
                 // effectively unbounded. The format must stay compatible with the endpoint's
                 // "M/dd/yyyy" parser; "01/01/0001" works because a leading zero is accepted for M.
-                model.StartDate = DateTime.MinValue.AddDays(1).Date.ToString("MM/dd/yyyy");
-                model.EndDate = DateTime.MaxValue.AddDays(-1).Date.ToString("MM/dd/yyyy");
+                model.StartDate = DateTime.MinValue.AddDays(1).Date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+                model.EndDate = DateTime.MaxValue.AddDays(-1).Date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
                 model.Applications = VGWebConsoleManager.Runtime.Application.GetAllApplications().Select(x => new SelectListItem()
                 {
                     Text = $"Application: {x.Name}",
@@ -165,10 +166,10 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGEventLog.Controllers
             {
                 EventLogFilterModel model = new EventLogFilterModel();
                 model.SelectedFilterType = EventFilterType.DisplayAll;
-                // ToShortDateString follows the current culture, so these strings may not match
-                // the endpoint's "M/dd/yyyy" format.
-                model.StartDate = DateTime.MinValue.AddDays(1).Date.ToShortDateString();
-                model.EndDate = DateTime.MaxValue.AddDays(-1).Date.ToShortDateString();
+                // A fixed invariant format is used, so these strings match the endpoint's
+                // "M/dd/yyyy" format under any culture.
+                model.StartDate = DateTime.MinValue.AddDays(1).Date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+                model.EndDate = DateTime.MaxValue.AddDays(-1).Date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
                 model.IsPagingEnabled = false;
                 model.IsSortingEnabled = false;
                 model.CanRightClick = false;

@@ -11,6 +11,7 @@ using Talmerex.VisualGuard.WebConsole.Resources;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using System.Web.Mvc;
 
@@ -37,8 +38,8 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGEventViewer.Controllers
             {
                 FilterTypesSelectItems = CommonShared.EnumToSelectListItem<EventFilterType>(),
                 SelectedFilterType = EventFilterType.None,
-                StartDate = DateTime.MinValue.AddDays(1).Date.ToString("MM/dd/yyyy"),
-                EndDate = DateTime.MaxValue.AddDays(-1).Date.ToString("MM/dd/yyyy"),
+                StartDate = DateTime.MinValue.AddDays(1).Date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture),
+                EndDate = DateTime.MaxValue.AddDays(-1).Date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture),
                 Applications = VGWebConsoleManager.Runtime.Application.GetAllApplications()
                 .Select(x => new SelectListItem()
                 {
@@ -197,10 +198,10 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGEventViewer.Controllers
                 var model = new EventLogFilterModel();
 
                 model.SelectedFilterType = EventFilterType.None;
-                // ToShortDateString uses the current culture, unlike Index. Under a culture that
-                // isn't month-first, these dates won't match the API's "M/dd/yyyy" parse.
-                model.StartDate = DateTime.MinValue.AddDays(1).Date.ToShortDateString();
-                model.EndDate = DateTime.MaxValue.AddDays(-1).Date.ToShortDateString();
+                // A fixed invariant format is used, as in Index, so these dates match the API's
+                // "M/dd/yyyy" parse under any culture.
+                model.StartDate = DateTime.MinValue.AddDays(1).Date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+                model.EndDate = DateTime.MaxValue.AddDays(-1).Date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
 
                 // The recent-events panel shows the grid without paging, sorting or the context
                 // menu.

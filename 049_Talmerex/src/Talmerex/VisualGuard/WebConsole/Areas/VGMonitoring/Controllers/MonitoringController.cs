@@ -31,8 +31,8 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.Controllers
             // keep only the date, so the end-of-day time added to EndDate does not appear in them.
             var attendanceHoursMonitoringType = new AttendanceHoursMonitoringType
             {
-                StartDate = DateTime.UtcNow.Date.AddDays(-6).ToString("MM/dd/yyyy"),
-                EndDate = DateTime.UtcNow.Date.AddHours(23).AddMinutes(59).AddSeconds(59).ToString("MM/dd/yyyy"),
+                StartDate = DateTime.UtcNow.Date.AddDays(-6).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture),
+                EndDate = DateTime.UtcNow.Date.AddHours(23).AddMinutes(59).AddSeconds(59).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture),
                 ApplicationId = Guid.Empty,
                 MonitoringControlType = MonitoringControlType.Attendance,
                 Applications = VGWebConsoleManager.Runtime.Application.GetAllApplications()
@@ -191,8 +191,8 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.Controllers
                         // keeping the application, user and control type from the transfer model.
                         var ahMonitoring = new AttendanceHoursMonitoringType
                         {
-                            StartDate = DateTime.UtcNow.Date.AddDays(-6).ToString("MM/dd/yyyy"),
-                            EndDate = DateTime.UtcNow.Date.AddHours(23).AddMinutes(59).AddSeconds(59).ToString("MM/dd/yyyy"),
+                            StartDate = DateTime.UtcNow.Date.AddDays(-6).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture),
+                            EndDate = DateTime.UtcNow.Date.AddHours(23).AddMinutes(59).AddSeconds(59).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture),
                             ApplicationId = mdTransfer.ApplicationId,
                             UserId = mdTransfer.UserId,
                             MonitoringControlType = mdTransfer.MonitoringControlType,
@@ -219,8 +219,8 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.Controllers
                         // seven days.
                         var hdMonitoring = new HistoricalDataMonitoringType
                         {
-                            StartDate = DateTime.UtcNow.Date.AddMonths(-1).ToString("MM/dd/yyyy"),
-                            EndDate = DateTime.UtcNow.Date.AddHours(23).AddMinutes(59).AddSeconds(59).ToString("MM/dd/yyyy"),
+                            StartDate = DateTime.UtcNow.Date.AddMonths(-1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture),
+                            EndDate = DateTime.UtcNow.Date.AddHours(23).AddMinutes(59).AddSeconds(59).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture),
                             ApplicationId = Guid.Empty,
                         };
 
@@ -295,8 +295,8 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.Controllers
 
                         var ndMonitoring = new NotificationMonitoringType
                         {
-                            StartDate = DateTime.UtcNow.Date.AddMonths(-1).ToString("MM/dd/yyyy"),
-                            EndDate = DateTime.UtcNow.Date.AddHours(23).AddMinutes(59).AddSeconds(59).ToString("MM/dd/yyyy"),
+                            StartDate = DateTime.UtcNow.Date.AddMonths(-1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture),
+                            EndDate = DateTime.UtcNow.Date.AddHours(23).AddMinutes(59).AddSeconds(59).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture),
                         };
 
                         ndMonitoring.MonitoringControlType = mdTransfer.MonitoringControlType;

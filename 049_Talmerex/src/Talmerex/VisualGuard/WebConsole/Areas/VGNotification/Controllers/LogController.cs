@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Web.Mvc;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.WebConsole.Controllers;
@@ -18,8 +19,8 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGNotification.Controllers
         {
             // Set the default values for filter
             EventLogFilterModel filter = new EventLogFilterModel();
-            filter.StartDate = DateTime.MinValue.AddDays(1).Date.ToString("MM/dd/yyyy");
-            filter.EndDate = DateTime.MaxValue.AddDays(-1).Date.ToString("MM/dd/yyyy");
+            filter.StartDate = DateTime.MinValue.AddDays(1).Date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+            filter.EndDate = DateTime.MaxValue.AddDays(-1).Date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
             filter.CategoryId = 72;
 
             return View(filter);

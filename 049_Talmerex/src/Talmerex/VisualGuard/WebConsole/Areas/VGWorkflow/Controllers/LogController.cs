@@ -6,6 +6,7 @@ using Talmerex.VisualGuard.WebConsole.Models;
 using Talmerex.VisualGuard.WebConsole.Resources;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
 {
@@ -21,8 +22,8 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
         {
             var model = new EventLogFilterModel
             {
-                StartDate = DateTime.MinValue.AddDays(1).Date.ToString("MM/dd/yyyy"),
-                EndDate = DateTime.MaxValue.AddDays(-1).Date.ToString("MM/dd/yyyy"),
+                StartDate = DateTime.MinValue.AddDays(1).Date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture),
+                EndDate = DateTime.MaxValue.AddDays(-1).Date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture),
                 CategoryId = 72
             };
 
