@@ -239,6 +239,11 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGGroup.Controllers
 
                 foreach (string renderedAttribute in renderedAttributes)
                 {
+                    if (renderedAttribute.IndexOf("=") < 0)
+                    {
+                        continue;
+                    }
+
                     string key = renderedAttribute.Substring(0, renderedAttribute.IndexOf("="));
                     object value = HttpUtility.UrlDecode(renderedAttribute.Substring(renderedAttribute.IndexOf("=") + 1));
 

@@ -645,15 +645,19 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGRole.Controllers
                 List<VGRoleProfileAttribute> profileAttributes = VGWebConsoleManager.Runtime.RoleProfile.GetAllVisibleProfileAttributes();
 
                 // The "data" form field is a URL-encoded query string ("id1=v1&id2=v2"); each pair
-                // is split on '&' and its value decoded on its own below. A pair with no '=' makes
-                // IndexOf return -1, Substring throws, and the whole update fails with that
-                // message.
+                // is split on '&' and its value decoded on its own below. A pair with no '=' is
+                // skipped.
                 var valuesArray = Request.Form["data"].Split("&".ToCharArray()).ToList();
 
                 Dictionary<Guid, object> dico = new Dictionary<Guid, object>();
 
                 foreach (var item in valuesArray)
                 {
+                    if (item.IndexOf("=") < 0)
+                    {
+                        continue;
+                    }
+
                     string attributeName = item.Substring(0, item.IndexOf("="));
                     var value = HttpUtility.UrlDecode(item.Substring(item.IndexOf("=") + 1));
 
