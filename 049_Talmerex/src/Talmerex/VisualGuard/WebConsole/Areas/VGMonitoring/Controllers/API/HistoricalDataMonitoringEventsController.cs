@@ -80,9 +80,9 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.Controllers.API
 
             if (!TimeSpan.TryParse(value3, out TimeSpan timeSpan))
             {
-                // An unparsable time span falls back to TimeSpan.MinValue, whose Hours component
+                // An unparsable time span falls back to TimeSpan.Zero, whose Hours component
                 // is used for Year-mode bars below.
-                timeSpan = TimeSpan.MinValue;
+                timeSpan = TimeSpan.Zero;
             }
             string value7 = null;
             if (queryParams.ContainsKey("model.MonitoringType.MonitoringControlType"))
