@@ -58,7 +58,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.Controllers.API
 
 				// Once any filter is present, all three values must parse or the request fails; a
 				// missing key yields null, which fails TryParseExact.
-				if (loadOptions.Filter.Count > 0)
+				if (loadOptions.Filter != null && loadOptions.Filter.Count > 0)
 				{
 					IList<string> filterValues = loadOptions.Filter.Cast<string>().ToList();
 					string startDateString = GetSearchValue(filterValues, "StartDate");
