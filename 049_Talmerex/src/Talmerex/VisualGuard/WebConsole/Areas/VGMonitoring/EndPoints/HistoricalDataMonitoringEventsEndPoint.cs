@@ -66,11 +66,11 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.EndPoints
             StringValues chartLegendValue = queryParams["model[MonitoringChart][ChartLegendValue]"];
             StringValues chartLegendString = queryParams["model[MonitoringChart][ChartLegend]"];
 
-            // An unparsable time span falls back to MinValue, whose Hours component is 0, so an
+            // An unparsable time span falls back to Zero, whose Hours component is 0, so an
             // hourly bar then maps to hour 0.
             if (!TimeSpan.TryParse(timeSpanValue, out tSpan))
             {
-                tSpan = TimeSpan.MinValue;
+                tSpan = TimeSpan.Zero;
             }
 
             string monitoringControlTypeValue = null;
