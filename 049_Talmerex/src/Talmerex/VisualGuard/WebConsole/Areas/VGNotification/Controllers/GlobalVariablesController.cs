@@ -140,10 +140,10 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGNotification.Controllers
 			if (!keys.Contains("Id") && !keys.Contains("Name") && !keys.Contains("VariableType") && !keys.Contains("Description"))
 				return newVariables;
 
-			string[] ids = formCollection["Id"].Split(","[0]);
-			string[] names = formCollection["Name"].Split(","[0]);
-			string[] vartypes = formCollection["VariableType"].Split(","[0]);
-			string[] descriptions = formCollection["Description"].Split(","[0]);
+			string[] ids = formCollection.GetValues("Id");
+			string[] names = formCollection.GetValues("Name");
+			string[] vartypes = formCollection.GetValues("VariableType");
+			string[] descriptions = formCollection.GetValues("Description");
 			VGWorkFlowVariable workFlowVariable = null;
 			for (int i = 0; i < ids.Length; i++)
 			{
@@ -159,6 +159,8 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGNotification.Controllers
 					if (!existingVariable.Id.Equals(workFlowVariable.Id))
 						throw new VGInvalidOperationException(string.Format("Duplicate variable found for: {0}", workFlowVariable.Name));
 				}
+				if (newVariables.Find(x => x.Name.Equals(workFlowVariable.Name, StringComparison.OrdinalIgnoreCase)) != null)
+					throw new VGInvalidOperationException(string.Format("Duplicate variable found for: {0}", workFlowVariable.Name));
 				VGWorkFlowVariableType varType = VGWorkFlowVariableType.String;
 				if (!Enum.TryParse<VGWorkFlowVariableType>(vartypes[i], out varType))
 					throw new VGInvalidOperationException("Couldn't parse variable type.");

@@ -172,7 +172,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
             var keys = formCollection.Keys;
 
             // Returns an empty set only when none of the four fields is posted; if some are
-            // present, missing ones split to a single empty entry and the id parse throws.
+            // present, a missing one gives no values, and a row short of one throws.
             if (keys.Contains("Id") == false
                 && keys.Contains("Name") == false
                 && keys.Contains("VariableType") == false
@@ -181,11 +181,11 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
                 return variables;
             }
 
-            // Multi-valued fields arrive joined with commas, so a comma inside a name splits it
-            // into extra entries and shifts the arrays out of step with the ids.
-            string[] ids = formCollection["Id"].ToString().Split(",".ToCharArray());
-            string[] names = formCollection["Name"].ToString().Split(",".ToCharArray());
-            string[] variableTypes = formCollection["VariableType"].ToString().Split(",".ToCharArray());
+            // Multi-valued fields are read value by value, so a comma inside a name stays in it
+            // and the arrays stay in step with the ids.
+            string[] ids = formCollection["Id"].ToArray();
+            string[] names = formCollection["Name"].ToArray();
+            string[] variableTypes = formCollection["VariableType"].ToArray();
 
             VGWorkFlowVariable variable = null;
             // Rows are lined up by position, so more names than ids or types runs past the end of
@@ -196,8 +196,8 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
                 string name = names[i];
 
                 variable = new VGWorkFlowVariable(new Guid(ids[i]), name);
-                // Names are matched case-insensitively against the stored variables only; two new
-                // rows with the same name in one post are not checked against each other.
+                // Names are matched case-insensitively against the stored variables and against
+                // the rows of this post read before this one.
                 oldVariable = oldVariables.Find(x => x.Name.Equals(variable.Name, StringComparison.OrdinalIgnoreCase));
 
                 if (oldVariable != null)
@@ -209,6 +209,10 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
                         // its name only while its id stays the same.
                         throw new VGInvalidOperationException(String.Format(VGWebConsoleResource.DuplicateVariable, variable.Name));
                     }
+                }
+                if (variables.Find(x => x.Name.Equals(variable.Name, StringComparison.OrdinalIgnoreCase)) != null)
+                {
+                    throw new VGInvalidOperationException(String.Format(VGWebConsoleResource.DuplicateVariable, variable.Name));
                 }
 
                 VGWorkFlowVariableType typeEnum = VGWorkFlowVariableType.String;
