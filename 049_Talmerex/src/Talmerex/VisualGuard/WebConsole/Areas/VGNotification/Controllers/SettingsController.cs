@@ -117,6 +117,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGNotification.Controllers
 		/// <param name="model"></param>
 		/// <returns></returns>
 		[HttpPost]
+		[VGWebAuthorize(PermissionIds = "6b9d7210-dfd5-4f56-a71e-128dc0edfff2")]
 		public ActionResult ValidateStmp(SettingsModel model)
 		{
 			try
