@@ -148,10 +148,10 @@ namespace Talmerex.VisualGuard.WebConsole.Models.Setting
             }
             else
             {
-                // The preference override is on only if at least one email or SMS preference
-                // survived the license mask. TOTP does not count here.
+                // The preference override is on only if at least one email, SMS or TOTP
+                // preference survived the license mask.
                 this.Preference_Override = true;
-                if (!this.OTPViaSMS && !this.OTPViaEmail && !this.LinkViaSMS && !this.LinkViaEmail)
+                if (!this.OTPViaSMS && !this.OTPViaEmail && !this.LinkViaSMS && !this.LinkViaEmail && !this.TOTPMicrosoftAuthenticator)
                 {
                     this.Preference_Override = false;
                 }

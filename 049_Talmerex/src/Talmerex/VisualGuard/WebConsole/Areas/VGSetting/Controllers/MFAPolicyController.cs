@@ -66,7 +66,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGSetting.Controllers
                 if (model.IsApplicationMFAPolicy == true)
                 {
                     model.Preference_Override = true;
-                    if (model.OTPViaEmail == false && model.OTPViaSMS == false && model.LinkViaEmail == false && model.LinkViaSMS == false)
+                    if (model.OTPViaEmail == false && model.OTPViaSMS == false && model.LinkViaEmail == false && model.LinkViaSMS == false && model.TOTPMicrosoftAuthenticator == false)
                     {
                         model.Preference_Override = false;
                     }
@@ -170,8 +170,8 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGSetting.Controllers
                     if (model.Preference_Override == false)
                     {
                         // An un-overridden group is stored as all false or null, which Index reads
-                        // back as "not overridden". TOTPMicrosoftAuthenticator is cleared here but
-                        // is not one of the flags Index tests.
+                        // back as "not overridden". TOTPMicrosoftAuthenticator is cleared here and
+                        // is one of the flags Index tests.
                         model.LinkViaEmail = model.LinkViaSMS = model.OTPViaEmail = model.OTPViaSMS = model.TOTPMicrosoftAuthenticator = false;
                     }
                     if (model.GraceLogin_Override == false)
