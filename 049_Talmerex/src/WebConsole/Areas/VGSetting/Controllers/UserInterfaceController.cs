@@ -43,10 +43,10 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGSetting.Controllers
         [HttpPost]
         public JsonResult UpdateCompanyLogo(Guid userInterfaceId, IFormFile file)
         {
+            // no file posted: the default image
+            Image logo = null;
             try
             {
-                // no file posted: the default image
-                Image logo = null;
                 if (file != null)
                 {
                     var extension = Path.GetExtension(file.FileName).ToLower();
@@ -58,12 +58,17 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGSetting.Controllers
                     if (logo.Width > 112 || logo.Height > 23) throw new VGInvalidOperationException(VGWebConsoleResource.CompanyLogoSpecification);
                 }
 
-                VGWebConsoleManager.Runtime.UserInterface.UpdateCompanyLogo(userInterfaceId, logo ?? VGWebConsoleManager.Runtime.UserInterface.GetDefaultWebConsoleImage());
+                logo = logo ?? VGWebConsoleManager.Runtime.UserInterface.GetDefaultWebConsoleImage();
+                VGWebConsoleManager.Runtime.UserInterface.UpdateCompanyLogo(userInterfaceId, logo);
                 return Successful(VGWebConsoleResource.CompanyLogoUpdateSuccess);
             }
             catch (Exception exception)
             {
                 return ErrorOccured(exception.Message, exception);
+            }
+            finally
+            {
+                if (logo != null) logo.Dispose();
             }
         }
 

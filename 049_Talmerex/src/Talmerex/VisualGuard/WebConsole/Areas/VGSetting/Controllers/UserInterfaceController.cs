@@ -49,11 +49,11 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGSetting.Controllers
         [HttpPost]
         public JsonResult UpdateCompanyLogo(Guid userInterfaceId)
         {
+            // Stays null when no file is posted, so the request resets the logo to the default
+            // image.
+            Image logo = null;
             try
             {
-                // Stays null when no file is posted, so the request resets the logo to the default
-                // image.
-                Image logo = null;
 
                 if (0 < Request.Files.Count)
                 {
@@ -89,6 +89,10 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGSetting.Controllers
             catch (Exception exception)
             {
                 return ErrorOccured(exception.Message, exception);
+            }
+            finally
+            {
+                if (logo != null) logo.Dispose();
             }
         }
 
