@@ -334,18 +334,18 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Controllers.API
                         // can be applied after the results of several roles are merged.
                         allRoleUsersGridList.AddRange(VGWebConsoleManager.Runtime.Membership.GetUserByRole(guid, appId, 
                             0, int.MaxValue, principalSortBy, principalSortOrder, out totalRecords));
-                        // The total is the sum of the per-role counts, taken before duplicates are
-                        // removed. A user holding two of the requested roles is counted twice.
+                        // The total is replaced below by the count of unique users once
+                        // duplicates are removed.
                         totalRecordsCount += totalRecords;
                     }
-                    // Only with two or more roles are duplicates removed and paging applied here.
-                    // With one role the full unpaged list from the single call is returned as is.
-                    if(1 < roleGuidList.Count)
+                    // Duplicates are removed and paging applied here for any number of roles.
+                    if(0 < roleGuidList.Count)
                     {
                         // Users are kept unique by RepositoryId, and the first occurrence in role
                         // order wins. For roles [A,B] where user U is in both, U appears once, at
                         // A's position.
                         allRoleUsersGridList = allRoleUsersGridList.GroupBy(x => x.RepositoryId).Select(group => group.First()).ToList();
+                        totalRecordsCount = allRoleUsersGridList.Count;
                         // pageIndex is zero-based here. With pageIndex 2 and pageSize 20, items
                         // 40..59 of the merged list are returned.
                         allRoleUsersGridList = allRoleUsersGridList.Skip(pageIndex*pageSize).Take(pageSize).ToList();
