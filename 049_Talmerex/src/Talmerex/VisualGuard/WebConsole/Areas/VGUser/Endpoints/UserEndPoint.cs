@@ -374,14 +374,14 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Endpoints
                         totalRoleRecords += totalRecords;
                     }
                     //distinct since user can have multiple roles
-                    if (1 < roleIds.Count)
+                    if (0 < roleIds.Count)
                     {
                         // Users are deduplicated by RepositoryId, keeping the first occurrence in
                         // role order. Paging is then applied in memory. Each role was fetched
-                        // whole, from page 0 with Int32.MaxValue as size. This branch runs only
-                        // when more than one role was given; with a single role the full fetched
-                        // list is returned.
+                        // whole, from page 0 with Int32.MaxValue as size. This branch runs for
+                        // any number of roles, including a single one.
                         ListUsers = ListUsers.GroupBy(x => x.RepositoryId).Select(group => group.First()).ToList();
+                        totalRoleRecords = ListUsers.Count;
                         ListUsers = ListUsers.Skip(pageIndex * pageSize).Take(pageSize).ToList();
                     }
                     //set totals records
