@@ -1,6 +1,9 @@
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.Common;
+using Talmerex.VisualGuard.Security.CraftSystem;
+using Talmerex.VisualGuard.Security.Folder;
 using Talmerex.VisualGuard.Security.Membership;
+using Talmerex.VisualGuard.Security.Repository;
 using Xunit;
 
 namespace Talmerex.VisualGuard.Security.Tests;
@@ -28,5 +31,31 @@ public class CraftSystemDeploymentTests
 
         Assert.Empty(page);
         Assert.Equal(3, total);
+    }
+
+    [Fact]
+    public void Paging_through_the_permission_folders_one_by_one_finds_a_folder_nested_in_another()
+    {
+        using FileRepository repository = FileRepository.Create();
+        var orders = repository.StoreApplication("Orders");
+        using (VGSecurityRuntime store = repository.Open(VGApplicationInformation.VisualGuardConsoleId))
+        {
+            VGIRepositoryConnection connection = ((VGCraftController)store.CraftSystem).Connection;
+            using VGICraftConnectionLink link = connection.GetConnection();
+            link.Open();
+            using VGRepositoryTransaction transaction = connection.GetTransaction(link);
+            VGFolderInformation sales = connection.CreatePermissionFolder(new VGFolderInformation("Sales", orders.Id) { Parent = orders.Id });
+            connection.CreatePermissionFolder(new VGFolderInformation("East", orders.Id) { Parent = sales.Id });
+            transaction.Commit();
+        }
+
+        using VGSecurityRuntime console = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        Assert.Equal(VGAuthenticationStatus.Success, console.Authenticate(FileRepository.AdminName, FileRepository.AdminPassword).Status);
+
+        var all = console.CraftSystem.GetAllFolder(0, int.MaxValue);
+        var paged = Enumerable.Range(0, all.Count).SelectMany(p => console.CraftSystem.GetAllFolder(p, 1)).Select(f => f.Name).ToList();
+
+        Assert.Contains("East", paged);
+        Assert.Equal(all.Select(f => f.Name), paged);
     }
 }
