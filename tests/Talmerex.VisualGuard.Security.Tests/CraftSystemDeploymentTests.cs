@@ -1,6 +1,7 @@
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem;
+using Talmerex.VisualGuard.Security.Database;
 using Talmerex.VisualGuard.Security.Folder;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Repository;
@@ -57,5 +58,18 @@ public class CraftSystemDeploymentTests
 
         Assert.Contains("East", paged);
         Assert.Equal(all.Select(f => f.Name), paged);
+    }
+
+    [Fact]
+    public void A_password_holding_a_semicolon_is_kept_in_the_connection_string_rebuilt_for_the_repository()
+    {
+        // What a SQL Server or Oracle repository configuration does to hand its connection string
+        // to the provider (VGSQLServerRepositoryData.Uncrypt).
+        string stored = "Data Source=db;Initial Catalog=vg;User ID=sa;Password=\"Pa;ss\"";
+        string rebuilt = VGDatabaseHelper.BuildConnectionString(VGDatabaseHelper.ParseAndUncryptConnectionString(stored));
+
+        VGDatabaseHelper.GetCredentials(VGDatabaseHelper.ParseConnectionString(rebuilt), out string userId, out string password);
+        Assert.Equal("sa", userId);
+        Assert.Equal("Pa;ss", password);
     }
 }
