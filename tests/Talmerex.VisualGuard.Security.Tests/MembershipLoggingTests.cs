@@ -1,0 +1,55 @@
+using Talmerex.VisualGuard.Security.App;
+using Talmerex.VisualGuard.Security.CraftSystem;
+using Talmerex.VisualGuard.Security.IdentityServer;
+using Talmerex.VisualGuard.Security.Logging;
+using Talmerex.VisualGuard.Security.MFA;
+using Talmerex.VisualGuard.Security.Repository;
+using Xunit;
+
+namespace Talmerex.VisualGuard.Security.Tests;
+
+/// <summary>
+/// Issue 71, membership, logging and identity-server classes of the security core on a file
+/// repository: app client resources, group deletion, event log data and MFA enrollment links.
+/// </summary>
+public class MembershipLoggingTests
+{
+    private static void InTransaction(FileRepository repository, Action<VGIRepositoryConnection> work)
+    {
+        using VGSecurityRuntime runtime = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        VGIRepositoryConnection connection = ((VGCraftController)runtime.CraftSystem).Connection;
+        using VGICraftConnectionLink link = connection.GetConnection();
+        link.Open();
+        using VGRepositoryTransaction transaction = connection.GetTransaction(link);
+        work(connection);
+        transaction.Commit();
+    }
+
+    [Fact]
+    public void An_identity_resource_of_an_app_client_keeps_its_name_and_flags_after_reopening()
+    {
+        using FileRepository repository = FileRepository.Create();
+        var orders = repository.StoreApplication("Orders");
+        // What VGIdentityAppClientInstance.CreateIdentityAppClient hands the repository.
+        var client = (VGIdentityAppClientInformation)Activator.CreateInstance(typeof(VGIdentityAppClientInformation), true)!;
+        client.Name = "Portal";
+        client.AppId = orders.Id;
+        client.IdentityResources = new List<VGIdentityResource> { new VGIdentityResource("openid", "User id", "") { IsRequired = true } };
+        client.AllowedGrantTypes = new List<string>();
+        client.AllowedCorsOriginis = new List<string>();
+        client.RedirectURIs = new List<string>();
+        client.PostLogoutURIs = new List<string>();
+        client.Secrets = new List<VGSecret>();
+        InTransaction(repository, c => c.CreateIdentityAppClient(client));
+
+        // Searched as the identity server's client store searches, from the files rather than
+        // from the cache the save filled.
+        var args = new VGIdentityAppClientArgs();
+        args.SetParam(VGIdentityAppClientFinder.AppId, orders.Id);
+        using VGSecurityRuntime runtime = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        VGIRepositoryConnection connection = ((VGCraftController)runtime.CraftSystem).Connection;
+        VGIdentityResource resource = Assert.Single(Assert.Single(connection.FindIdentityAppClients(args)).IdentityResources);
+        Assert.Equal("openid", resource.Name);
+        Assert.True(resource.IsRequired);
+    }
+}
