@@ -10,7 +10,7 @@ namespace Talmerex.VisualGuard.Security.Tests;
 
 /// <summary>
 /// Issue 71, membership, logging and identity-server classes of the security core on a file
-/// repository: app client resources, group deletion, event log data and MFA enrollment links.
+/// repository: app client resources, group lookup, event log data and MFA enrollment links.
 /// </summary>
 public class MembershipLoggingTests
 {
@@ -51,5 +51,15 @@ public class MembershipLoggingTests
         VGIdentityResource resource = Assert.Single(Assert.Single(connection.FindIdentityAppClients(args)).IdentityResources);
         Assert.Equal("openid", resource.Name);
         Assert.True(resource.IsRequired);
+    }
+
+    [Fact]
+    public void Asking_for_a_group_id_the_repository_does_not_hold_gives_no_group()
+    {
+        using FileRepository repository = FileRepository.Create();
+        using VGSecurityRuntime console = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        Assert.Equal(VGAuthenticationStatus.Success, console.Authenticate(FileRepository.AdminName, FileRepository.AdminPassword).Status);
+
+        Assert.Null(console.Groups.GetGroup(Guid.NewGuid()));
     }
 }
