@@ -62,4 +62,18 @@ public class MembershipLoggingTests
 
         Assert.Null(console.Groups.GetGroup(Guid.NewGuid()));
     }
+
+    [Fact]
+    public void A_log_entry_read_back_from_the_repository_has_no_affected_user()
+    {
+        using FileRepository repository = FileRepository.Create();
+        using VGSecurityRuntime console = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        VGIRepositoryConnection connection = ((VGCraftController)console.CraftSystem).Connection;
+        connection.WriteLog(new VGLogEntry(1000, "Saved", "Orders saved"));
+
+        // The entries the event log queries wrap once the read right is checked.
+        VGLogEntry entry = connection.FindLogEvents(new VGEventLogArgs()).First(e => e.Message == "Orders saved");
+
+        Assert.Null(console.EventLogs.GetUserAffected(new VGEventLog(console.EventLogs, entry)));
+    }
 }
