@@ -76,4 +76,12 @@ public class MembershipLoggingTests
 
         Assert.Null(console.EventLogs.GetUserAffected(new VGEventLog(console.EventLogs, entry)));
     }
+
+    [Fact]
+    public void An_enrollment_link_keeps_the_case_of_the_configured_address()
+    {
+        string link = new VGMFAPolicyManager().GetEnrollmentUrl("https://sso.example.com/Account/Enroll/", "42");
+
+        Assert.Equal("https://sso.example.com/Account/Enroll/mfa/enroll/42", link);
+    }
 }
