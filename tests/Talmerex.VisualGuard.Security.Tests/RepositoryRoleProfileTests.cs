@@ -1,0 +1,40 @@
+using Talmerex.VisualGuard.Security.App;
+using Talmerex.VisualGuard.Security.CraftSystem;
+using Talmerex.VisualGuard.Security.Repository;
+using Talmerex.VisualGuard.Security.Role;
+using Xunit;
+
+namespace Talmerex.VisualGuard.Security.Tests;
+
+/// <summary>
+/// Issue 71, mends of the repository, role and profile classes of the security core (044), on a file repository.
+/// </summary>
+public class RepositoryRoleProfileTests
+{
+    private static void InTransaction(VGIRepositoryConnection connection, System.Action work)
+    {
+        using VGICraftConnectionLink link = connection.GetConnection();
+        link.Open();
+        using VGRepositoryTransaction transaction = connection.GetTransaction(link);
+        work();
+        transaction.Commit();
+    }
+
+    [Fact]
+    public void A_stored_user_renamed_and_renamed_back_keeps_the_repository_id_of_its_name()
+    {
+        using FileRepository repository = FileRepository.Create();
+        var user = repository.StoreUser("jdoe", "Secret#123");
+
+        using VGSecurityRuntime runtime = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        VGIRepositoryConnection connection = ((VGCraftController)runtime.CraftSystem).Connection;
+        VGPrincipalInformation edited = (VGPrincipalInformation)connection.GetPrincipal(user.RepositoryId);
+        edited.Name = "jsmith";
+        edited.Name = "jdoe";
+        InTransaction(connection, () => connection.UpdatePrincipal(edited));
+
+        Assert.Equal("jdoe", edited.RepositoryId);
+        using VGSecurityRuntime reopened = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        Assert.Equal("jdoe", ((VGCraftController)reopened.CraftSystem).Connection.GetPrincipal("jdoe").Name);
+    }
+}
