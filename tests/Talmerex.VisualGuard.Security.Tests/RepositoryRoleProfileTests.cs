@@ -1,4 +1,5 @@
 using Talmerex.VisualGuard.Security.App;
+using Talmerex.VisualGuard.Security.Common.Crypto;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.Repository;
 using Talmerex.VisualGuard.Security.Role;
@@ -36,5 +37,31 @@ public class RepositoryRoleProfileTests
         Assert.Equal("jdoe", edited.RepositoryId);
         using VGSecurityRuntime reopened = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
         Assert.Equal("jdoe", ((VGCraftController)reopened.CraftSystem).Connection.GetPrincipal("jdoe").Name);
+    }
+
+    [Fact]
+    public void A_storage_key_once_activated_is_the_key_the_repository_encrypts_with()
+    {
+        using FileRepository repository = FileRepository.Create();
+        using (VGSecurityRuntime first = repository.Open(VGApplicationInformation.VisualGuardConsoleId))
+        {
+            VGCraftController controller = (VGCraftController)first.CraftSystem;
+            // A new repository's key record is written on its first read by the key actions.
+            InTransaction(controller.Connection, () => controller.CustomActionHelper.GetVGRepoData());
+        }
+        using VGSecurityRuntime runtime = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        VGIRepositoryConnection connection = ((VGCraftController)runtime.CraftSystem).Connection;
+        VGRepositoryDataInformation data = (VGRepositoryDataInformation)connection.GetRepositoryDataInformation();
+        VGCryptoKeyInformation key = new VGCryptoKeyInformation(VGCryptoKeyType.Storage, new byte[32], new byte[16], 256, 128, VGCryptoAlgorithm.AES);
+
+        // The steps of the storage key's replacement, backup and activation (VGCraftCustomActionHelper) once their checks have passed.
+        data.SetStorageKey(key);
+        data.SetExportedAllKeys();
+        data.ActivateKey();
+        VGIRepositoryDataInformation saved = null!;
+        InTransaction(connection, () => saved = connection.UpdateRepositoryDataInformation(data));
+
+        // What the activation hands the new crypto manager as the storage key.
+        Assert.Equal(key.Id, saved.GetStorage()?.Id);
     }
 }
