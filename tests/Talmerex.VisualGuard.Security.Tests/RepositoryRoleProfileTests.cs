@@ -64,4 +64,22 @@ public class RepositoryRoleProfileTests
         // What the activation hands the new crypto manager as the storage key.
         Assert.Equal(key.Id, saved.GetStorage()?.Id);
     }
+
+    [Fact]
+    public void The_contact_number_of_a_passwordless_user_is_read_back_from_the_repository()
+    {
+        using FileRepository repository = FileRepository.Create();
+        // As VGMembershipInstance creates a passwordless user, then stores it once its checks have passed.
+        VGPasswordlessPrincipalInformation user = new VGPasswordlessPrincipalInformation("jdoe", new VGRoleInformation[0], DateTime.UtcNow);
+        user.ContactNumber = "+1 555 0100";
+        using (VGSecurityRuntime runtime = repository.Open(VGApplicationInformation.VisualGuardConsoleId))
+        {
+            VGIRepositoryConnection connection = ((VGCraftController)runtime.CraftSystem).Connection;
+            InTransaction(connection, () => connection.CreatePrincipal(user));
+        }
+
+        using VGSecurityRuntime reopened = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        var stored = (VGPasswordlessPrincipalInformation)((VGCraftController)reopened.CraftSystem).Connection.GetPrincipal(user.RepositoryId);
+        Assert.Equal("+1 555 0100", stored.ContactNumber);
+    }
 }
