@@ -40,4 +40,19 @@ public class WorkFlowServerTests
 
         Assert.Equal("Hello", context.Variables["Greeting"].Value);
     }
+
+    [Fact]
+    public void An_activation_link_to_a_page_with_a_fragment_carries_its_parameter_in_the_query_before_the_fragment()
+    {
+        using FileRepository repository = FileRepository.Create();
+        using VGSecurityRuntime runtime = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        using var context = new VGWorkFlowContext(runtime, null, Guid.NewGuid());
+        var node = new VGWorkFlowNodeGenerateActivationUrl { Name = "ActivationLink", Url = "https://example.com/activate#form", Parameter = "Activate:42", VariableName = "Link" };
+
+        node.Execute(context, new VGWorkFlowTransition());
+
+        Uri link = new Uri((string)context.Variables["Link"].Value);
+        Assert.StartsWith("?param=", link.Query);
+        Assert.Equal("#form", link.Fragment);
+    }
 }
