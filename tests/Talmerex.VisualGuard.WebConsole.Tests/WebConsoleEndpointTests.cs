@@ -1,0 +1,55 @@
+using System.Text.Json;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Talmerex.VisualGuard.Security.Tools.Documentation.Tests;
+using Xunit;
+
+namespace Talmerex.VisualGuard.WebConsole.Tests;
+
+/// <summary>
+/// The grids' EndPoints from the running console, signed in, on the file repository of the host: the page a
+/// grid asks for, the total its pager shows, and a chart bar's events.
+/// </summary>
+[Collection(WebConsoleCollection.Name)]
+public class WebConsoleEndpointTests
+{
+    private readonly WebConsoleHost host;
+
+    public WebConsoleEndpointTests(WebConsoleHost host)
+    {
+        this.host = host;
+    }
+
+    private async Task<HttpClient> SignedInAsync()
+    {
+        HttpClient client = host.BehindLicence.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false, BaseAddress = new Uri("https://localhost") });
+        HttpResponseMessage signedIn = await WebConsoleHost.SignInAsync(client, ConsoleAdministrator.Name, ConsoleAdministrator.Password);
+        Assert.True(signedIn.IsSuccessStatusCode, await signedIn.Content.ReadAsStringAsync());
+        return client;
+    }
+
+    /// <summary>The LoadResult a grid's EndPoint answers: the names of its rows, and its total.</summary>
+    private static async Task<(string[] Names, int Total)> LoadAsync(HttpClient client, string url, string nameProperty)
+    {
+        HttpResponseMessage response = await client.GetAsync(url);
+        string body = await response.Content.ReadAsStringAsync();
+        Assert.True(response.IsSuccessStatusCode, url + " " + response.StatusCode + " " + body);
+        JsonElement result = JsonDocument.Parse(body).RootElement;
+        return (result.GetProperty("data").EnumerateArray().Select(e => e.GetProperty(nameProperty).GetString()!).ToArray(), result.GetProperty("totalCount").GetInt32());
+    }
+
+    [Fact]
+    public async Task The_second_page_of_the_permissions_grid_holds_the_permission_past_the_first()
+    {
+        var sales = host.Repository.StoreApplication("SalesE1");
+        host.Repository.StorePermission(sales, "ReadE1");
+        host.Repository.StorePermission(sales, "WriteE1");
+        using HttpClient client = await SignedInAsync();
+        string url = "/api/PermissionEndPoint/GetData?applicationId=" + sales.Id + "&requireTotalCount=true&take=1&skip=";
+
+        var first = await LoadAsync(client, url + "0", "Name");
+        var second = await LoadAsync(client, url + "1", "Name");
+        Assert.Equal(2, second.Total);
+        Assert.Single(second.Names);
+        Assert.Equal(new[] { "ReadE1", "WriteE1" }, first.Names.Concat(second.Names).OrderBy(n => n).ToArray());
+    }
+}
