@@ -52,4 +52,18 @@ public class WebConsoleEndpointTests
         Assert.Single(second.Names);
         Assert.Equal(new[] { "ReadE1", "WriteE1" }, first.Names.Concat(second.Names).OrderBy(n => n).ToArray());
     }
+
+    [Fact]
+    public async Task The_users_of_one_selected_role_come_a_page_at_a_time()
+    {
+        var sales = host.Repository.StoreApplication("SalesE2");
+        var clerk = host.Repository.StoreRole(sales, "ClerkE2");
+        host.Repository.StoreUser("annE2", "Secret#123", null, clerk);
+        host.Repository.StoreUser("bobE2", "Secret#123", null, clerk);
+        using HttpClient client = await SignedInAsync();
+
+        var page = await LoadAsync(client, "/api/UserEndPoint/GetData?baseFilter=ByRoles%7C" + clerk.Id + "&applicationId=" + sales.Id + "&requireTotalCount=true&take=1&skip=1", "UserName");
+        Assert.Single(page.Names);
+        Assert.Equal(2, page.Total);
+    }
 }
