@@ -66,4 +66,19 @@ public class WebConsoleEndpointTests
         Assert.Single(page.Names);
         Assert.Equal(2, page.Total);
     }
+
+    [Fact]
+    public async Task A_user_holding_both_selected_roles_counts_once_in_the_total()
+    {
+        var sales = host.Repository.StoreApplication("SalesE3");
+        var clerk = host.Repository.StoreRole(sales, "ClerkE3");
+        var auditor = host.Repository.StoreRole(sales, "AuditorE3");
+        host.Repository.StoreUser("annE3", "Secret#123", null, clerk, auditor);
+        host.Repository.StoreUser("bobE3", "Secret#123", null, auditor);
+        using HttpClient client = await SignedInAsync();
+
+        var page = await LoadAsync(client, "/api/UserEndPoint/GetData?baseFilter=ByRoles%7C" + clerk.Id + "," + auditor.Id + "&applicationId=" + sales.Id + "&requireTotalCount=true&take=10", "UserName");
+        Assert.Equal(new[] { "annE3", "bobE3" }, page.Names.OrderBy(n => n).ToArray());
+        Assert.Equal(2, page.Total);
+    }
 }
