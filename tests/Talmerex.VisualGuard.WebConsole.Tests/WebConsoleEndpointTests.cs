@@ -81,4 +81,20 @@ public class WebConsoleEndpointTests
         Assert.Equal(new[] { "annE3", "bobE3" }, page.Names.OrderBy(n => n).ToArray());
         Assert.Equal(2, page.Total);
     }
+
+    [Fact]
+    public async Task The_events_of_an_hourly_bar_sent_without_its_hour_are_asked_of_the_repository()
+    {
+        using HttpClient client = await SignedInAsync();
+        string url = "/api/HistoricalDataMonitoringEventsEndPoint/GetData?requireTotalCount=true"
+            + "&model%5BMonitoringType%5D%5BMonitoringChartType%5D=Hourly&model%5BMonitoringType%5D%5BStartDate%5D=&model%5BMonitoringType%5D%5BEndDate%5D="
+            + "&model%5BMonitoringType%5D%5BApplicationId%5D=&model%5BMonitoringChart%5D%5BTimeSpanValue%5D=&model%5BMonitoringChart%5D%5BDateTimeValue%5D="
+            + "&model%5BMonitoringChart%5D%5BChartLegend%5D=InvalidLogonAttempt"
+            + "&model%5BMonitoringChart%5D%5BChartLegendValue%5D=1"
+            + "&model%5BMonitoringChart%5D%5BDateTimeValueString%5D=" + Uri.EscapeDataString(DateTime.UtcNow.ToString("M/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture));
+
+        // the bar's hour falls back to 0 and the events are asked of the repository, whose licence refuses them here
+        HttpResponseMessage response = await client.GetAsync(url);
+        Assert.Equal("UnAuthorized Access. Your license is expired", await response.Content.ReadAsStringAsync());
+    }
 }
