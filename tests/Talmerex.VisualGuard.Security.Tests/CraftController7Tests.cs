@@ -9,22 +9,11 @@ using Xunit;
 namespace Talmerex.VisualGuard.Security.Tests;
 
 /// <summary>
-/// Issue 69, the craft system's controllers on a file repository: module search, permission
+/// The craft system's controllers on a file repository: module search, permission
 /// folders and the administration's read check of a permission.
 /// </summary>
 public class CraftController7Tests
 {
-    private static void InTransaction(FileRepository repository, Action<VGIRepositoryConnection> work)
-    {
-        using VGSecurityRuntime runtime = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
-        VGIRepositoryConnection connection = ((VGCraftController)runtime.CraftSystem).Connection;
-        using VGICraftConnectionLink link = connection.GetConnection();
-        link.Open();
-        using VGRepositoryTransaction transaction = connection.GetTransaction(link);
-        work(connection);
-        transaction.Commit();
-    }
-
     [Fact]
     public void Searching_the_modules_by_a_name_no_module_has_finds_none()
     {
@@ -43,7 +32,7 @@ public class CraftController7Tests
         using FileRepository repository = FileRepository.Create();
         var orders = repository.StoreApplication("Orders");
         var billing = repository.StoreApplication("Billing");
-        InTransaction(repository, c =>
+        repository.InTransaction(c =>
         {
             for (int i = 0; i < 8; i++)
                 c.CreatePermissionFolder(new VGFolderInformation("Billing " + i, billing.Id) { Parent = billing.Id });
@@ -66,7 +55,7 @@ public class CraftController7Tests
         var approve = repository.StorePermission(orders, "Approve");
         VGApplicationInformation consoleApplication = null!;
         VGPermission readAllApplications = null!;
-        InTransaction(repository, c =>
+        repository.InTransaction(c =>
         {
             consoleApplication = (VGApplicationInformation)c.GetApplication(VGApplicationInformation.VisualGuardConsoleId);
             readAllApplications = (VGPermission)c.GetPermission(VGSecurityAdministrationBase.PermissionIdCanReadAllApplications);
@@ -88,7 +77,7 @@ public class CraftController7Tests
         var clerks = repository.StorePermissionSet(orders, "Clerks");
         var managers = new VGPermissionSet("Managers", orders.Id, "", false);
         managers.GrantedPermissionSets = new VGIPermissionSetInformation[] { clerks };
-        InTransaction(repository, c => c.CreatePermissionSet(managers));
+        repository.InTransaction(c => c.CreatePermissionSet(managers));
 
         using VGSecurityRuntime console = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
         VGCraftController controller = (VGCraftController)console.CraftSystem;

@@ -10,7 +10,7 @@ using Xunit;
 namespace Talmerex.VisualGuard.Security.Tests;
 
 /// <summary>
-/// Issue 71, mends of the craft system, database helpers and deployment: paging of the user
+/// The craft system, database helpers and deployment: paging of the user
 /// searches and permission folders, and the connection string rebuilt for a repository.
 /// </summary>
 public class CraftSystemDeploymentTests
@@ -39,16 +39,11 @@ public class CraftSystemDeploymentTests
     {
         using FileRepository repository = FileRepository.Create();
         var orders = repository.StoreApplication("Orders");
-        using (VGSecurityRuntime store = repository.Open(VGApplicationInformation.VisualGuardConsoleId))
+        repository.InTransaction(connection =>
         {
-            VGIRepositoryConnection connection = ((VGCraftController)store.CraftSystem).Connection;
-            using VGICraftConnectionLink link = connection.GetConnection();
-            link.Open();
-            using VGRepositoryTransaction transaction = connection.GetTransaction(link);
             VGFolderInformation sales = connection.CreatePermissionFolder(new VGFolderInformation("Sales", orders.Id) { Parent = orders.Id });
             connection.CreatePermissionFolder(new VGFolderInformation("East", orders.Id) { Parent = sales.Id });
-            transaction.Commit();
-        }
+        });
 
         using VGSecurityRuntime console = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
         Assert.Equal(VGAuthenticationStatus.Success, console.Authenticate(FileRepository.AdminName, FileRepository.AdminPassword).Status);

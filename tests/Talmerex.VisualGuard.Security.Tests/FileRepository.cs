@@ -33,7 +33,7 @@ internal abstract class RepositoryStore
         return new VGSecurityRuntime(DataFor(applicationId)) { ReplaceCurrentPrincipal = false };
     }
 
-    protected void InTransaction(Action<VGIRepositoryConnection> work)
+    public void InTransaction(Action<VGIRepositoryConnection> work)
     {
         using VGSecurityRuntime runtime = Open(VGApplicationInformation.VisualGuardConsoleId);
         VGIRepositoryConnection connection = ((VGCraftController)runtime.CraftSystem).Connection;

@@ -5,7 +5,7 @@ using Xunit;
 namespace Talmerex.VisualGuard.Security.Tests;
 
 /// <summary>
-/// Issue 71, identity modules and domains of the security core on a file repository.
+/// Identity modules and domains of the security core on a file repository.
 /// </summary>
 public class IdentityModuleDomainTests
 {

@@ -9,22 +9,11 @@ using Xunit;
 namespace Talmerex.VisualGuard.Security.Tests;
 
 /// <summary>
-/// Issue 71, membership, logging and identity-server classes of the security core on a file
+/// Membership, logging and identity-server classes of the security core on a file
 /// repository: app client resources, group lookup, event log data and MFA enrollment links.
 /// </summary>
 public class MembershipLoggingTests
 {
-    private static void InTransaction(FileRepository repository, Action<VGIRepositoryConnection> work)
-    {
-        using VGSecurityRuntime runtime = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
-        VGIRepositoryConnection connection = ((VGCraftController)runtime.CraftSystem).Connection;
-        using VGICraftConnectionLink link = connection.GetConnection();
-        link.Open();
-        using VGRepositoryTransaction transaction = connection.GetTransaction(link);
-        work(connection);
-        transaction.Commit();
-    }
-
     [Fact]
     public void An_identity_resource_of_an_app_client_keeps_its_name_and_flags_after_reopening()
     {
@@ -40,7 +29,7 @@ public class MembershipLoggingTests
         client.RedirectURIs = new List<string>();
         client.PostLogoutURIs = new List<string>();
         client.Secrets = new List<VGSecret>();
-        InTransaction(repository, c => c.CreateIdentityAppClient(client));
+        repository.InTransaction(c => c.CreateIdentityAppClient(client));
 
         // Searched as the identity server's client store searches, from the files rather than
         // from the cache the save filled.

@@ -9,7 +9,7 @@ using Xunit;
 namespace Talmerex.VisualGuard.Security.Tests;
 
 /// <summary>
-/// Issue 71: membership and permission mends of the security core, on a file repository.
+/// Membership and permissions of the security core, on a file repository.
 /// </summary>
 public class MembershipPermissionTests
 {
@@ -19,17 +19,12 @@ public class MembershipPermissionTests
         using FileRepository repository = FileRepository.Create();
         var application = repository.StoreApplication("Orders");
         repository.StoreUser("jdoe", "Secret#123", c => c.SetPasswordQuestionAndAnswer("Pet?", "Rex", DateTime.UtcNow), repository.StoreRole(application, "Clerk"));
-        using (VGSecurityRuntime console = repository.Open(VGApplicationInformation.VisualGuardConsoleId))
+        repository.InTransaction(connection =>
         {
-            VGIRepositoryConnection connection = ((VGCraftController)console.CraftSystem).Connection;
-            using VGICraftConnectionLink link = connection.GetConnection();
-            link.Open();
-            using VGRepositoryTransaction transaction = connection.GetTransaction(link);
             VGIRepositoryInformation information = connection.GetRepositoryInformation();
             information.PasswordPolicy.EnablePasswordReset = true;
             connection.UpdateRepository(information);
-            transaction.Commit();
-        }
+        });
 
         using VGSecurityRuntime runtime = repository.Open(application.Id);
         Assert.Equal(VGAuthenticationStatus.Success, runtime.Authenticate("jdoe", "Secret#123").Status);

@@ -8,7 +8,7 @@ using Xunit;
 namespace Talmerex.VisualGuard.Security.Tests;
 
 /// <summary>
-/// Issue 71, mends of the repository, role and profile classes of the security core (044), on a file repository.
+/// The repository, role and profile classes of the security core (044), on a file repository.
 /// </summary>
 public class RepositoryRoleProfileTests
 {

@@ -8,31 +8,20 @@ using Xunit;
 namespace Talmerex.VisualGuard.Security.Tests;
 
 /// <summary>
-/// Issue 71, the workflow nodes the workflow server runs, on a file repository: a stored process
+/// The workflow nodes the workflow server runs, on a file repository: a stored process
 /// read back, an activation link.
 /// </summary>
 public class WorkFlowServerTests
 {
-    private static void InTransaction(FileRepository repository, Action<VGIRepositoryConnection> work)
-    {
-        using VGSecurityRuntime runtime = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
-        VGIRepositoryConnection connection = ((VGCraftController)runtime.CraftSystem).Connection;
-        using VGICraftConnectionLink link = connection.GetConnection();
-        link.Open();
-        using VGRepositoryTransaction transaction = connection.GetTransaction(link);
-        work(connection);
-        transaction.Commit();
-    }
-
     [Fact]
     public void A_set_variable_node_read_back_from_the_repository_sets_the_value_it_was_saved_with()
     {
         using FileRepository repository = FileRepository.Create();
         var process = new VGWorkFlowProcessInformation("Greetings");
         process.RootSequence.Add(new VGWorkFlowNodeSetVariable { Name = "SetGreeting", VariableName = "Greeting", Value = "Hello" });
-        InTransaction(repository, c => c.CreateWorkFlowProcess(process));
+        repository.InTransaction(c => c.CreateWorkFlowProcess(process));
         VGWorkFlowProcessInformation stored = null!;
-        InTransaction(repository, c => stored = c.GetWorkFlowProcess(process.Id));
+        repository.InTransaction(c => stored = c.GetWorkFlowProcess(process.Id));
 
         using VGSecurityRuntime runtime = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
         using var context = new VGWorkFlowContext(runtime, null, stored.RootSequence.Id);

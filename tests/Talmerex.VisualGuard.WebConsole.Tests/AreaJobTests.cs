@@ -1,7 +1,6 @@
 using System.Net;
 using System.Text.Json;
 using Microsoft.AspNetCore.Hosting;
-using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
 using Talmerex.VisualGuard.Security;
 using Talmerex.VisualGuard.Security.Tools.Documentation.Tests;
@@ -23,14 +22,6 @@ public class AreaJobTests
     public AreaJobTests(WebConsoleHost host)
     {
         this.host = host;
-    }
-
-    private async Task<HttpClient> SignedInAsync()
-    {
-        HttpClient client = host.BehindLicence.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false, BaseAddress = new Uri("https://localhost") });
-        HttpResponseMessage signedIn = await WebConsoleHost.SignInAsync(client, ConsoleAdministrator.Name, ConsoleAdministrator.Password);
-        Assert.True(signedIn.IsSuccessStatusCode, await signedIn.Content.ReadAsStringAsync());
-        return client;
     }
 
     private static async Task<string> PageAsync(HttpClient client, string url)
@@ -60,7 +51,7 @@ public class AreaJobTests
     public async Task Job1_applications_list_details_security_add_and_PowerBuilder_mapping()
     {
         var orders = host.Repository.StoreApplication("Orders");
-        using (HttpClient client = await SignedInAsync())
+        using (HttpClient client = await host.SignedInAsync())
         {
             string list = await PageAsync(client, "/VGApplication/Application");
             Assert.Contains(">Orders</a>", list);
@@ -101,7 +92,7 @@ public class AreaJobTests
     {
         var jdoe = host.Repository.StoreUser("jdoe2", "Secret#123");
         var managers = host.Repository.StoreGroup("Managers2", Array.Empty<Talmerex.VisualGuard.Security.Role.VGRoleInformation>());
-        using HttpClient client = await SignedInAsync();
+        using HttpClient client = await host.SignedInAsync();
 
         string users = await PageAsync(client, "/api/UserEndPoint/GetData?baseFilter=None%7C&requireTotalCount=true&take=100");
         Assert.Contains("\"jdoe2\"", users);
@@ -154,7 +145,7 @@ public class AreaJobTests
         var clerks = host.Repository.StorePermissionSet(sales, "Clerks3", read);
         var clerk = host.Repository.StoreRole(sales, "Clerk3", clerks);
         var team = host.Repository.StoreGroup("Team3", new[] { clerk });
-        using HttpClient client = await SignedInAsync();
+        using HttpClient client = await host.SignedInAsync();
         string app = sales.Id.ToString();
 
         // groups: list, a group's roles and permissions, create (empty name, duplicate)
@@ -201,7 +192,7 @@ public class AreaJobTests
         host.Repository.StoreGroup("Team4", new[] { clerk });
         var others = host.Repository.StoreGroup("Others4", Array.Empty<Talmerex.VisualGuard.Security.Role.VGRoleInformation>());
         var jdoe = host.Repository.StoreUser("jdoe4", "Secret#123");
-        using HttpClient client = await SignedInAsync();
+        using HttpClient client = await host.SignedInAsync();
         string app = sales.Id.ToString(), role = clerk.Id.ToString();
 
         // the groups to pick from, and the role's own groups
@@ -232,7 +223,7 @@ public class AreaJobTests
     {
         var sales = host.Repository.StoreApplication("Sales5");
         var clerks = host.Repository.StorePermissionSet(sales, "Clerks5", host.Repository.StorePermission(sales, "ReadOrders5"));
-        using HttpClient client = await SignedInAsync();
+        using HttpClient client = await host.SignedInAsync();
         string id = clerks.Id.ToString();
 
         // the grant/revoke trees and the removal reach the licence check (the removal answers the sets left in place)
@@ -249,7 +240,7 @@ public class AreaJobTests
         var sales = host.Repository.StoreApplication("Sales6");
         var read = host.Repository.StorePermission(sales, "ReadOrders6");
         var clerk = host.Repository.StoreRole(sales, "Clerk6", host.Repository.StorePermissionSet(sales, "Clerks6", read));
-        using HttpClient client = await SignedInAsync();
+        using HttpClient client = await host.SignedInAsync();
 
         // the modal's tree loads the EndPoint with the permission and the role it was opened for
         string tree = await PageAsync(client, "/VGApplication/Permission/GetPermissionComingFromTreeList?selectedPermissionId=" + read.Id + "&entityId=" + clerk.Id + "&entityType=Role");
@@ -273,7 +264,7 @@ public class AreaJobTests
         var stock = host.Repository.StoreApplication("Stock7", a => a.ApplicationType = VGApplicationType.PowerBuilder);
         var print = host.Repository.StorePermission(stock, "Print7");
         var jdoe = host.Repository.StoreUser("jdoe7", "Secret#123");
-        using HttpClient client = await SignedInAsync();
+        using HttpClient client = await host.SignedInAsync();
         var differing = new List<string>();
         foreach (var (page, endPoint, sends, reads) in new (string, string, string[], string[]?)[]
         {
@@ -318,7 +309,7 @@ public class AreaJobTests
     {
         var portal = host.Repository.StoreApplication("Portal4");
         Guid clientId = StoreIdentityAppClient(portal.Id, "PortalWeb4", "s3cret-4");
-        using HttpClient client = await SignedInAsync();
+        using HttpClient client = await host.SignedInAsync();
 
         string page = await PageAsync(client, "/VGApplication/Application/IdentityClients/" + portal.Id);
         Assert.Contains("<h2>PortalWeb4</h2>", page);
@@ -341,7 +332,7 @@ public class AreaJobTests
         var billing = host.Repository.StoreApplication("Billing8");
         var pay = host.Repository.StorePermission(billing, "PayInvoice8");
         var payer = host.Repository.StoreUser("payer8", "Secret#123", null, host.Repository.StoreRole(billing, "Payer8", host.Repository.StorePermissionSet(billing, "Paying8", pay)));
-        using HttpClient client = await SignedInAsync();
+        using HttpClient client = await host.SignedInAsync();
 
         string details = await PageAsync(client, "/VGApplication/Application/GetApplicationDetails?applicationId=" + billing.Id);
         Assert.Contains("/VGDocumentation/Documentation/GeneratePermissionMatrix?applicationId=" + billing.Id, details);
@@ -363,7 +354,7 @@ public class AreaJobTests
     [Fact]
     public async Task Job7_the_MFA_policy_page_its_checks_and_the_licence_refusing_its_update()
     {
-        using HttpClient client = await SignedInAsync();
+        using HttpClient client = await host.SignedInAsync();
 
         string page = await PageAsync(client, "/vgsetting/mfa/" + Guid.Empty);
         Assert.Contains("id=\"vg-mfa-policy\"", page);

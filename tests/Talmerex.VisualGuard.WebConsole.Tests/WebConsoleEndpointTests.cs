@@ -1,5 +1,4 @@
 using System.Text.Json;
-using Microsoft.AspNetCore.Mvc.Testing;
 using Talmerex.VisualGuard.Security.Tools.Documentation.Tests;
 using Xunit;
 
@@ -19,14 +18,6 @@ public class WebConsoleEndpointTests
         this.host = host;
     }
 
-    private async Task<HttpClient> SignedInAsync()
-    {
-        HttpClient client = host.BehindLicence.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false, BaseAddress = new Uri("https://localhost") });
-        HttpResponseMessage signedIn = await WebConsoleHost.SignInAsync(client, ConsoleAdministrator.Name, ConsoleAdministrator.Password);
-        Assert.True(signedIn.IsSuccessStatusCode, await signedIn.Content.ReadAsStringAsync());
-        return client;
-    }
-
     /// <summary>The LoadResult a grid's EndPoint answers: the names of its rows, and its total.</summary>
     private static async Task<(string[] Names, int Total)> LoadAsync(HttpClient client, string url, string nameProperty)
     {
@@ -43,7 +34,7 @@ public class WebConsoleEndpointTests
         var sales = host.Repository.StoreApplication("SalesE1");
         host.Repository.StorePermission(sales, "ReadE1");
         host.Repository.StorePermission(sales, "WriteE1");
-        using HttpClient client = await SignedInAsync();
+        using HttpClient client = await host.SignedInAsync();
         string url = "/api/PermissionEndPoint/GetData?applicationId=" + sales.Id + "&requireTotalCount=true&take=1&skip=";
 
         var first = await LoadAsync(client, url + "0", "Name");
@@ -60,7 +51,7 @@ public class WebConsoleEndpointTests
         var clerk = host.Repository.StoreRole(sales, "ClerkE2");
         host.Repository.StoreUser("annE2", "Secret#123", null, clerk);
         host.Repository.StoreUser("bobE2", "Secret#123", null, clerk);
-        using HttpClient client = await SignedInAsync();
+        using HttpClient client = await host.SignedInAsync();
 
         var page = await LoadAsync(client, "/api/UserEndPoint/GetData?baseFilter=ByRoles%7C" + clerk.Id + "&applicationId=" + sales.Id + "&requireTotalCount=true&take=1&skip=1", "UserName");
         Assert.Single(page.Names);
@@ -75,7 +66,7 @@ public class WebConsoleEndpointTests
         var auditor = host.Repository.StoreRole(sales, "AuditorE3");
         host.Repository.StoreUser("annE3", "Secret#123", null, clerk, auditor);
         host.Repository.StoreUser("bobE3", "Secret#123", null, auditor);
-        using HttpClient client = await SignedInAsync();
+        using HttpClient client = await host.SignedInAsync();
 
         var page = await LoadAsync(client, "/api/UserEndPoint/GetData?baseFilter=ByRoles%7C" + clerk.Id + "," + auditor.Id + "&applicationId=" + sales.Id + "&requireTotalCount=true&take=10", "UserName");
         Assert.Equal(new[] { "annE3", "bobE3" }, page.Names.OrderBy(n => n).ToArray());
@@ -85,7 +76,7 @@ public class WebConsoleEndpointTests
     [Fact]
     public async Task The_events_of_an_hourly_bar_sent_without_its_hour_are_asked_of_the_repository()
     {
-        using HttpClient client = await SignedInAsync();
+        using HttpClient client = await host.SignedInAsync();
         string url = "/api/HistoricalDataMonitoringEventsEndPoint/GetData?requireTotalCount=true"
             + "&model%5BMonitoringType%5D%5BMonitoringChartType%5D=Hourly&model%5BMonitoringType%5D%5BStartDate%5D=&model%5BMonitoringType%5D%5BEndDate%5D="
             + "&model%5BMonitoringType%5D%5BApplicationId%5D=&model%5BMonitoringChart%5D%5BTimeSpanValue%5D=&model%5BMonitoringChart%5D%5BDateTimeValue%5D="

@@ -63,6 +63,15 @@ public sealed class WebConsoleHost : WebApplicationFactory<Program>
         return CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false, BaseAddress = new Uri("https://localhost") });
     }
 
+    /// <summary>A browser on the console behind the licence check, signed in as the console administrator.</summary>
+    public async Task<HttpClient> SignedInAsync()
+    {
+        HttpClient client = BehindLicence.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false, BaseAddress = new Uri("https://localhost") });
+        HttpResponseMessage signedIn = await SignInAsync(client, ConsoleAdministrator.Name, ConsoleAdministrator.Password);
+        Assert.True(signedIn.IsSuccessStatusCode, await signedIn.Content.ReadAsStringAsync());
+        return client;
+    }
+
     /// <summary>The Login page's form post (handler Authentication), as its script sends the page's form.</summary>
     public static async Task<HttpResponseMessage> SignInAsync(HttpClient client, string userName, string password)
     {
