@@ -295,11 +295,15 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
                         throw new InvalidOperationException(VGWebConsoleResource.SequenceNotFound);
                     }
                     // The node is removed only when its containing sequence matches sequenceId.
-                    // Otherwise nothing is saved, yet the same success message is returned.
+                    // Otherwise nothing is saved and an error is returned.
                     if (sequence.Id == sequenceId)
                     {
                         sequence.Remove(node);
                         VGWebConsoleManager.Runtime.WorkFlow.UpdateProcess(process);
+                    }
+                    else
+                    {
+                        throw new InvalidOperationException(VGWebConsoleResource.SequenceNotFound);
                     }
                 }
                 return Successful(VGWebConsoleResource.WorkflowDeleted);
