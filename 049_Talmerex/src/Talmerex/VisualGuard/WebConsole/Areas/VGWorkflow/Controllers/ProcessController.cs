@@ -295,13 +295,19 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
             try
             {
                 VGWorkFlowProcess process = VGWebConsoleManager.Runtime.WorkFlow.GetProcess(processId);
+
+                if (process == null)
+                {
+                    throw new VGInvalidOperationException(VGWebConsoleResource.ProcessNotFound);
+                }
+
                 model.Id = process.Id;
                 model.Name = process.Name;
                 model.Description = process.Description;
             }
             catch (Exception ex)
             {
-                VGTrace.TraceException(ex);
+                throw VGTrace.TraceException(ex);
             }
 
             return View("ProcessCustom", model);
