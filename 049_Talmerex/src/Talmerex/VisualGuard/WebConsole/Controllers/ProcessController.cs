@@ -272,6 +272,7 @@ namespace Talmerex.VisualGuard.WebConsole.Controllers
 		/// <param name="sourceId"></param>
 		/// <param name="newProcessName"></param>
 		/// <returns></returns>
+		[VGWebAuthorize(PermissionIds = "a9966361-a805-45e6-9481-578663e840a0")] // Create
 		public JsonResult CopyProcess(Guid sourceId, string newProcessName)
 		{
 			try
@@ -295,6 +296,7 @@ namespace Talmerex.VisualGuard.WebConsole.Controllers
 		/// </summary>
 		/// <returns></returns>
 		[HttpPost]
+		[VGWebAuthorize(PermissionIds = "a9966361-a805-45e6-9481-578663e840a0")] // Create
 		public JsonResult ImportProcess()
 		{
 			try

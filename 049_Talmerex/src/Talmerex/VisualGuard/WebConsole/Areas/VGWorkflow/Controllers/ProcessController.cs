@@ -240,6 +240,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
             return model;
         }
 
+        [Talmerex.VisualGuard.Security.WebForm.Core.VGAuthorize(PermissionIds = "a9966361-a805-45e6-9481-578663e840a0")]
         public IActionResult CopyProcess(System.Guid sourceId, string newProcessName)
         {
             try
