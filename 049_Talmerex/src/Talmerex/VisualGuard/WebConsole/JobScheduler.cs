@@ -58,7 +58,7 @@ namespace Talmerex.VisualGuard.WebConsole
             }
             catch (Exception e)
             {
-                throw VGTrace.TraceException(e);
+                VGTrace.TraceException(e);
             }
         }
         private static List<Type> GetVGModuleSchedulerTypes(List<Assembly> vgAssemblies)
@@ -83,14 +83,19 @@ namespace Talmerex.VisualGuard.WebConsole
             TimeSpan idletimeOut = new TimeSpan(0, 20, 0);
             try
             {
-                System.DirectoryServices.DirectoryEntry appPoolsEntry = new System.DirectoryServices.DirectoryEntry("IIS://localhost/W3SVC/AppPools");
-                foreach (System.DirectoryServices.DirectoryEntry appPool in appPoolsEntry.Children)
+                using (System.DirectoryServices.DirectoryEntry appPoolsEntry = new System.DirectoryServices.DirectoryEntry("IIS://localhost/W3SVC/AppPools"))
                 {
-                    if (appPool.Name == appPoolName)
+                    foreach (System.DirectoryServices.DirectoryEntry appPool in appPoolsEntry.Children)
                     {
-                        int timeout = (int)appPool.InvokeGet("IdleTimeout");
-                        idletimeOut = new TimeSpan(0, timeout, 0);
-                        break;
+                        using (appPool)
+                        {
+                            if (appPool.Name == appPoolName)
+                            {
+                                int timeout = (int)appPool.InvokeGet("IdleTimeout");
+                                idletimeOut = new TimeSpan(0, timeout, 0);
+                                break;
+                            }
+                        }
                     }
                 }
                 VGWebConsoleManager.HasExceptionWhileAccessingAppPool = false;

@@ -120,10 +120,11 @@ namespace Talmerex.VisualGuard.WebConsole.BackgroundProcess
 
             try
             {
-                var iis = new DirectoryEntry("IIS://localhost/W3SVC/AppPools");
+                using var iis = new DirectoryEntry("IIS://localhost/W3SVC/AppPools");
 
                 foreach (DirectoryEntry node in iis.Children)
                 {
+                    using DirectoryEntry entry = node;
                     if (node.Name == appPoolName)
                     {
                         var name = node.Name;
