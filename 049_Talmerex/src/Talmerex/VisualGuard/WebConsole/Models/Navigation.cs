@@ -54,6 +54,7 @@ namespace Talmerex.VisualGuard.WebConsole.Models
         /// <summary>
         /// Internal constructors keep menu items from being created outside this assembly.
         /// </summary>
+        [JsonConstructor]
         internal ListItem()
         {
         }
