@@ -58,9 +58,8 @@ namespace Talmerex.VisualGuard.WebConsole
             // Type.GetType needs an assembly-qualified name for types outside this assembly and
             // mscorlib, so the posted "$type" must carry it.
             nodeType = Type.GetType(type);
-            // An unresolved name returns true with a null type, so callers then reach
-            // Activator.CreateInstance with null; only a resolved non-node type is rejected.
-            return nodeType == null || typeof(VGWorkFlowNode).IsAssignableFrom(nodeType);
+            // An unresolved name and a resolved non-node type are both rejected.
+            return nodeType != null && typeof(VGWorkFlowNode).IsAssignableFrom(nodeType);
         }
 
         /// <summary>
@@ -91,14 +90,13 @@ namespace Talmerex.VisualGuard.WebConsole
                     // Child sequences are matched to the posted ones by Name; the filter is built
                     // by string formatting, so a quote in a name changes the query.
                     JToken subObj = nodeObject["Children"].SelectToken(string.Format("$.[?(@.Name=='{0}')]", sequence.Name));
-                    if ((subObj is JObject))
+                    // When no posted sequence matches, the sequence keeps the Id set by its
+                    // constructor.
+                    jObject = subObj as JObject;
+                    if (jObject != null)
                     {
-                        // When no posted sequence matches, jObject keeps the previous match, or
-                        // stays null for the first one, and that value is passed to SetProperty.
-                        jObject = subObj as JObject;
+                        SetProperty(propertyInfo, jObject, sequence, "Id", typeof(Guid));
                     }
-
-                    SetProperty(propertyInfo, jObject, sequence, "Id", typeof(Guid));
                 }
 
                 return vgworkflownode;
@@ -171,8 +169,7 @@ namespace Talmerex.VisualGuard.WebConsole
             {
                 JObject rootSequence = fullJson["RootSequence"] as JObject;
 
-                // A missing RootSequence makes the cast null and throws, which the catch below
-                // swallows.
+                // A missing RootSequence makes the cast null and throws, which reaches the caller.
                 if (!rootSequence.HasValues)
                     return;
 
@@ -180,7 +177,7 @@ namespace Talmerex.VisualGuard.WebConsole
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 
@@ -247,6 +244,10 @@ namespace Talmerex.VisualGuard.WebConsole
                 index = FindIndexFromJArray(sequenceNodes, node);
                 VGWorkFlowSequence sequence2 = process.RootSequence.FindSequenceBySequenceId(sequenceId);
                 sequenceNode = GetWorkFlowNodeByTypeV2(type, node);
+                if (sequenceNode == null)
+                {
+                    throw new JsonSerializationException("Unknown workflow node type: " + type);
+                }
                 sequence2.Nodes.Insert(index, sequenceNode);
             }
 
@@ -326,7 +327,7 @@ namespace Talmerex.VisualGuard.WebConsole
         }
 
         /// <summary>
-        /// Older merge path, not called from ReadJson; it also swallows every exception at the end.
+        /// Older merge path, not called from ReadJson; unlike that path, it swallows every exception at the end.
         /// </summary>
         private void GetWorkflowObject(JObject jData, object objToSet, VGWorkFlowProcess process)
         {
