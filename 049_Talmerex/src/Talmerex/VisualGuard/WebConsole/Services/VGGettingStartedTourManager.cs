@@ -436,15 +436,9 @@ namespace Talmerex.VisualGuard.WebConsole.Services
                 gettingStartedInfo = VGExtender.DeserializeFromJson<VGGettingStartedInfo>(strJson);
 
                 VGAdministrationInstance administration = VGWebConsoleManager.Runtime.Administration;
-                if (administration.CanCreateAndReadApplication())
-                {
-                    gettingStartedInfo.CanCreateApplication = true;
-                }
+                gettingStartedInfo.CanCreateApplication = administration.CanCreateAndReadApplication();
 
-                if (administration.CanCreateRoles())
-                {
-                    gettingStartedInfo.CanCreateRole = true;
-                }
+                gettingStartedInfo.CanCreateRole = administration.CanCreateRoles();
 
                 // Permission rights depend on the tour's application, so the lookup runs only once
                 // an application id is stored; an empty id leaves CanCreatePermission as read from
@@ -452,15 +446,15 @@ namespace Talmerex.VisualGuard.WebConsole.Services
                 if (Guid.Empty != gettingStartedInfo.ApplicationId)
                 {
                     VGApplication application = VGWebConsoleManager.Runtime.Application.GetApplicationById(gettingStartedInfo.ApplicationId).VGApplication;
-                    if (administration.CanCreateAndReadPermission(application))
-                    {
-                        gettingStartedInfo.CanCreatePermission = true;
-                    }
+                    gettingStartedInfo.CanCreatePermission = administration.CanCreateAndReadPermission(application);
                 }
             }
             catch (Exception ex)
             {
-                gettingStartedInfo = new VGGettingStartedInfo();
+                if (gettingStartedInfo == null)
+                {
+                    gettingStartedInfo = new VGGettingStartedInfo();
+                }
                 VGTrace.TraceException(ex);
             }
 
