@@ -85,8 +85,8 @@ namespace Talmerex.VisualGuard.WebConsole
         /// </summary>
         private void RefreshModules()
         {
-            this._modules = new List<VGWebConsoleConfig>();
-            this._modulesName = new Dictionary<Guid, VGWebConsoleConfig>();
+            List<VGWebConsoleConfig> modules = new List<VGWebConsoleConfig>();
+            Dictionary<Guid, VGWebConsoleConfig> modulesName = new Dictionary<Guid, VGWebConsoleConfig>();
 
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.Load(GetFileConfigPath());
@@ -102,11 +102,14 @@ namespace Talmerex.VisualGuard.WebConsole
 
                 VGWebConsoleConfig config = new VGWebConsoleConfig(new Guid(id), name, path, enable);
 
-                this._modules.Add(config);
+                modules.Add(config);
                 // Dictionary.Add throws on a duplicate Id, so two entries with the same Id break
                 // the whole load.
-                this._modulesName.Add(config.ModuleId, config);
+                modulesName.Add(config.ModuleId, config);
             }
+
+            this._modulesName = modulesName;
+            this._modules = modules;
         }
 
         /// <summary>
