@@ -105,6 +105,10 @@ namespace Talmerex.VisualGuard.WebConsole
                 index = FindIndexFromJArray(sequenceNodes, node);
                 VGWorkFlowSequence sequenceObj = process.RootSequence.FindSequenceBySequenceId(sequenceId);
                 nodeObj = GetWorkFlowNodeByType(nodeType, node);
+                if (nodeObj == null)
+                {
+                    throw new JsonSerializationException("Unknown workflow node type: " + nodeType);
+                }
                 sequenceObj.Nodes.Insert(index, nodeObj);
             }
 
@@ -154,7 +158,7 @@ namespace Talmerex.VisualGuard.WebConsole
         private VGWorkFlowNode GetWorkFlowNodeByType(string type, JObject nodeObject)
         {
             Type nodeType = Type.GetType(type);
-            if (nodeType != null && !typeof(VGWorkFlowNode).IsAssignableFrom(nodeType))
+            if (nodeType == null || !typeof(VGWorkFlowNode).IsAssignableFrom(nodeType))
             {
                 return null;
             }
@@ -172,8 +176,8 @@ namespace Talmerex.VisualGuard.WebConsole
                     if (childNodes is JObject)
                     {
                         childNodeObj = (childNodes as JObject);
+                        SetProperty(nodePropInfo, childNodeObj, sequence, "Id", typeof(Guid));
                     }
-                    SetProperty(nodePropInfo, childNodeObj, sequence, "Id", typeof(Guid));
                 }
                 return nodeObj;
             }
