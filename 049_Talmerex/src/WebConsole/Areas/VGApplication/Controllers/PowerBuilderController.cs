@@ -66,10 +66,9 @@ namespace WebConsole.Areas.VGApplication.Controllers
 
                             // Only the first row for a given column and window pair is used.
                             var row = data.Where(x => x.ColumnName.ToUpper() == column.ToUpper() && x.RowName.ToUpper() == dataWindow.Name.ToUpper()).FirstOrDefault();
-                            // Permissions are applied only when the string contains a comma after
-                            // its first character, for example "C,R". A single value with no comma
-                            // leaves the entry unchanged.
-                            if (row != null && !string.IsNullOrWhiteSpace(row.Permissions) && row.Permissions.IndexOf(",") > 0)
+                            // Permissions are applied when the string is not empty, for example "C,R"
+                            // or a single value such as "R".
+                            if (row != null && !string.IsNullOrWhiteSpace(row.Permissions))
                             {
                                 // For example, "C,R,U" gives ["C","R","U"], and keyArray becomes
                                 // {'C','R','U'}.
