@@ -125,7 +125,7 @@ Write(Html.DevExtreme().DataGrid<PermissionSetGridItem>()
                         // The Bootstrap data-toggle and data-target attributes open
                         // #viewPermissionsModal. The onclick passes the row's Id and name to
                         // script.
-                        WriteLiteral("<a href=\"#\" onclick=\"SetPermissionSetIdForPermission('<%= value %>', '<%= data.PermissionSetName %>');\" data-toggle=\"modal\" data-target=\"#viewPermissionsModal\"> <i class=\"fal fa-eye\"></i></a>");
+                        WriteLiteral("<a href=\"#\" onclick=\"SetPermissionSetIdForPermission('<%= value %>', <%- JSON.stringify(String(data.PermissionSetName)) %>);\" data-toggle=\"modal\" data-target=\"#viewPermissionsModal\"> <i class=\"fal fa-eye\"></i></a>");
                         PopWriter();
                     }))
                     .Width(100)

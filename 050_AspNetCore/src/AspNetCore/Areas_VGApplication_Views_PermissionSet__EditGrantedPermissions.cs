@@ -103,7 +103,7 @@ using Talmerex.VisualGuard.WebConsole.Models.Common;
                             PushWriter(__razor_template_writer);
                             // The tooltip is filled in the browser from the row's
                             // PermissionFullName.
-                            WriteLiteral("<a title=\"<%= data.PermissionFullName %>\"");
+                            WriteLiteral("<a title=\"<%- data.PermissionFullName %>\"");
                             // The link is the server URL of EditPermission followed by a query
                             // built in the browser from each row's ApplicationId and Id.
                             BeginWriteAttribute("href", " href=\"", 1464, "\"", 1595, 6);

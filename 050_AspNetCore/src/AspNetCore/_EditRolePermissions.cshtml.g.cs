@@ -60,7 +60,7 @@ Write(
 
         columns.AddFor(m => m.PermissionName).Caption(@Resources.VGWebConsoleResource.Name).CellTemplate(item => new global::Microsoft.AspNetCore.Mvc.Razor.HelperResult(async (__razor_template_writer) => {
             PushWriter(__razor_template_writer);
-            WriteLiteral("<a title=\"<%= data.PermissionFullName %>\"");
+            WriteLiteral("<a title=\"<%- data.PermissionFullName %>\"");
             BeginWriteAttribute("href", " href=\"", 1228, "\"", 1359, 6);
             WriteAttributeValue("", 1235, Url.Action("EditPermission", "Permission", new { appName = "VGApplication" }), 1235, 73, false);
             WriteAttributeValue("", 1308, "?appId=<%=", 1308, 10, true);
