@@ -23,7 +23,7 @@ WriteLiteral("\r\n");
             
             #line default
             #line hidden
-            imgPath = Url.Content("~/img/WebConsole/");
+            imgPath = Url.Content("~/img/WebConsole");
         
             
             #line default
