@@ -131,12 +131,13 @@ Write(Html.DevExtreme().TreeList<GroupModel>()
                 // by the browser for each row from that row's data object.
                 WriteAttributeValue("", 1353, "/<%=data.ImageUrl%>", 1353, 19, true);
                 EndWriteAttribute();
-                WriteLiteral(" />\r\n                            <span><%= data.Name %></span>\r\n                        ");
+                WriteLiteral(" />\r\n                            <span><%- data.Name %></span>\r\n                        ");
                 PopWriter();
             })));
 
         columns.Add()
-            .DataField(VGWebConsoleResource.Description)
+            .DataField("Description")
+            .Caption(VGWebConsoleResource.Description)
             .DataType(GridColumnDataType.String);
 
         // The repository id is shown, but it is kept out of the column chooser and can be neither
