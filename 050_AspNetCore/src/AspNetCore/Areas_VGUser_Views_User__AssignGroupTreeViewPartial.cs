@@ -140,7 +140,7 @@ using Talmerex.VisualGuard.WebConsole.Models;
                         // calls must stay paired, or the rest of the page is written to the wrong
                         // place.
                         PushWriter(__razor_template_writer);
-                        // The <%= ToolTip %> and <%= Name %> tokens are written out literally. The
+                        // The <%= ToolTip %> and <%- Name %> tokens are written out literally. The
                         // TreeView's client template replaces them with each item's fields, so
                         // they must match the property names in the group data.
                         WriteLiteral("\r\n                                       <div title=\"<%= ToolTip %>\">\r\n                                           <img");
@@ -154,7 +154,7 @@ using Talmerex.VisualGuard.WebConsole.Models;
                         WriteAttributeValue(" ", 1912, "icon", 1913, 5, true);
                         WriteAttributeValue(" ", 1917, "%>", 1918, 3, true);
                         EndWriteAttribute();
-                        WriteLiteral(" class=\"dx-icon\">\r\n                                           <span><%= Name %></span>\r\n                                       </div>\r\n                                   ");
+                        WriteLiteral(" class=\"dx-icon\">\r\n                                           <span><%- Name %></span>\r\n                                       </div>\r\n                                   ");
                         PopWriter();
                     }))
         );
@@ -240,7 +240,9 @@ using Talmerex.VisualGuard.WebConsole.Models;
                 $(""#assignGroupModal"").modal('hide');
             },
             error: function (xhr, status, error) {
-
+                ErrorAlert(error || status, 1000, null, 0);
+                selectedNodeId = undefined;
+                $(""#assignGroupModal"").modal('hide');
             }
         });
     });
@@ -274,7 +276,7 @@ using Talmerex.VisualGuard.WebConsole.Models;
                 }
             },
             error: function (xhr, status, error) {
-
+                ErrorAlert(error || status, 1000, null, 0);
             }
         });
     }
