@@ -121,7 +121,7 @@ using Talmerex.VisualGuard.WebConsole.Resources;
                         WriteAttributeValue(" ", 1847, "icon", 1848, 5, true);
                         WriteAttributeValue(" ", 1852, "%>", 1853, 3, true);
                         EndWriteAttribute();
-                        WriteLiteral(" class=\"dx-icon\">\r\n                                    <span><%= Name %></span>\r\n                                </div>\r\n                            ");
+                        WriteLiteral(" class=\"dx-icon\">\r\n                                    <span><%- Name %></span>\r\n                                </div>\r\n                            ");
                         PopWriter();
                     }))
                     ));
@@ -205,7 +205,7 @@ using Talmerex.VisualGuard.WebConsole.Resources;
                 $(""#removeGroupModal"").modal('hide');
             },
             error: function (xhr, status, error) {
-
+                ErrorAlert(error || status, 1000, null, 0);
             }
         });
     });
@@ -244,6 +244,7 @@ using Talmerex.VisualGuard.WebConsole.Resources;
                 }
             },
             error: function (xhr, status, error) {
+                ErrorAlert(error || status, 1000, null, 0);
 
             }
         });
