@@ -39,7 +39,7 @@ using Talmerex.VisualGuard.Security.WorkFlow;
             },
             showNode: function (item, event) {
                 event.preventDefault();
-                if (item.Id === vgWorkflow.currentNodeId) {
+                if (item.id === vgWorkflow.currentNodeId) {
                     return;
                 }  
 

@@ -17,7 +17,7 @@ namespace AspNetCore
             WriteLiteral(@"<script type=""text/x-template"" id=""vgifelsetemplate"">
     <ul class=""if-condition"">
         <li class=""set-condition"">
-            <a class=""diamond-shape bg-violet node-title-container"" v-bind:class=""{'vgActive': (undefined !== vgWorkflow && vgWorkflow.currentNodeId === item.Id)}"" href=""#!"" v-on:click=""showNode(item, $event)"">
+            <a class=""diamond-shape bg-violet node-title-container"" v-bind:class=""{'vgActive': (undefined !== vgWorkflow && vgWorkflow.currentNodeId === item.id)}"" href=""#!"" v-on:click=""showNode(item, $event)"">
                 <span class=""condition-line"">
                     <span class=""outer-wrapper"">
                         <span class=""inner-wrapper""></span><i class=""fal fa-network-wired""></i>
