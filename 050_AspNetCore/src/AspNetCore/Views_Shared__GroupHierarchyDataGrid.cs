@@ -63,11 +63,11 @@ namespace AspNetCore
                         // the browser, not on the server.
                         WriteAttributeValue("", 1468, "/<%=data.ImageUrl%>", 1468, 19, true);
                         EndWriteAttribute();
-                        WriteLiteral(" />\r\n                            <span><%= data.Name %></span>\r\n                        ");
+                        WriteLiteral(" />\r\n                            <span><%- data.Name %></span>\r\n                        ");
                         PopWriter();
                     })));
 
-                    columns.Add().DataField(VGWebConsoleResource.Description).DataType(GridColumnDataType.String);
+                    columns.Add().DataField("Description").Caption(VGWebConsoleResource.Description).DataType(GridColumnDataType.String);
 
                     // The Id column is always shown and cannot be hidden, sorted or filtered.
                     columns.AddFor(m => m.RepositoryId)
