@@ -79,7 +79,7 @@ namespace AspNetCore
                         WriteAttributeValue(" ", 1601, "icon", 1602, 5, true);
                         WriteAttributeValue(" ", 1606, "%>", 1607, 3, true);
                         EndWriteAttribute();
-                        WriteLiteral(" class=\"dx-icon\">\r\n                            <span title=\"<%= Name %>\"><%= Name %></span>\r\n                        </div>\r\n                    ");
+                        WriteLiteral(" class=\"dx-icon\">\r\n                            <span title=\"<%- Name %>\"><%- Name %></span>\r\n                        </div>\r\n                    ");
                         PopWriter();
                     })))
             );
@@ -152,7 +152,7 @@ namespace AspNetCore
                         WriteAttributeValue(" ", 4791, "icon", 4792, 5, true);
                         WriteAttributeValue(" ", 4796, "%>", 4797, 3, true);
                         EndWriteAttribute();
-                        WriteLiteral(" class=\"dx-icon\">\r\n                            <span title=\"<%= Name %>\"><%= Name %></span>\r\n                        </div>\r\n                    ");
+                        WriteLiteral(" class=\"dx-icon\">\r\n                            <span title=\"<%- Name %>\"><%- Name %></span>\r\n                        </div>\r\n                    ");
                         PopWriter();
                     })))
             );
@@ -276,7 +276,7 @@ namespace AspNetCore
             }
 
             currentRolesTree.option(""dataSource"", newSource);
-            allRolesTree.option(""dataSource"", allRolesTreeSource);
+            RefreshTreeView(allRolesTree, allRolesTreeSource);
         }
     }
 

@@ -270,7 +270,7 @@ namespace AspNetCore
             }
 
             currentPermissionSetsTree.option(""dataSource"", newSource);
-            allPermissionSetsTree.option(""dataSource"", allPermissionSetsTreeSource);
+            RefreshTreeView(allPermissionSetsTree, allPermissionSetsTreeSource);
         }
     }
 

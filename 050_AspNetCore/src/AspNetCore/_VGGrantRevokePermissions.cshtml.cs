@@ -226,7 +226,7 @@ namespace AspNetCore
             }
 
             currentPermissionsTree.option(""dataSource"", newSource);
-            allPermissionsTree.option(""dataSource"", allPermissionsTreeSource);
+            RefreshTreeView(allPermissionsTree, allPermissionsTreeSource);
         }
     }
 
