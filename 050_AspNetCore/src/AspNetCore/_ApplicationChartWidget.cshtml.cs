@@ -166,6 +166,9 @@ namespace AspNetCore
             // done event before running this.
             WriteLiteral(@"
         var successRatioOverTotal = (parseInt((successCount) * 100) / parseInt(totalCount));
+        if (isNaN(successRatioOverTotal)) {
+            successRatioOverTotal = 0;
+        }
         $('#successRatioOverTotal').css({
             'width': successRatioOverTotal + '%',
             'background-color': '#34A853'
