@@ -154,7 +154,7 @@ namespace AspNetCore
                         // Clicking passes the row's Id and RoleName to SetRoleIdForPermission,
                         // then Bootstrap opens the #viewPermissionsModal dialog through
                         // data-toggle and data-target.
-                        WriteLiteral("<a href=\"#\" onclick=\"SetRoleIdForPermission('<%= value %>', '<%= data.RoleName %>');\" data-toggle=\"modal\" data-target=\"#viewPermissionsModal\"> <i class=\"fal fa-eye\"></i></a>");
+                        WriteLiteral("<a href=\"#\" onclick=\"SetRoleIdForPermission('<%= value %>', <%- JSON.stringify(String(data.RoleName)) %>);\" data-toggle=\"modal\" data-target=\"#viewPermissionsModal\"> <i class=\"fal fa-eye\"></i></a>");
                         PopWriter();
                     })).Width(100).Alignment(HorizontalAlignment.Center).Caption("Permissions").Visible(true);
                     // GroupIndex(0) makes the application the only grouping level, so roles are
