@@ -267,7 +267,7 @@ Write(Html.DevExtreme().DataGrid<RoleGridItem>()
                 // The eye link passes the role id and name to SetRoleIdForPermission and opens the
                 // permissions modal. The whole column is hidden unless the administrator can read
                 // permissions.
-                WriteLiteral("<a href=\"#\" onclick=\"SetRoleIdForPermission('<%= value %>', '<%= data.RoleName %>');\" data-toggle=\"modal\" data-target=\"#viewPermissionsModal\"> <i class=\"fal fa-eye\"></i></a>");
+                WriteLiteral("<a href=\"#\" onclick=\"SetRoleIdForPermission('<%= value %>', <%- JSON.stringify(String(data.RoleName)) %>);\" data-toggle=\"modal\" data-target=\"#viewPermissionsModal\"> <i class=\"fal fa-eye\"></i></a>");
                 PopWriter();
             }
             ))
