@@ -15,8 +15,8 @@ namespace AspNetCore
             WriteLiteral("\r\n");
 
 #line 2 "/Areas/VGWorkflow/Views/Monitoring/_MonitoringChartPartial.cshtml"
- var startDate = DateTime.Parse(Model.StartDate);
-var endDate = DateTime.Parse(Model.EndDate);
+ var startDate = DateTime.Parse(Model.StartDate, System.Globalization.CultureInfo.InvariantCulture);
+var endDate = DateTime.Parse(Model.EndDate, System.Globalization.CultureInfo.InvariantCulture);
 
 #line default
 #line hidden
@@ -68,7 +68,7 @@ Write(Html.DevExtreme().Chart()
                                         PopWriter();
                                     }))
                                 ))
-                .DataSourceOptions(op => op.Filter("['StartDate=" + startDate.ToString("M/dd/yyyy")+ "'" + ", 'EndDate=" + endDate.ToString("M/dd/yyyy") + "'" + ", 'ChartType=" + Model.MonitoringChartType + "']"))
+                .DataSourceOptions(op => op.Filter("['StartDate=" + startDate.ToString("M/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture)+ "'" + ", 'EndDate=" + endDate.ToString("M/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'" + ", 'ChartType=" + Model.MonitoringChartType + "']"))
                 .OnDone("NotificationChartOnDone").OnPointClick("OnNotificationChartOnPointClick")
                 .DataSource(d => d.WebApi().RouteName("VGNotification").Controller("NotificationDataMonitoringEndPoint").LoadAction("GetNotificationMonitoringData").Key("Id")));
 

@@ -20,10 +20,10 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
 
             // The range starts at midnight UTC one month back; AddMonths clamps the day, so a
             // current date of 31 March gives 28 or 29 February.
-            model.StartDate = new DateTime(currentDate.Year, currentDate.Month, currentDate.Day, 0, 0, 0).AddMonths(-1).ToString("M/dd/yyyy");
+            model.StartDate = new DateTime(currentDate.Year, currentDate.Month, currentDate.Day, 0, 0, 0).AddMonths(-1).ToString("M/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
             // The end time of 23:59:59 is dropped by the date-only format, leaving only the
             // current UTC day.
-            model.EndDate = new DateTime(currentDate.Year, currentDate.Month, currentDate.Day, 23, 59, 59).ToString("M/dd/yyyy");
+            model.EndDate = new DateTime(currentDate.Year, currentDate.Month, currentDate.Day, 23, 59, 59).ToString("M/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
             model.MonitoringChartType = MonitoringChartType.Daily;
             model.MonitoringChartTypes = CommonShared.EnumToSelectListItem<MonitoringChartType>();
 
