@@ -106,7 +106,7 @@ Write(Html.DevExtreme().DataGrid<Talmerex.VisualGuard.WebConsole.Models.Permissi
             WriteLiteral("<div><img");
             BeginWriteAttribute("src", " src=\"", 2307, "\"", 2334, 4);
             WriteAttributeValue("", 2313, imgPath, 2313, 8, false);
-            WriteAttributeValue("", 2321, "/<%=", 2321, 4, true);
+            WriteAttributeValue("", 2321, "/<%-", 2321, 4, true);
             WriteAttributeValue(" ", 2325, "value", 2326, 6, true);
             WriteAttributeValue(" ", 2331, "%>", 2332, 3, true);
             EndWriteAttribute();
