@@ -74,7 +74,7 @@ namespace AspNetCore
                     $(""#powerServerSecurity"").html(result);                    
                 }
                 else {
-                    ErrorAlert(result.Data, 1000, null, 0);
+                    ErrorAlert((result && result.Data) || 'Unable to load PowerServer security.', 1000, null, 0);
                 }
             },
             error: function (xhr, status, error) {
