@@ -172,10 +172,11 @@ using Talmerex.VisualGuard.WebConsole.Resources;
                     $(""#permissionMatrixData"").html(result);
                 }
                 else {
-                    ErrorAlert(result.Data, 1000, null, 0);
+                    ErrorAlert('Unable to load the permission matrix.', 1000, null, 0);
                 }
             },
             error: function (xhr, status, error) {
+                ErrorAlert(error || status, 1000, null, 0);
 
             }
         });
