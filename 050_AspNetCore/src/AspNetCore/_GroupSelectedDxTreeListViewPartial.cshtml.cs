@@ -109,7 +109,7 @@ using DevExtreme.AspNet.Mvc;
                         WriteLiteral("<img");
                         BeginWriteAttribute("src", " src=\"", 1416, "\"", 1441, 2);
                         WriteAttributeValue("", 1422, imgPath, 1422, 8, false);
-                        WriteAttributeValue("", 1430, "/remove.png", 1430, 11, true);
+                        WriteAttributeValue("", 1430, "remove.png", 1430, 10, true);
                         EndWriteAttribute();
                         // The browser fills "<%= value %>" per row, so UnSelectRow receives that
                         // row's RepositoryId.

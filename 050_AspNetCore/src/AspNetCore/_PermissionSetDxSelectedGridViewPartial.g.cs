@@ -85,7 +85,7 @@ Write(Html.DevExtreme().DataGrid<Talmerex.VisualGuard.WebConsole.Models.Permissi
             WriteLiteral("<img");
             BeginWriteAttribute("src", " src=\"", 1681, "\"", 1706, 2);
             WriteAttributeValue("", 1687, imgPath, 1687, 8, false);
-            WriteAttributeValue("", 1695, "/remove.png", 1695, 11, true);
+            WriteAttributeValue("", 1695, "remove.png", 1695, 10, true);
             EndWriteAttribute();
             WriteLiteral(" onclick=\"javascript:UnSelectRow('<%= value %>')\" style=\"cursor:pointer\" />");
             PopWriter();

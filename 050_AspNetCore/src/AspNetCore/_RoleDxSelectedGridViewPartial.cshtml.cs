@@ -90,7 +90,7 @@ Write(Html.DevExtreme().DataGrid<Talmerex.VisualGuard.WebConsole.Models.Role.Rol
                         WriteLiteral("<img");
                         BeginWriteAttribute("src", " src=\"", 1696, "\"", 1721, 2);
                         WriteAttributeValue("", 1702, imgPath, 1702, 8, false);
-                        WriteAttributeValue("", 1710, "/remove.png", 1710, 11, true);
+                        WriteAttributeValue("", 1710, "remove.png", 1710, 10, true);
                         EndWriteAttribute();
                         // The <%= value %> token is left as literal text for the grid's client
                         // template, which fills in this row's RepositoryId. UnSelectRow must exist

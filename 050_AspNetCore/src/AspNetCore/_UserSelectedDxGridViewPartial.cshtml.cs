@@ -127,7 +127,7 @@ Write(Html.DevExtreme().DataGrid<MembershipUser>()
                         WriteLiteral("<img");
                         BeginWriteAttribute("src", " src=\"", 2303, "\"", 2328, 2);
                         WriteAttributeValue("", 2309, imgPath, 2309, 8, false);
-                        WriteAttributeValue("", 2317, "/remove.png", 2317, 11, true);
+                        WriteAttributeValue("", 2317, "remove.png", 2317, 10, true);
                         EndWriteAttribute();
                         // "<%= value %>" is filled in by the grid per row in the browser;
                         // UnSelectUserRow must be defined by script on the hosting page.

@@ -207,7 +207,7 @@ Write(Html.DevExtreme().DataGrid<Talmerex.VisualGuard.WebConsole.Models.User.Mem
                             WriteLiteral("<img");
                             BeginWriteAttribute("src", " src=\"", 2228, "\"", 2253, 2);
                             WriteAttributeValue("", 2234, imgPath, 2234, 8, false);
-                            WriteAttributeValue("", 2242, "/remove.png", 2242, 11, true);
+                            WriteAttributeValue("", 2242, "remove.png", 2242, 10, true);
                             EndWriteAttribute();
                             WriteLiteral(" onclick=\"javascript:UnSelectRow2('<%= value %>')\" style=\"cursor:pointer\" />");
                             PopWriter();
