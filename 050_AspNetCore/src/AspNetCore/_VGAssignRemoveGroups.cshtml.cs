@@ -303,7 +303,8 @@ namespace AspNetCore
         var grid = GetAssignedGroupsGrid();
         var selected = grid.getSelectedRowsData();
 
-        RemoveSelectedGroup(selected[0].Id);
+        if (selected.length > 0)
+            RemoveSelectedGroup(selected[0].Id);
     });
 
     $('#removeAllGroup').click(function (event) {
