@@ -370,6 +370,9 @@ namespace AspNetCore
         //Assign Group
         var selectedItem = allGroupsTree.selectedItem;
 
+        if (null == selectedItem)
+            return;
+
         //Get Grid
         var grid = GetAssignedGroupsGrid();
         var gridSource = grid.option(""dataSource"");

@@ -175,7 +175,7 @@ namespace AspNetCore
         //Get Selected item
         var selectedItem = tree1.selectedItem; //Get the current selected item
 
-        if (null === selectedItem)
+        if (null == selectedItem)
             return;
 
         //Get selected item id
