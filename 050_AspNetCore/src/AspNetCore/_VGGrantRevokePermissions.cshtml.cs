@@ -221,6 +221,7 @@ namespace AspNetCore
                 }
                 else {
                     //Add to tree1 - all permission sets
+                    source[i].ParentId = source[i].FolderId;
                     allPermissionsTreeSource.push(source[i]);
                 }
             }
