@@ -95,12 +95,12 @@ namespace AspNetCore
                                                 .OnItemRendered("OnItemRendered")
                                                 .NoDataText("No Groups")
                                                 .ItemTemplate(item => new global::Microsoft.AspNetCore.Mvc.Razor.HelperResult(async (__razor_template_writer) => {
-                                                    // The <%= %> markers are written out literally and
+                                                    // The <%= %> and <%- %> markers are written out literally and
                                                     // evaluated in the browser for each tree item. Every
                                                     // item in the tree's data therefore needs ToolTip,
                                                     // icon and Name fields.
                                                     PushWriter(__razor_template_writer);
-                                                    WriteLiteral("\r\n                                                    <div title=\"<%= ToolTip %>\">\r\n                                                        <img");
+                                                    WriteLiteral("\r\n                                                    <div title=\"<%- ToolTip %>\">\r\n                                                        <img");
                                                     // The src value is built from the server-side image
                                                     // prefix plus a placeholder that the browser fills
                                                     // per item. The " " prefixes on the last two parts
@@ -114,7 +114,7 @@ namespace AspNetCore
                                                     WriteAttributeValue(" ", 2596, "icon", 2597, 5, true);
                                                     WriteAttributeValue(" ", 2601, "%>", 2602, 3, true);
                                                     EndWriteAttribute();
-                                                    WriteLiteral(" class=\"dx-icon\">\r\n                                                        <span><%= Name %></span>\r\n                                                    </div>\r\n                                                ");
+                                                    WriteLiteral(" class=\"dx-icon\">\r\n                                                        <span><%- Name %></span>\r\n                                                    </div>\r\n                                                ");
                                                     PopWriter();
                                                 }))
                                         );

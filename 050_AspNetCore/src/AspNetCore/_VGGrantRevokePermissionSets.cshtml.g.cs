@@ -49,14 +49,14 @@ namespace AspNetCore
                 .OnItemClick("OnGrantPermissionSetTreeItemClick")
                 .ItemTemplate(new RazorBlock(item => new HelperResult(async(__razor_template_writer) => {
                     PushWriter(__razor_template_writer);
-                    WriteLiteral("\r\n                                <div title=\"<%= ToolTip %>\">\r\n                                    <img");
+                    WriteLiteral("\r\n                                <div title=\"<%- ToolTip %>\">\r\n                                    <img");
                     BeginWriteAttribute("src", " src=\"", 1492, "\"", 1518, 4);
                     WriteAttributeValue("", 1498, imgPath, 1498, 8, false);
                     WriteAttributeValue("", 1506, "/<%=", 1506, 4, true);
                     WriteAttributeValue(" ", 1510, "icon", 1511, 5, true);
                     WriteAttributeValue(" ", 1515, "%>", 1516, 3, true);
                     EndWriteAttribute();
-                    WriteLiteral(" class=\"dx-icon\">\r\n                                    <span><%= Name %></span>\r\n                                </div>\r\n                            ");
+                    WriteLiteral(" class=\"dx-icon\">\r\n                                    <span><%- Name %></span>\r\n                                </div>\r\n                            ");
                     PopWriter();
                 }))));
 
@@ -134,14 +134,14 @@ namespace AspNetCore
                 .OnItemClick("OnRevokePermissionSetTreeItemClick")
                 .ItemTemplate(new RazorBlock(item => new HelperResult(async(__razor_template_writer) => {
                     PushWriter(__razor_template_writer);
-                    WriteLiteral("\r\n                                        <div title=\"<%= ToolTip %>\">\r\n                                            <img");
+                    WriteLiteral("\r\n                                        <div title=\"<%- ToolTip %>\">\r\n                                            <img");
                     BeginWriteAttribute("src", " src=\"", 4160, "\"", 4186, 4);
                     WriteAttributeValue("", 4166, imgPath, 4166, 8, false);
                     WriteAttributeValue("", 4174, "/<%=", 4174, 4, true);
                     WriteAttributeValue(" ", 4178, "icon", 4179, 5, true);
                     WriteAttributeValue(" ", 4183, "%>", 4184, 3, true);
                     EndWriteAttribute();
-                    WriteLiteral(" class=\"dx-icon\">\r\n                                            <span><%= Name %></span>\r\n                                        </div>\r\n                                    ");
+                    WriteLiteral(" class=\"dx-icon\">\r\n                                            <span><%- Name %></span>\r\n                                        </div>\r\n                                    ");
                     PopWriter();
                 }))));
 

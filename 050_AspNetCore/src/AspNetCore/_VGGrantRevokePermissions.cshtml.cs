@@ -59,7 +59,7 @@ namespace AspNetCore
                 // Item markup must go to the template writer, not the page. Every PushWriter needs
                 // its PopWriter, or later output ends up inside the template.
                 PushWriter(__razor_template_writer);
-                WriteLiteral("\r\n                        <div title=\"<%= ToolTip %>\">\r\n                            <img");
+                WriteLiteral("\r\n                        <div title=\"<%- ToolTip %>\">\r\n                            <img");
                 // The last argument, 4, is the number of WriteAttributeValue calls before
                 // EndWriteAttribute, and the two must stay equal. The src comes out as imgPath
                 // followed by "/<%= icon %>". DevExtreme fills in the icon field for each item on
@@ -72,7 +72,7 @@ namespace AspNetCore
                 WriteAttributeValue(" ", 1470, "icon", 1471, 5, true);
                 WriteAttributeValue(" ", 1475, "%>", 1476, 3, true);
                 EndWriteAttribute();
-                WriteLiteral(" class=\"dx-icon\">\r\n                            <span><%= Name %></span>\r\n                        </div>\r\n                    ");
+                WriteLiteral(" class=\"dx-icon\">\r\n                            <span><%- Name %></span>\r\n                        </div>\r\n                    ");
                 PopWriter();
             }))));
             WriteLiteral(@"
@@ -134,14 +134,14 @@ namespace AspNetCore
             .OnItemClick("OnRevokePermissionTreeItemClick")
             .ItemTemplate(new RazorBlock(item => new global::Microsoft.AspNetCore.Mvc.Razor.HelperResult(async (__razor_template_writer) => {
                 PushWriter(__razor_template_writer);
-                WriteLiteral("\r\n                                                <div title=\"<%= ToolTip %>\">\r\n                                                    <img");
+                WriteLiteral("\r\n                                                <div title=\"<%- ToolTip %>\">\r\n                                                    <img");
                 BeginWriteAttribute("src", " src=\"", 4298, "\"", 4324, 4);
                 WriteAttributeValue("", 4304, imgPath, 4304, 8, false);
                 WriteAttributeValue("", 4312, "/<%=", 4312, 4, true);
                 WriteAttributeValue(" ", 4316, "icon", 4317, 5, true);
                 WriteAttributeValue(" ", 4321, "%>", 4322, 3, true);
                 EndWriteAttribute();
-                WriteLiteral(" class=\"dx-icon\">\r\n                                                    <span><%= Name %></span>\r\n                                                </div>\r\n                                            ");
+                WriteLiteral(" class=\"dx-icon\">\r\n                                                    <span><%- Name %></span>\r\n                                                </div>\r\n                                            ");
                 PopWriter();
             }))));
             WriteLiteral(@"

@@ -138,10 +138,10 @@ using System.Web;
                     .OnItemClick("OnRevokeRoleTreeViewItemClick")
                     .OnItemRendered("OnItemRendered")
                     .ItemTemplate(item => new global::Microsoft.AspNetCore.Mvc.Razor.HelperResult(async(__razor_template_writer) => {
-                        // The "<%= %>" parts are client template expressions that the tree
+                        // The "<%= %>" and "<%- %>" parts are client template expressions that the tree
                         // evaluates in the browser for each item. They are not Razor code.
                         PushWriter(__razor_template_writer);
-                        WriteLiteral("\r\n                                        <div title=\"<%= ToolTip %>\">\r\n                                            <img");
+                        WriteLiteral("\r\n                                        <div title=\"<%- ToolTip %>\">\r\n                                            <img");
                         // The src value joins the encoded imgPath with literal pieces. The " "
                         // prefixes insert the spaces, so the result is imgPath followed by "/<%=
                         // icon %>". The icon field is set by mapData from ImageUrl.
@@ -151,7 +151,7 @@ using System.Web;
                         WriteAttributeValue(" ", 1974, "icon", 1975, 5, true);
                         WriteAttributeValue(" ", 1979, "%>", 1980, 3, true);
                         EndWriteAttribute();
-                        WriteLiteral(" class=\"dx-icon\">\r\n                                            <span><%= Name %></span>\r\n                                        </div>\r\n                                    ");
+                        WriteLiteral(" class=\"dx-icon\">\r\n                                            <span><%- Name %></span>\r\n                                        </div>\r\n                                    ");
                         // This must pair with PushWriter above, or later output would keep going
                         // into the template writer.
                         PopWriter();
@@ -188,7 +188,8 @@ using System.Web;
 #nullable disable
             // selectedNodeId and selectedParentId are page-wide and are set only by an item click.
             // RevokeSelectedRoles does nothing while selectedNodeId is undefined, and resets it
-            // after a success so the next revoke needs a fresh click. BindTreeToRevokeRole clears
+            // after a success so the next revoke needs a fresh click. Closing the dialog also
+            // resets both. BindTreeToRevokeRole clears
             // the data source before its request, so roles from a previous load are not shown
             // while waiting.
             WriteLiteral(@"</button>
@@ -231,7 +232,7 @@ using System.Web;
                 }                
             },
             error: function (xhr, status, error) {
-
+                ErrorAlert(error || status, 1000, null, 0);
             }
         });
     }
@@ -242,6 +243,9 @@ using System.Web;
         if (null == item.ParentId && !item.IsSharedRole) {
             var tree = GetTreeViewInstance('revokeRoleTree');
             tree.unselectItem(item);
+            selectedNodeId = undefined;
+            selectedParentId = undefined;
+            return;
         }
         selectedNodeId = item.NodeId;
         selectedParentId = item.ParentId;
@@ -274,6 +278,8 @@ using System.Web;
     $(""#revokeRoleModal"").on('hidden.bs.modal', function () {
         var tree = GetTreeViewInstance('revokeRoleTree');
         tree.option(""dataSource"", []);
+        selectedNodeId = undefined;
+        selectedParentId = undefined;
     })
 
     function mapData(item) {
