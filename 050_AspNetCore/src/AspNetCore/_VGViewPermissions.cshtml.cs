@@ -68,10 +68,11 @@ namespace AspNetCore
                     columns.AddFor(m => m.Id).ShowInColumnChooser(false).AllowSorting(false).AllowFiltering(false).DataType(GridColumnDataType.String).CellTemplate(new RazorBlock(item => new global::Microsoft.AspNetCore.Mvc.Razor.HelperResult(async __razor_template_writer => {
                         PushWriter(__razor_template_writer);
                         // The row's Id, EntityId, AuditInformationType and EntityName are placed
-                        // inside single-quoted JavaScript arguments. The modal named by
+                        // in HTML-encoded data attributes and read from there as JavaScript
+                        // arguments. The modal named by
                         // data-target opens on click, and SetPermissionComingFromParameter must be
                         // defined on the hosting page.
-                        WriteLiteral("<a href=\"#\" data-toggle=\"modal\" data-target=\"#permissionComingFromModal\" onclick=\"SetPermissionComingFromParameter('<%= data.Id %>', '<%= data.EntityId %>', '<%= data.AuditInformationType %>', '<%= data.EntityName %>');\"> <i class=\"fal fa-project-diagram\"></i></a>");
+                        WriteLiteral("<a href=\"#\" data-toggle=\"modal\" data-target=\"#permissionComingFromModal\" data-id=\"<%- data.Id %>\" data-entity-id=\"<%- data.EntityId %>\" data-audit-type=\"<%- data.AuditInformationType %>\" data-entity-name=\"<%- data.EntityName %>\" onclick=\"SetPermissionComingFromParameter(this.getAttribute('data-id'), this.getAttribute('data-entity-id'), this.getAttribute('data-audit-type'), this.getAttribute('data-entity-name'));\"> <i class=\"fal fa-project-diagram\"></i></a>");
                         PopWriter();
                     }))).Width(125).Caption(Talmerex.VisualGuard.WebConsole.Resources.VGWebConsoleResource.ComingFrom).Alignment(HorizontalAlignment.Center).AllowExporting(false).Visible(true);
                     // GroupIndex(0) groups rows by application, so this template draws one header
@@ -99,7 +100,7 @@ namespace AspNetCore
                         EndWriteAttribute();
                         BeginWriteAttribute("alt", " alt=\"", 2627, "\"", 2633, 0);
                         EndWriteAttribute();
-                        WriteLiteral(" /><%= value %></div>");
+                        WriteLiteral(" /><%- value %></div>");
                         PopWriter();
                     }))).GroupIndex(0);
                 })
