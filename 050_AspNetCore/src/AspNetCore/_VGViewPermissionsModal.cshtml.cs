@@ -136,10 +136,10 @@ namespace AspNetCore
 
     function ShowHideExportButton(entityGridInstance) {
         if (null !== entityGridInstance && 0 >= entityGridInstance.totalCount()) {
-            $(""#btnExportPermissions"").hide();
+            $(""#btnExportViewPermissions"").hide();
         }
         else {
-            $(""#btnExportPermissions"").show();
+            $(""#btnExportViewPermissions"").show();
         }
     }
 
@@ -175,11 +175,11 @@ namespace AspNetCore
                     }
                 }
                 else {
-                    ErrorAlert(result.Data, 1000, null, 0);
+                    ErrorAlert('Unable to load the permissions.', 1000, null, 0);
                 }
             },
             error: function (xhr, status, error) {
-
+                ErrorAlert(error || status, 1000, null, 0);
             }
         });
     }
