@@ -111,14 +111,14 @@ namespace VGAzureWebAppInstaller
 
         private static void window_OnAfterPackaging(object sender, VGAzurePackageArgs args)
         {
-            // The module file must be generated before it can be added to the package. Any failure
-            // is traced and not rethrown.
+            // The module file must be generated before it can be added to the package; a failure
+            // there reaches the caller. A failure creating the user interface (licence check) is
+            // traced and not rethrown.
+            // Generate the Module configuration file.
+            GenerateModuleConfiguration();
+            AddModuleConfigurationToPackage();
             try
             {
-                // Generate the Module configuration file.
-                GenerateModuleConfiguration();
-                AddModuleConfigurationToPackage();
-
                 CallRuntimeObjects(args.VGRuntime);
             }
             catch (Exception ex)
@@ -202,12 +202,12 @@ namespace VGAzureWebAppInstaller
             catch (FileNotFoundException ex)
             {
                 // A missing file is reported with this message; any other load failure, such as
-                // malformed XML, returns null.
+                // malformed XML, is rethrown.
                 throw new Exception("No configuration file found.", ex);
             }
             catch (Exception)
             {
-                return null;
+                throw;
             }
         }
 
