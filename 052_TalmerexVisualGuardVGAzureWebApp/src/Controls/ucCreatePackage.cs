@@ -31,6 +31,7 @@ namespace Talmerex.VisualGuard.VGAzureWebAppSetup.Controls
         private string _vgConfigTemplate = null;
         private string _packageFilePath;
         private VGAzurePackageArgs args = new VGAzurePackageArgs();
+        private bool _setupCancelled = false;
         #endregion
 
         #region Constants
@@ -93,10 +94,21 @@ namespace Talmerex.VisualGuard.VGAzureWebAppSetup.Controls
         }
 
         /// <summary>
-        /// This also runs after DoWork rethrows. e.Error is not read, so the bar fills either way.
+        /// This also runs after DoWork rethrows. On error or cancel the bar is not filled and Open is disabled.
         /// </summary>
         private void bWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Cancelled || e.Error != null)
+            {
+                this.btnBrowsePublishProfile.Enabled = false;
+                if (e.Error != null)
+                {
+                    MessageBox.Show(e.Error.Message, "Visual Guard Web Console", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                VGTrace.WriteInfo("Create Package - Worker Stopped");
+                return;
+            }
+
             this.pBarCreatePackage.Value = 100;
 
             VGTrace.WriteInfo("Create Package - Worker Completed");
@@ -113,6 +125,11 @@ namespace Talmerex.VisualGuard.VGAzureWebAppSetup.Controls
                     this.InvokeMethodSync(new Action(this.FreezeControls));
                     // Perform a time consuming operation and report progress.
                     this.ExecuteStep();
+                    if (_setupCancelled)
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
                     args.PackagePath = VGAzureCommon.AzurePackageFile;
                     // The parent form may return a different args instance, which replaces the
                     // field.
@@ -128,7 +145,7 @@ namespace Talmerex.VisualGuard.VGAzureWebAppSetup.Controls
                 finally
                 {
                     // This runs on failure as well, so the Open button is re-enabled even if no
-                    // package was written. Its click handler checks that the file exists.
+                    // package was written; RunWorkerCompleted then disables it again.
                     this.InvokeMethodSync(new Action(this.UnFreezeControls));
                 }
             }
@@ -214,7 +231,7 @@ namespace Talmerex.VisualGuard.VGAzureWebAppSetup.Controls
             pattern = @"\[" + ConfigEnum.PathValue + @"\]";
             if (System.Text.RegularExpressions.Regex.IsMatch(_vgConfigTemplate, pattern))
             {
-                _vgConfigTemplate = System.Text.RegularExpressions.Regex.Replace(_vgConfigTemplate, pattern, RepoInformation.ConnectionString);
+                _vgConfigTemplate = System.Text.RegularExpressions.Regex.Replace(_vgConfigTemplate, pattern, RepoInformation.ConnectionString.Replace("$", "$$"));
             }
 
             // save
@@ -292,14 +309,14 @@ namespace Talmerex.VisualGuard.VGAzureWebAppSetup.Controls
         /// <returns>Parent Form.</returns>
         private Form GetParentForm()
         {
-            // The wizard type is looked up by name and a new instance is created. A null result
+            // The wizard type is looked up by name and the control's parent form is returned. A null result
             // makes the caller show the login with no owner.
             Type tp = Type.GetType(String.Format("{0},{1}", "Talmerex.VisualGuard.VGAzureWebAppSetup.frmMain", "Talmerex.VisualGuard.VGAzureWebAppSetup"));
             if (null == tp)
             {
                 return null;
             }
-            object o = Activator.CreateInstance(tp);
+            object o = this.ParentForm;
             if (o == null)
             {
                 return null;
@@ -465,6 +482,7 @@ namespace Talmerex.VisualGuard.VGAzureWebAppSetup.Controls
                         {
                             // Exit is requested, but the loop still needs break because
                             // Application.Exit returns to the caller.
+                            _setupCancelled = true;
                             Application.Exit();
                             break;
                         }
