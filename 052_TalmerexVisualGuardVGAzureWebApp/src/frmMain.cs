@@ -125,6 +125,10 @@ namespace Talmerex.VisualGuard.VGAzureWebAppSetup
                 case WizardSteps.CreatePackage:
                     if (_ucRepositoryInformation is ucRepositoryInformation)
                     {
+                        if (_ucCreatePackage != null)
+                        {
+                            _ucCreatePackage.Dispose();
+                        }
                         _ucCreatePackage = new ucCreatePackage(((ucRepositoryInformation)_ucRepositoryInformation).RepoInfo);
                     }
                     ctrl = _ucCreatePackage;
