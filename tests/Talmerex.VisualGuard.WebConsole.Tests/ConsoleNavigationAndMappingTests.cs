@@ -42,4 +42,11 @@ public class ConsoleNavigationAndMappingTests
         string page = await TourPageAsync("{\"CanCreateApplication\":true,\"CanCreateRole\":true}");
         Assert.Contains("waves-themed disabled\"  aria-disabled=true href=\"/application/addapplication", page);
     }
+
+    [Fact]
+    public async Task Tour_keeps_its_recorded_steps_when_its_application_cannot_be_read()
+    {
+        string page = await TourPageAsync("{\"ApplicationId\":\"" + Guid.NewGuid() + "\",\"UserId\":\"jdoe\"}");
+        Assert.DoesNotContain("step=AddApplication", page);
+    }
 }
