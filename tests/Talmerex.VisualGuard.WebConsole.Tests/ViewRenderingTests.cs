@@ -1,0 +1,36 @@
+using System.Globalization;
+using System.Net;
+using Xunit;
+
+namespace Talmerex.VisualGuard.WebConsole.Tests;
+
+/// <summary>
+/// What the precompiled views of 050 render, read from the page as the console serves it, signed in,
+/// from just behind the web-console licence check (BehindLicenceCheck).
+/// </summary>
+[Collection(WebConsoleCollection.Name)]
+public class ViewRenderingTests
+{
+    private readonly WebConsoleHost host;
+
+    public ViewRenderingTests(WebConsoleHost host)
+    {
+        this.host = host;
+    }
+
+    [Fact]
+    public async Task The_monitoring_charts_filter_sends_the_month_first_range_in_French()
+    {
+        // French chosen for the session (?lang=frFR): the console then runs the request under fr-FR, day first
+        using HttpClient client = await host.SignedInAsync();
+        HttpResponseMessage page = await client.GetAsync("/VGWorkflow/Monitoring?lang=frFR");
+        string body = await page.Content.ReadAsStringAsync();
+        Assert.True(page.StatusCode == HttpStatusCode.OK, page.StatusCode + " " + body);
+
+        // the range the page sets (a month back from today, UTC), as the EndPoint parses it: M/dd/yyyy
+        DateTime today = DateTime.UtcNow.Date;
+        string start = today.AddMonths(-1).ToString("M/dd/yyyy", CultureInfo.InvariantCulture);
+        string end = today.ToString("M/dd/yyyy", CultureInfo.InvariantCulture);
+        Assert.Contains("'StartDate=" + start + "', 'EndDate=" + end + "'", Uri.UnescapeDataString(WebUtility.HtmlDecode(body)));
+    }
+}
