@@ -126,6 +126,39 @@ public class SettingsAndTourTests
         }
     }
 
+    /// <summary>The tour's page read from the given progress file, signed in as the console administrator (whom the
+    /// administration refuses every create right here: no licence).</summary>
+    private async Task<string> TourPageAsync(string progress)
+    {
+        File.WriteAllText(TourFile, progress);
+        try
+        {
+            using HttpClient client = await SignedInAsync();
+            HttpResponseMessage shown = await client.GetAsync("/GettingStarted");
+            string page = await shown.Content.ReadAsStringAsync();
+            Assert.True(shown.IsSuccessStatusCode, page);
+            return page;
+        }
+        finally
+        {
+            File.Delete(TourFile);
+        }
+    }
+
+    [Fact]
+    public async Task Tour_rights_saved_by_another_user_are_read_again_for_the_user_who_opens_the_tour()
+    {
+        string page = await TourPageAsync("{\"CanCreateApplication\":true,\"CanCreateRole\":true}");
+        Assert.Contains("waves-themed disabled\"  aria-disabled=true href=\"/application/addapplication", page);
+    }
+
+    [Fact]
+    public async Task Tour_keeps_its_recorded_steps_when_its_application_cannot_be_read()
+    {
+        string page = await TourPageAsync("{\"ApplicationId\":\"" + Guid.NewGuid() + "\",\"UserId\":\"jdoe\"}");
+        Assert.DoesNotContain("step=AddApplication", page);
+    }
+
     [Fact]
     public async Task Job9_the_set_up_wizard_of_a_console_without_repository_creates_a_SQL_Server_repository_and_refuses_to_create_it_twice()
     {
