@@ -1,4 +1,4 @@
-// Syntactic predicates of CheckCreateStatements (PLSQLALLV1Parser.221.cs) that were not shipped, written
+// Syntactic predicates of CheckCreateStatements (PLSQLALLV1Parser.Helpers.CheckDropStatements-CreateParameterItem.cs) that were not shipped, written
 // like the shipped create_table_statement_predicate: CREATE [OR REPLACE] [modifiers] <object words>.
 // Run through EvaluatePredicate (backtracking): a mismatch sets state.failed and consumes nothing more.
 using System;
