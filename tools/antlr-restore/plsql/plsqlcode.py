@@ -9,8 +9,6 @@ GRAMMARS = os.path.join(SRC, "ParserV2/Grammars")
 def parser_files(include_restored=False):
     out = []
     for f in sorted(glob.glob(os.path.join(SRC, "**/*.cs"), recursive=True)):
-        if f.endswith("PLSQLALLV1.Actions.2.cs"):  # kept out of the build (repeat of .Actions.cs)
-            continue
         if f.endswith("PLSQLALLV1Parser.DFA234-DFA237.cs"):  # kept out of the build: DFA234/DFA237 tables hold odd-length
             continue                                # encoded strings, their static constructors throw
         if not include_restored and f.endswith("Restored.cs"):
