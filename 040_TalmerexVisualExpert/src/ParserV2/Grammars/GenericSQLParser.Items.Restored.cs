@@ -1,7 +1,7 @@
 // Item and table-source helpers the rules of GenericSQLParser call but that were not shipped: the table or
 // view a CREATE declares with its columns (tablePart, the view rule of GenericSQLParser.17.cs) and the table
 // source of a FROM/INTO/UPDATE target (GenericSQLParser.12.cs, .27.cs, .29.cs). They follow
-// TransactSQLParser.CreateSchemaObectItem (TransactSQLParser.138.cs) in a smaller form: the object is
+// TransactSQLParser.CreateSchemaObectItem (TransactSQLParser.Helpers.CreateSchemaObectItem-CheckForSelectStatement.cs) in a smaller form: the object is
 // declared in the current schema of MyApplication, keyed by ParserId; a repeated declaration reuses the
 // first item.
 namespace Talmerex.VisualExpert.ParserV2.Grammars

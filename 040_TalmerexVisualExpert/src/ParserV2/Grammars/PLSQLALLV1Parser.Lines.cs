@@ -1,5 +1,5 @@
 // Line and comment figures of a parsed PL/SQL file, called by ParserManagerV2/PlSqlParser.cs as the
-// T-SQL parser's own (TransactSQLParser.145.cs) are by SqlServerParserV2; not shipped for PL/SQL.
+// T-SQL parser's own (TransactSQLParser.Helpers.GenerateLinksFromStatement-IsCommentToken.cs) are by SqlServerParserV2; not shipped for PL/SQL.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,7 +4,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	public partial class TransactSQLParser
 	{
 		// Return scopes of the keyword rules cursor_key, max_key, document_key and content_key, as the
-		// calling rule in TransactSQLParser.97.cs declares them (those rules return nothing here).
+		// calling rule in TransactSQLParser.Rules.type_spec-type_spac_precision_clause.cs declares them (those rules return nothing here).
 		private sealed class cursor_key_return : Antlr.Runtime.ParserRuleReturnScope<Antlr.Runtime.IToken> { }
 		private sealed class max_key_return : Antlr.Runtime.ParserRuleReturnScope<Antlr.Runtime.IToken> { }
 		private sealed class document_key_return : Antlr.Runtime.ParserRuleReturnScope<Antlr.Runtime.IToken> { }
@@ -33,7 +33,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
 		/// <summary>
 		/// GetLastItemCount for the statement creators that pass the display icon as the item-type number
-		/// (TransactSQLParser.138/139/140.cs; SetDisplayIcon stores item types as icon numbers): the
+		/// (TransactSQLParser.Helpers.CreateSchemaObectItem-CheckForSelectStatement.cs, .Helpers.CreateDMLStatementItem-CreateViewColumnsBySubquery.cs, .Helpers.MergeTSqlStatementReturnValue-CreateVariableLink.cs; SetDisplayIcon stores item types as icon numbers): the
 		/// count compares the number alone.
 		/// </summary>
 		private int GetLastItemCount(Talmerex.VisualExpert.Common.Model.VEParserItemBase parentItem, Talmerex.VisualExpert.Common.Model.VEItemType itemType, Talmerex.VisualExpert.Common.Model.VEItemType displayIconType)

@@ -1,5 +1,5 @@
 // Rules of TransactSQLParser that are called but were not shipped, written from their call sites and the
-// grammar text the generated code keeps in comments (TransactSQLParser.50.cs, .59.cs, .2.cs, .175.cs).
+// grammar text the generated code keeps in comments (TransactSQLParser.Rules.create_table_statement-create_table_column_options.cs, .Rules.create_type_statement-column_definition_for_create_type.cs, .Rules.statements-service_broker_clause.cs, .DFA547-DFA681.cs).
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
     using Antlr.Runtime;
