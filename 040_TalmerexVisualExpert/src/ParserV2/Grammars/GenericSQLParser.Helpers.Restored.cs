@@ -1,6 +1,6 @@
 // Members of GenericSQLParser that its driver (ParserManagerV2/GenericSqlParser.cs) and its rules call but
 // that were not shipped: the constructors, MyApplication, GetDefaultSourceItem (as in the sibling parsers,
-// PLSQLALLV1Parser.Rules.create_tablespace_statement_predicate-modify_single_column_clause.Helpers.StartTokenPos-IsOnlySolidToken.cs, transactSqlServerParser.15.cs) and the statement containers the rules open with
+// PLSQLALLV1Parser.Rules.create_tablespace_statement_predicate-modify_single_column_clause.Helpers.StartTokenPos-IsOnlySolidToken.cs, transactSqlServerParser.Rules.partition_by_clause-constant_element.cs) and the statement containers the rules open with
 // CreateStatementItem, close with RemoveLastContainer and read with GetContainer (GenericSQLParser.cs,
 // GenericSQL.g.cs, GenericSQLParser.gunits.cs).
 namespace Talmerex.VisualExpert.ParserV2.Grammars

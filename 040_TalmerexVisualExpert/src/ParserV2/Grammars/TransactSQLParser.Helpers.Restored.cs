@@ -1,6 +1,6 @@
 // Members of TransactSQLParser that its driver (ParserManagerV2/SqlServerParserV2.cs) and its own rules call
 // but that were not shipped; written after their callers and the same members of the sibling parsers
-// (PLSQLALLV1Parser.Rules.create_tablespace_statement_predicate-modify_single_column_clause.Helpers.StartTokenPos-IsOnlySolidToken.cs, transactSqlServerParser.15.cs).
+// (PLSQLALLV1Parser.Rules.create_tablespace_statement_predicate-modify_single_column_clause.Helpers.StartTokenPos-IsOnlySolidToken.cs, transactSqlServerParser.Rules.partition_by_clause-constant_element.cs).
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
     using Antlr.Runtime;
