@@ -1,6 +1,6 @@
 // Item and table-source helpers the rules of GenericSQLParser call but that were not shipped: the table or
-// view a CREATE declares with its columns (tablePart, the view rule of GenericSQLParser.17.cs) and the table
-// source of a FROM/INTO/UPDATE target (GenericSQLParser.12.cs, .27.cs, .29.cs). They follow
+// view a CREATE declares with its columns (tablePart, the view rule of GenericSQLParser.Rules.drop-expTail.cs) and the table
+// source of a FROM/INTO/UPDATE target (GenericSQLParser.Rules.as_alias_predicate-esc_seq_identifier_exp_combined.cs, .Rules.character_set_part-with_clause_from_TABLE.cs, .Rules.from_table_without_exec-pivot_in_clause_elements.cs). They follow
 // TransactSQLParser.CreateSchemaObectItem (TransactSQLParser.Helpers.CreateSchemaObectItem-CheckForSelectStatement.cs) in a smaller form: the object is
 // declared in the current schema of MyApplication, keyed by ParserId; a repeated declaration reuses the
 // first item.

@@ -1,6 +1,6 @@
 // Compile mend of GenericSQLParser: the one-name form of CreateFunctionLink that ora_FUNCTIONS
-// (GenericSQLParser.20.cs) and CreateListFunctionLink (GenericSQLParser.gunits.cs) call; only the
-// qualified-name form (GenericSQLParser.49.cs) was shipped.
+// (GenericSQLParser.Rules.keep-ora_FUNCTIONS.cs) and CreateListFunctionLink (GenericSQLParser.gunits.cs) call; only the
+// qualified-name form (GenericSQLParser.Helpers.CreateFunctionLink-IsSqlStatementEx.cs) was shipped.
 using Antlr.Runtime;
 using Talmerex.VisualExpert.ParserV2.Model;
 

@@ -1,9 +1,9 @@
 // Rules of GenericSQLParser that are called but were not shipped: sql (the entry rule GenericSqlParser
 // calls), sqlQuery (CheckRemainingStatements), if_statement (sqlStmt) and expInternal (exp, expTail).
-// expInternal follows the grammar text that DFA335 keeps in its Description (GenericSQLParser.51.cs,
+// expInternal follows the grammar text that DFA335 keeps in its Description (GenericSQLParser.DFA181-DFA253.cs,
 // "1834:3: ( ( case_predicate )=> CASE ... )"), preceded by the prefix operators of expStart, which
 // nothing else calls; its inner syntactic predicates are the shipped fragments synpred59/60/63/68/69.
-// The links are built with the rule helpers of GenericSQLParser.49.cs/.50.cs the way the shipped rules
+// The links are built with the rule helpers of GenericSQLParser.Helpers.CreateFunctionLink-IsSqlStatementEx.cs/.Helpers.IsSqlStatement-GetNumericLink.cs the way the shipped rules
 // build them (CreateExpressionLinks/CreateFunctionLink for dotted names, AddExpressionLinks for operands).
 namespace Talmerex.VisualExpert.ParserV2.Grammars
 {
