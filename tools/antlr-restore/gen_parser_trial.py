@@ -11,8 +11,8 @@ import os, re, sys
 
 root, cls, scan, overrides, out = sys.argv[1:6]
 files = []
-for d, _, fs in os.walk(root):
-    for f in fs:
+for d, _, fs in sorted(os.walk(root)):
+    for f in sorted(fs):
         if f.endswith('.cs') and not f.endswith('.Restored.cs'):
             p = os.path.join(d, f)
             t = open(p, encoding='utf-8', errors='replace').read()

@@ -9,8 +9,8 @@ import os, re, sys
 
 root, cls = sys.argv[1], sys.argv[2]
 files = []
-for d, _, fs in os.walk(root):
-    for f in fs:
+for d, _, fs in sorted(os.walk(root)):
+    for f in sorted(fs):
         if f.endswith('.cs'):
             p = os.path.join(d, f)
             t = open(p, encoding='utf-8', errors='replace').read()
