@@ -322,7 +322,7 @@ namespace Microsoft.Data.SqlClient.Tests
                 Run(null, @"INSERT INTO [dbo].[VeLink_3] ([Source_Id], [Destination_Id], [VeLinkType_Id], [Name]) VALUES ('/2/', '/1/', 30024, 'b');
                             INSERT INTO [dbo].[VeLink_3] ([Source_Id], [Destination_Id], [VeLinkType_Id], [Name]) VALUES ('/3/', '/1/', 30024, 'a')", null, con);
 
-                // API/VEAPIMacroInstance.3.cs: ORDER BY Name is the selected VeItem.Name, not VELinks.Name
+                // API/VEAPIMacroInstance.SourceCodeLinksOld.cs: ORDER BY Name is the selected VeItem.Name, not VELinks.Name
                 string query = string.Format(@"SELECT  DISTINCT(VeItem.Id), VeItem.Name,VeItem.Description, VeItem.Level 
                             FROM [dbo].[VeItem_{0}] as VeItem WITH (NOLOCK)
                             JOIN [dbo].[VeLink_{0}] as VELinks WITH (NOLOCK) on VeItem.Id = VELinks.Source_Id 
@@ -341,7 +341,7 @@ namespace Microsoft.Data.SqlClient.Tests
                     }
                 }
 
-                // Macro/IVEMacroBaseExt.5.cs: the link names of an item joined by FOR XML PATH('')
+                // Macro/IVEMacroBaseExt.ItemsByDestination.cs: the link names of an item joined by FOR XML PATH('')
                 using (var cmd = new SqlCommand(@"SELECT VeItem.Name, ISNULL((
         select distinct (' ' + VELinks2.Name) 
         from [dbo].[VeLink_3] as VELinks2  WITH (NOLOCK)  
