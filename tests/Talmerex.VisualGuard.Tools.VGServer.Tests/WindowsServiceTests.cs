@@ -7,8 +7,8 @@ using Xunit;
 
 namespace Talmerex.VisualGuard.Tools.VGServer.Tests
 {
-    /// <summary>Job 1: the Windows service (048) under mono-service, its licence check, and the server it starts.</summary>
-    public class Job1ServiceTests
+    /// <summary>The Windows service (048) under mono-service, its licence check, and the server it starts.</summary>
+    public class WindowsServiceTests
     {
         [Fact]
         public void Under_mono_service_the_service_opens_its_repository_and_refuses_to_serve_without_the_VGServer_licence()

@@ -6,8 +6,8 @@ using Xunit;
 
 namespace Talmerex.VisualGuard.Tools.VGServer.Tests
 {
-    /// <summary>Job 3: the public REST service (047) and its help page.</summary>
-    public class Job3PublicTests
+    /// <summary>The public REST service (047) and its help page.</summary>
+    public class PublicServiceTests
     {
         internal static HttpStatusCode Call(string method, string url, string form, out string body)
         {

@@ -16,12 +16,12 @@ using Xunit;
 namespace Talmerex.VisualGuard.Tools.VGServer.Tests
 {
     /// <summary>
-    /// Job 4: the console snap-in (034), loaded as the console host loads it, shows its server nodes, and its
+    /// The console snap-in (034), loaded as the console host loads it, shows its server nodes, and its
     /// "New service" action writes the new server's files through VGServerTool. The repository page's licence
     /// check stays in force (it refuses this repository); the wizard is driven from just behind it, with the
     /// page the console builds for an already configured repository (GetRepositoryData(data)).
     /// </summary>
-    public class Job4SnapinTests
+    public class SnapinTests
     {
         [Fact]
         public void NewServiceActionWritesTheServerFiles()

@@ -5,8 +5,8 @@ using Xunit;
 
 namespace Talmerex.VisualGuard.Tools.VGServer.Tests
 {
-    /// <summary>Job 2: the VGServer client repository (001) authenticates and loads the security through the server.</summary>
-    public class Job2ClientTests
+    /// <summary>The VGServer client repository (001) authenticates and loads the security through the server.</summary>
+    public class ClientRepositoryTests
     {
         [Fact]
         public void A_client_configured_with_the_server_url_authenticates_and_reads_roles_and_permissions_and_a_wrong_password_is_refused()
