@@ -14,7 +14,7 @@ using Xunit;
 namespace Talmerex.VisualExpert.CodeRules.Tests
 {
     /// <summary>
-    /// Job 1 on a parsed source: with code rules switched on for the analysis, the language's
+    /// On a parsed source: with code rules switched on for the analysis, the language's
     /// parser records its rule tree, the language processor runs the selected rules over it after
     /// the links are resolved, and each finding is recorded as a code-rule link from the
     /// enclosing item to the rule's node, at the place in the source that breaks the rule.

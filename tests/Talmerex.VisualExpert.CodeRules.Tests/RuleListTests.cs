@@ -7,7 +7,7 @@ using Xunit;
 namespace Talmerex.VisualExpert.CodeRules.Tests
 {
     /// <summary>
-    /// Job 2: the list of code rules (names, descriptions, impact levels) loads as the settings and
+    /// The list of code rules (names, descriptions, impact levels) loads as the settings and
     /// reports read it: 040's VECodeRulesLoader loads the plug-in from the install folder.
     /// </summary>
     public class RuleListTests

@@ -11,7 +11,7 @@ using Xunit;
 namespace Talmerex.VisualExpert.CommandLineConsole.Tests
 {
     /// <summary>
-    /// Issue 11's command-line jobs through VEConsoleCommandLineManager, as Program.Main calls it
+    /// The command-line jobs through VEConsoleCommandLineManager, as Program.Main calls it
     /// (ProcessArguments, then ProcessCommands on the same settings).
     /// </summary>
     public class CommandLineJobTests
@@ -40,7 +40,7 @@ namespace Talmerex.VisualExpert.CommandLineConsole.Tests
             return output.ToString();
         }
 
-        /// <summary>Job 1: --help is a valid command (the parser prints the help) and sets no task.</summary>
+        /// <summary>--help is a valid command (the parser prints the help) and sets no task.</summary>
         [Fact]
         public void Help_IsValid_AndRunsNoTask()
         {
@@ -52,7 +52,7 @@ namespace Talmerex.VisualExpert.CommandLineConsole.Tests
             Assert.DoesNotContain("WARNING", output);
         }
 
-        /// <summary>Job 1: -v prints the product version of the program.</summary>
+        /// <summary>-v prints the product version of the program.</summary>
         [Fact]
         public void Version_PrintsTheProductVersion()
         {
@@ -64,7 +64,7 @@ namespace Talmerex.VisualExpert.CommandLineConsole.Tests
             Assert.Equal(expected, output.Trim());
         }
 
-        /// <summary>Job 1: a switch the program doesn't know prints the warning.</summary>
+        /// <summary>A switch the program doesn't know prints the warning.</summary>
         [Fact]
         public void WrongSwitch_PrintsTheWarning()
         {
@@ -73,7 +73,7 @@ namespace Talmerex.VisualExpert.CommandLineConsole.Tests
             Assert.StartsWith("WARNING: Please check help to execute command line successfully(--help).", output);
         }
 
-        /// <summary>Job 3: -a without -p prints the error; the analysis flag set before it stays set.</summary>
+        /// <summary>-a without -p prints the error; the analysis flag set before it stays set.</summary>
         [Fact]
         public void Analysis_WithoutProject_PrintsTheError()
         {
@@ -95,7 +95,7 @@ namespace Talmerex.VisualExpert.CommandLineConsole.Tests
             Assert.True(string.IsNullOrEmpty(settings.ProjectName));
         }
 
-        /// <summary>Job 4: an output path with a project, without -a, is the report task, with its type and format.</summary>
+        /// <summary>An output path with a project, without -a, is the report task, with its type and format.</summary>
         [Fact]
         public void OutputPath_WithProject_IsTheReportTask()
         {
@@ -117,7 +117,7 @@ namespace Talmerex.VisualExpert.CommandLineConsole.Tests
             Assert.Equal(("Sample", "/tmp/out.xml", "CodeRuleBased", "JUNIT"), (settings.ProjectName, settings.ReportOutputPath, settings.ReportType, settings.ReportFormat));
         }
 
-        /// <summary>Job 5: a documentation type other than reference/codereview is refused.</summary>
+        /// <summary>A documentation type other than reference/codereview is refused.</summary>
         [Fact]
         public void Documentation_UnknownType_IsRefused()
         {
@@ -139,7 +139,7 @@ namespace Talmerex.VisualExpert.CommandLineConsole.Tests
         }
 
         /// <summary>
-        /// Job 2 from the real start: -L sets the project-list task (ProcessCommands then
+        /// From the real start: -L sets the project-list task (ProcessCommands then
         /// creates the engine on the master connection and writes the names, see ProjectList_IsWrittenToProjectListFile).
         /// </summary>
         [Fact]
@@ -153,7 +153,7 @@ namespace Talmerex.VisualExpert.CommandLineConsole.Tests
         }
 
         /// <summary>
-        /// Job 6 from the real start: -I and -U hand "sc.exe create/delete VisualExpertScheduling" to cmd.exe
+        /// From the real start: -I and -U hand "sc.exe create/delete VisualExpertScheduling" to cmd.exe
         /// (VEServiceHelper.InstallService/UnInstallService); -U first asks the service controller (Windows only).
         /// Here cmd.exe can't be started: the error is traced and no success line is printed. On Linux .NET hands a
         /// shell-executed program it can't find to xdg-open, whose start counts as success; the search path is emptied
@@ -189,7 +189,7 @@ namespace Talmerex.VisualExpert.CommandLineConsole.Tests
             Assert.Contains("ServiceController", log);
         }
 
-        /// <summary>Job 2, the step after the project list is read: the names are written to ProjectList.txt.</summary>
+        /// <summary>The step after the project list is read: the names are written to ProjectList.txt.</summary>
         [Fact]
         public void ProjectList_IsWrittenToProjectListFile()
         {
@@ -203,7 +203,7 @@ namespace Talmerex.VisualExpert.CommandLineConsole.Tests
         }
 
         /// <summary>
-        /// Jobs 3-4 (-a, -d): the console progress bar prints every info entry the run adds, the first and the
+        /// -a and -d: the console progress bar prints every info entry the run adds, the first and the
         /// newest included, on its next redraw (the timer's handler, called once here).
         /// </summary>
         [Fact]

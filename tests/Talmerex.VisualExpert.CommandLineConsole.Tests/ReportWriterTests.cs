@@ -9,7 +9,7 @@ using Xunit;
 namespace Talmerex.VisualExpert.CommandLineConsole.Tests
 {
     /// <summary>
-    /// Jobs 3-4, the step after the last completed analysis is read: the report writers that -R/-F pick
+    /// The step after the last completed analysis is read: the report writers that -R/-F pick
     /// (DefectSummaryBased: JSON default or XML; CodeRuleBased: JUNIT default or JSON) write the report data.
     /// The data comes from the engine's repository (EF model, stops on WPF types here), so it is built here
     /// and handed to each writer's own output method.

@@ -6,7 +6,7 @@ using Xunit;
 namespace Talmerex.VisualExpert.DocumentationV3.Tests
 {
     /// <summary>
-    /// Job 3, the part of the HTML export that creates no macro: VEHtmlExporter.GenerateHtmlTreeview
+    /// The part of the HTML export that creates no macro: VEHtmlExporter.GenerateHtmlTreeview
     /// first unpacks the embedded site template and the images into the project folder's lib/,
     /// which every page links. (The rest of VEDocumentationManagerV3.GenerateCore stops here on
     /// WPF: the engine's repository and EF model, VEItemUI's WPF brushes, and the macros, which

@@ -10,7 +10,7 @@ using Xunit;
 namespace Talmerex.VisualExpert.Engine.Tests
 {
     /// <summary>
-    /// Issue 8 jobs 2 and 3: an analysis's recording path as VEAnalysisV3.Start runs it once its Analyse row exists
+    /// An analysis's recording path as VEAnalysisV3.Start runs it once its Analyse row exists
     /// (VEDynamicDatatableHelper.GenerateDynamicTables, then VEDBFastRecordingV2's DBRecorderV3 bulk copies), on a
     /// project database made by the engine. VEEngine itself can't be built here (its master EF model reaches WPF),
     /// so the recorder is called with the project connection the engine would hand it.
@@ -29,7 +29,7 @@ namespace Talmerex.VisualExpert.Engine.Tests
             new VEDBItem { HierarchyId = hierarchyId, Name = name, Type = type, DisplayIcon = VEDisplayIconType.Undefine };
 
         /// <summary>
-        /// Job 2: the analysis tables are created, items, links and attributes are bulk-copied into VeItem_N, VeLink_N
+        /// The analysis tables are created, items, links and attributes are bulk-copied into VeItem_N, VeLink_N
         /// and VeAttribute_N, one attribute goes through VE_RecordVeAttribute (as VEAPIDBManagerInstance calls it),
         /// and they read back: item levels from the hierarchy ids, the link's default name, a date stored as ticks.
         /// </summary>
@@ -68,7 +68,7 @@ ORDER BY i.Id", conn);
         }
 
         /// <summary>
-        /// Job 3: a failing bulk copy (a second item with a recorded hierarchy id) raises the SqlException that
+        /// A failing bulk copy (a second item with a recorded hierarchy id) raises the SqlException that
         /// VEDBFastRecordingV2.RecordVeItems catches, with SQL Server's number, class and message.
         /// </summary>
         [Fact]
@@ -119,7 +119,7 @@ ORDER BY i.Id", conn);
         }
 
         /// <summary>
-        /// The rule job 2 rests on: when a batch fails, DBRecorderV3 records its items one by one, so one bad item
+        /// The rule the recording rests on: when a batch fails, DBRecorderV3 records its items one by one, so one bad item
         /// (here a repeated hierarchy id) doesn't lose the others, and the batch's failure is still raised for the
         /// item that was lost.
         /// </summary>

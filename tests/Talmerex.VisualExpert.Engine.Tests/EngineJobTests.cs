@@ -7,14 +7,14 @@ using Xunit;
 namespace Talmerex.VisualExpert.Engine.Tests
 {
     /// <summary>
-    /// Issue 7's jobs through the engine's own API, on the SQL Server stand-in (one SQLite file per catalog in VE_SQLSTUB_DATA).
+    /// The engine's jobs through its own API, on the SQL Server stand-in (one SQLite file per catalog in VE_SQLSTUB_DATA).
     /// </summary>
     public class EngineJobTests
     {
         private static string Cs(string catalog) => StandIn.Cs(catalog);
 
         /// <summary>
-        /// Job 1: the master repository is created from nothing: VEMasterDatabaseSetup.CreateOrUpdateDatabase's steps
+        /// The master repository is created from nothing: VEMasterDatabaseSetup.CreateOrUpdateDatabase's steps
         /// (database, then schema and version row), each followed by the status check it makes. The last step, the
         /// internal data, opens the master EF model (VEItemUI's WPF value types), which WPF can't give here.
         /// </summary>
@@ -106,7 +106,7 @@ namespace Talmerex.VisualExpert.Engine.Tests
         }
 
         /// <summary>
-        /// Issue 8 job 1: a project database is created as VEAPIProjectInstance.CreateProject creates it
+        /// A project database is created as VEAPIProjectInstance.CreateProject creates it
         /// (CanCreateDatabaseDefault, CreateOrUpdateProjectDatabase: install script, schema, version row), and the
         /// engine's status check reopens it and reads its version back.
         /// </summary>
@@ -147,7 +147,7 @@ namespace Talmerex.VisualExpert.Engine.Tests
         }
 
         /// <summary>
-        /// Issue 7 job 1, migrate an older one: a master repository at schema 1.0.0.6 is migrated step by step to
+        /// An older master repository is migrated: a master repository at schema 1.0.0.6 is migrated step by step to
         /// 1.0.0.14 (CreateOrUpdateDatabase's Migrate step); the 1.0.0.6 step rewrites each project's connection string
         /// with TrustServerCertificate. The internal data step comes next, as in creation.
         /// </summary>

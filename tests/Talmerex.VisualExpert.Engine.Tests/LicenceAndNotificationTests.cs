@@ -9,7 +9,7 @@ namespace Talmerex.VisualExpert.Engine.Tests
     public class LicenceAndNotificationTests
     {
         /// <summary>
-        /// Job 5: the licence check stays in force. The engine reads every key through LicenceManager (VELicenseManagerInstance);
+        /// The licence check stays in force. The engine reads every key through LicenceManager (VELicenseManagerInstance);
         /// its licence manager is loaded from a resource that is not shipped, so any key is refused.
         /// </summary>
         [Fact]

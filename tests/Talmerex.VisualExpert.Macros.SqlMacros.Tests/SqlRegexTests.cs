@@ -7,7 +7,7 @@ namespace Talmerex.VisualExpert.Macros.SqlMacros.Tests
 {
     public class SqlRegexTests
     {
-        // Job 4: the regex functions the engine installs (RegExpMatch, GetFullMatches) give results on chosen input.
+        // The regex functions the engine installs (RegExpMatch, GetFullMatches) give results on chosen input.
         [Fact]
         public void RegexMatchHonoursCaseSensitivity()
         {

@@ -39,7 +39,7 @@ namespace Talmerex.VisualExpert.Macros.Tests
         }
 
         /// <summary>
-        /// Job 1 (the macro list): VEMacroManager creates every non-abstract VEMacroBase subclass with
+        /// The macro list: VEMacroManager creates every non-abstract VEMacroBase subclass with
         /// Activator.CreateInstance(type), so each needs a public parameterless constructor; one without ends the whole load.
         /// </summary>
         [Fact]
@@ -57,7 +57,7 @@ namespace Talmerex.VisualExpert.Macros.Tests
         }
 
         /// <summary>
-        /// Job 1 for the macros that call the engine's named ExecuteQuery options and GetChildren(item, attributes): each is
+        /// For the macros that call the engine's named ExecuteQuery options and GetChildren(item, attributes): each is
         /// a concrete VEMacroBase subclass the loader creates (they can't run here: VEItemUI holds WPF value types).
         /// </summary>
         [Fact]
@@ -76,7 +76,7 @@ namespace Talmerex.VisualExpert.Macros.Tests
         }
 
         /// <summary>
-        /// Job 2 rests on VEMacroBase.PrepareSQLQuery replacing each #Enum.Member token of a macro's SQL by the member's
+        /// A macro's run rests on VEMacroBase.PrepareSQLQuery replacing each #Enum.Member token of a macro's SQL by the member's
         /// value, looked up by name in the engine's enums; a token naming no member stays in the SQL text and the query
         /// fails or finds nothing.
         /// </summary>

@@ -27,7 +27,7 @@ namespace Talmerex.VisualExpert.Tests
         public decimal Quote(int count, decimal rate) { decimal weight = scale.WeightOf(count); return weight * rate; }
     }
 
-    // Job 2: a .NET assembly is analysed into items and links (CSharpParser -> AssemblyParser -> VECSharpItemsGenerator) and recorded through DB2.
+    // A .NET assembly is analysed into items and links (CSharpParser -> AssemblyParser -> VECSharpItemsGenerator) and recorded through DB2.
     public class AssemblyAnalysisTests
     {
         private sealed class Progress : IVEProgressInformationReporter

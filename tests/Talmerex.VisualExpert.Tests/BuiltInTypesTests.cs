@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Talmerex.VisualExpert.Tests
 {
-    // Job 1: the engine's Step_1 loads the built-in type catalog of each language through the parser manager.
+    // The engine's Step_1 loads the built-in type catalog of each language through the parser manager.
     public class BuiltInTypesTests
     {
         private static object Load(VELanguage language, Version version)

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Talmerex.VisualExpert.Tests
 {
-    // Job 3: comments of decompiled C# are found by the CSharpComments grammar, as VECSharpItemsGenerator.ParseCSharpComments runs it.
+    // Comments of decompiled C# are found by the CSharpComments grammar, as VECSharpItemsGenerator.ParseCSharpComments runs it.
     public class CSharpCommentsTests
     {
         [Fact]

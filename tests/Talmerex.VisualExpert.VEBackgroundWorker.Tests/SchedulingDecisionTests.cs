@@ -7,7 +7,7 @@ using Xunit;
 namespace Talmerex.VisualExpert.VEBackgroundWorker.Tests
 {
     /// <summary>
-    /// Job 7: every minute VEMainWorker asks, for each project with a schedule, whether it is due
+    /// Every minute VEMainWorker asks, for each project with a schedule, whether it is due
     /// (engine.Schedular.CanStartSchedulingAnalysisNow) and starts the due one with the earliest NextAction.
     /// That call reads the project's last analysis end from the project repository (EF model: stops on WPF
     /// types here), then decides in CanStartTaskBySchedulingNow; the decision is run here with the last

@@ -8,7 +8,7 @@ using Xunit;
 namespace Talmerex.VisualGuard.Common.UI.Tests;
 
 /// <summary>
-/// Job 3 of issue 20: the SQL Server connection-string editor and the node framework's tree.
+/// The SQL Server connection-string editor and the node framework's tree.
 /// </summary>
 public class CommonUITests
 {
@@ -21,7 +21,7 @@ public class CommonUITests
     }
 
     [Fact]
-    public void Job3_the_connection_string_editor_builds_the_string_and_its_test_reports_the_failure()
+    public void The_connection_string_editor_builds_the_string_and_its_test_reports_the_failure()
     {
         using var form = new EditSQLServerConnectionStringForm();
         form.ConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=Security;User ID=vg;Password=pw;Connect Timeout=1";

@@ -47,7 +47,7 @@ public class OracleRepositoryJobTests
     }
 
     [Fact]
-    public void Job1_a_repository_is_created_with_its_master_administrator()
+    public void A_repository_is_created_with_its_master_administrator()
     {
         OracleRepository repository = OracleRepository.Create();
 
@@ -57,7 +57,7 @@ public class OracleRepositoryJobTests
     }
 
     [Fact]
-    public void Job2_stored_users_authenticate_with_their_roles_and_permissions()
+    public void Stored_users_authenticate_with_their_roles_and_permissions()
     {
         Orders o = StoreOrders();
 
@@ -80,7 +80,7 @@ public class OracleRepositoryJobTests
     }
 
     [Fact]
-    public void Job3_a_user_changes_the_password()
+    public void A_user_changes_the_password()
     {
         Orders o = StoreOrders();
 
@@ -96,7 +96,7 @@ public class OracleRepositoryJobTests
     }
 
     [Fact]
-    public void Job4_a_second_opening_reads_the_same_data_back()
+    public void A_second_opening_reads_the_same_data_back()
     {
         Orders o = StoreOrders();
 

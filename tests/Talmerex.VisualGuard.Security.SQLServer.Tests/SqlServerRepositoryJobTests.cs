@@ -14,7 +14,7 @@ using Xunit;
 namespace Talmerex.VisualGuard.Security.SQLServer.Tests;
 
 /// <summary>
-/// Issue 13 job 3: the SQL Server repository (023) on the SQL Server stand-in. The repository is created as the console
+/// The SQL Server repository (023) on the SQL Server stand-in. The repository is created as the console
 /// creates it (VGRepositoryManager.Create: database, 023's Install.sql, console content, master administrator); an
 /// application, a permission, a role, a user and a group are stored through the repository connection the core builds
 /// from the configured type name (the layer just behind the administration checks), and read back after a reopen.

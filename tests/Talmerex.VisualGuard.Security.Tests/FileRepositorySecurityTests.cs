@@ -14,14 +14,14 @@ using Xunit;
 namespace Talmerex.VisualGuard.Security.Tests;
 
 /// <summary>
-/// Issue 12, the client API of the security core on a file repository: authentication (job 1),
-/// the principal's roles, groups and permissions (job 2), password change, sign-out and the
-/// events a host receives (job 3), administration and its licence check (job 4).
+/// The client API of the security core on a file repository: authentication,
+/// the principal's roles, groups and permissions, password change, sign-out and the
+/// events a host receives, administration and its licence check.
 /// </summary>
 public class FileRepositorySecurityTests
 {
     [Fact]
-    public void Job1_a_user_authenticates_by_name_and_password_and_wrong_locked_or_expired_accounts_are_refused()
+    public void A_user_authenticates_by_name_and_password_and_wrong_locked_or_expired_accounts_are_refused()
     {
         using FileRepository repository = FileRepository.Create();
         var application = repository.StoreApplication("Orders");
@@ -81,7 +81,7 @@ public class FileRepositorySecurityTests
     }
 
     [Fact]
-    public void Job2_the_principal_has_the_roles_groups_and_permissions_stored_for_it()
+    public void The_principal_has_the_roles_groups_and_permissions_stored_for_it()
     {
         using FileRepository repository = FileRepository.Create();
         var orders = repository.StoreApplication("Orders");
@@ -106,7 +106,7 @@ public class FileRepositorySecurityTests
         Assert.False(principal.CanAccessApplication(billing.Id));
     }
     [Fact]
-    public void Job2_a_dynamic_permission_applies_its_action_when_its_expression_holds_on_the_secured_object()
+    public void A_dynamic_permission_applies_its_action_when_its_expression_holds_on_the_secured_object()
     {
         using FileRepository repository = FileRepository.Create();
         var orders = repository.StoreApplication("Orders");
@@ -131,7 +131,7 @@ public class FileRepositorySecurityTests
     }
 
     [Fact]
-    public void Job3_a_user_changes_the_password_and_signs_out_and_the_host_receives_the_events()
+    public void A_user_changes_the_password_and_signs_out_and_the_host_receives_the_events()
     {
         using FileRepository repository = FileRepository.Create();
         var application = repository.StoreApplication("Orders");
@@ -161,7 +161,7 @@ public class FileRepositorySecurityTests
         Assert.Equal(VGAuthenticationStatus.Success, runtime.Authenticate("jdoe", "Changed#456").Status);
     }
     [Fact]
-    public void Job4_administration_through_the_core_is_refused_without_a_licence_and_runs_from_behind_the_check()
+    public void Administration_through_the_core_is_refused_without_a_licence_and_runs_from_behind_the_check()
     {
         using FileRepository repository = FileRepository.Create();
         using VGSecurityRuntime console = repository.Open(VGApplicationInformation.VisualGuardConsoleId);

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Talmerex.VisualGuard.Security.Tests;
 
-/// <summary>Issue 13 job 1: a file repository stores applications, users, roles, groups and permissions; reopened, the core reads them back.</summary>
+/// <summary>A file repository stores applications, users, roles, groups and permissions; reopened, the core reads them back.</summary>
 public class FileRepositoryStoreTests
 {
     [Fact]

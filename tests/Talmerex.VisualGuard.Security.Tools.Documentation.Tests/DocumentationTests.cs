@@ -13,7 +13,7 @@ using Xunit;
 namespace Talmerex.VisualGuard.Security.Tools.Documentation.Tests;
 
 /// <summary>
-/// Issue 19, job 1: the PDF documentation of an application and the Excel permission matrix of its
+/// The PDF documentation of an application and the Excel permission matrix of its
 /// members, from a file repository. GenerateDocumentation first checks the licence (reporting
 /// feature), which no licence here passes: the PDF is written from just behind that check, with
 /// the manager's own document and the writer it picks for the entity.
@@ -36,7 +36,7 @@ public class DocumentationTests
     }
 
     [Fact]
-    public void Job1_the_pdf_documentation_and_the_permission_matrix_hold_the_application_s_names()
+    public void The_pdf_documentation_and_the_permission_matrix_hold_the_application_s_names()
     {
         using FileRepository repository = FileRepository.Create();
         var orders = repository.StoreApplication("Orders");

@@ -76,7 +76,7 @@ public sealed class OrdersRepository : IDisposable
 }
 
 /// <summary>
-/// Issue 19, job 2: a host that calls AddVGConfig and UseVGAuthentication over a file repository; the host hands the
+/// A host that calls AddVGConfig and UseVGAuthentication over a file repository; the host hands the
 /// middleware no runtime: it reads the application's from VisualGuardConfiguration.exe.config.
 /// </summary>
 public class VGCoreMiddlewareTests : IClassFixture<OrdersRepository>
@@ -89,7 +89,7 @@ public class VGCoreMiddlewareTests : IClassFixture<OrdersRepository>
     }
 
     [Fact]
-    public async Task Job2_anonymous_requests_go_to_the_login_page_a_VGToken_passes_and_VGAuthorize_refuses_a_missing_permission()
+    public async Task Anonymous_requests_go_to_the_login_page_a_VGToken_passes_and_VGAuthorize_refuses_a_missing_permission()
     {
         FileRepository repository = orders.Repository;
         using VGSecurityRuntime signIn = repository.Open(orders.OrdersId);

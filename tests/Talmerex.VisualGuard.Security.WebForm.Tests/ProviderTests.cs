@@ -9,14 +9,14 @@ using Xunit;
 namespace Talmerex.VisualGuard.Security.WebForm.Tests
 {
     /// <summary>
-    /// Job 2: the membership and role providers answer from the repository, outside a web request,
+    /// The membership and role providers answer from the repository, outside a web request,
     /// where they take the runtime the host registers with VGSecurityManager.
     /// </summary>
     [Collection(nameof(HostRuntime))]
     public class ProviderTests
     {
         [Fact]
-        public void Job2_membership_and_role_providers_answer_from_the_repository()
+        public void Membership_and_role_providers_answer_from_the_repository()
         {
             using (FileRepository repository = FileRepository.Create())
             {

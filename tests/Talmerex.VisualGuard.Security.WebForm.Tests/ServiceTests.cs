@@ -7,7 +7,7 @@ using Xunit;
 namespace Talmerex.VisualGuard.Security.WebForm.Tests
 {
     /// <summary>
-    /// Job 4, the AJAX service of 005 as ASP.NET compatibility runs it: on the HttpContext of the
+    /// The AJAX service of 005 as ASP.NET compatibility runs it: on the HttpContext of the
     /// request and the runtime the host registers. (Under Mono the .svc answers IsAuthenticated,
     /// but Mono's WCF neither hands the service the request's HttpContext nor reads a
     /// two-parameter AJAX body, so the service's calls are run here in-process.)
@@ -16,7 +16,7 @@ namespace Talmerex.VisualGuard.Security.WebForm.Tests
     public class ServiceTests
     {
         [Fact]
-        public void Job4_login_authorization_data_and_logout_through_the_service()
+        public void Login_authorization_data_and_logout_through_the_service()
         {
             using (FileRepository repository = FileRepository.Create())
             {

@@ -100,7 +100,7 @@ namespace Talmerex.VisualGuard.Security.WebForm.Tests
     }
 
     /// <summary>
-    /// Jobs 1 and 3 through the example site served on 127.0.0.1: VGHttpModule, VGWebLoginForm and
+    /// Through the example site served on 127.0.0.1: VGHttpModule, VGWebLoginForm and
     /// VGFormsAuthentication (028); [VGWebAuthorize] and Html.VGActionLink in an MVC controller (009).
     /// </summary>
     public class SiteTests : IClassFixture<SiteFixture>
@@ -110,7 +110,7 @@ namespace Talmerex.VisualGuard.Security.WebForm.Tests
         public SiteTests(SiteFixture site) { _site = site; }
 
         [Fact]
-        public void Job1_the_module_sends_to_the_login_form_which_signs_in_refuses_a_wrong_password_and_signs_out()
+        public void The_module_sends_to_the_login_form_which_signs_in_refuses_a_wrong_password_and_signs_out()
         {
             using (var browser = new Browser(_site.Address))
             {
@@ -137,7 +137,7 @@ namespace Talmerex.VisualGuard.Security.WebForm.Tests
         }
 
         [Fact]
-        public void Job3_VGWebAuthorize_and_VGActionLink_follow_the_permission_of_the_signed_in_user()
+        public void VGWebAuthorize_and_VGActionLink_follow_the_permission_of_the_signed_in_user()
         {
             using (var clerk = new Browser(_site.Address))
             using (var manager = new Browser(_site.Address))

@@ -9,7 +9,7 @@ using Xunit;
 namespace Talmerex.VisualGuard.Security.WinForm.Tests;
 
 /// <summary>
-/// Job 1 of issue 20: signing in through VGLoginForm with a VisualGuard user name and password on a file repository,
+/// Signing in through VGLoginForm with a VisualGuard user name and password on a file repository,
 /// the form driven through a click of its OK button.
 /// </summary>
 public class LoginFormTests
@@ -26,7 +26,7 @@ public class LoginFormTests
     }
 
     [Fact]
-    public void Job1_a_user_signs_in_and_the_form_returns_the_authenticated_state()
+    public void A_user_signs_in_and_the_form_returns_the_authenticated_state()
     {
         using FileRepository repository = FileRepository.Create();
         var application = repository.StoreApplication("Orders");

@@ -8,11 +8,11 @@ using Xunit;
 
 namespace Talmerex.VisualGuard.Security.WinForm.Tests;
 
-/// <summary>Job 2 of issue 20: the OTP entry form and the link form open, count down and close as their code says.</summary>
+/// <summary>The OTP entry form and the link form open, count down and close as their code says.</summary>
 public class MFAFormsTests
 {
     [Fact]
-    public void Job2_the_mfa_forms_open_count_down_and_close()
+    public void The_mfa_forms_open_count_down_and_close()
     {
         using FileRepository repository = FileRepository.Create();
         var application = repository.StoreApplication("Orders");

@@ -6,7 +6,7 @@ using Talmerex.VisualGuard.Security.Tests;
 namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Tests;
 
 /// <summary>
-/// Issue 25: the identity server on a repository made as the web console's wizard makes one (SQL Server stand-in).
+/// The identity server on a repository made as the web console's wizard makes one (SQL Server stand-in).
 /// One server for the class: the process's runtime provider (VGSecurityManager) is static, as in the program, which starts once.
 /// </summary>
 public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
@@ -19,7 +19,7 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
     }
 
     [Fact]
-    public async Task Job1_the_server_starts_on_the_file_repository_and_the_discovery_document_answers()
+    public async Task The_server_starts_on_the_file_repository_and_the_discovery_document_answers()
     {
         using HttpClient client = host.CreateClient();
 
@@ -35,7 +35,7 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
     }
 
     [Fact]
-    public async Task Job2_the_password_grant_returns_a_token_for_a_user_and_refuses_a_wrong_password()
+    public async Task The_password_grant_returns_a_token_for_a_user_and_refuses_a_wrong_password()
     {
         var application = host.Repository.StoreApplication("Orders");
         host.Repository.StoreUser("jdoe", "Secret#123", null, host.Repository.StoreRole(application, "Clerk"));
@@ -53,7 +53,7 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
     }
 
     [Fact]
-    public async Task Job3_the_api_answers_with_the_token_and_refuses_without_it()
+    public async Task The_api_answers_with_the_token_and_refuses_without_it()
     {
         var application = host.Repository.StoreApplication("Billing");
         host.Repository.StoreUser("asmith", "Secret#123", null, host.Repository.StoreRole(application, "Clerk"));
@@ -77,7 +77,7 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
     }
 
     [Fact]
-    public void Job4_the_client_repository_signs_a_user_in_and_reads_roles_and_permissions_through_the_server()
+    public void The_client_repository_signs_a_user_in_and_reads_roles_and_permissions_through_the_server()
     {
         IdentityServerHost server = host;
         var application = server.Repository.StoreApplication("Shipping");
@@ -99,7 +99,7 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
     [Theory]
     [InlineData("grpcweb")]
     [InlineData("grpc2")]
-    public void Job4_the_client_repository_signs_a_user_in_and_reads_roles_and_permissions_over_grpc(string scheme)
+    public void The_client_repository_signs_a_user_in_and_reads_roles_and_permissions_over_grpc(string scheme)
     {
         var application = host.Repository.StoreApplication("Receiving " + scheme);
         var receive = host.Repository.StorePermission(application, "ReceiveOrder");
@@ -129,7 +129,7 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
     }
 
     [Fact]
-    public async Task Job5_the_login_page_signs_a_user_in_and_after_consent_the_authorize_request_returns_the_code_to_the_client()
+    public async Task The_login_page_signs_a_user_in_and_after_consent_the_authorize_request_returns_the_code_to_the_client()
     {
         var application = host.Repository.StoreApplication("Portal");
         host.Repository.StoreUser("cwong", "Secret#123", null, host.Repository.StoreRole(application, "Clerk"));
@@ -212,7 +212,7 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
     }
 
     [Fact]
-    public async Task Job2_a_token_for_the_VG_scopes_carries_each_user_s_own_roles_and_permissions_and_userinfo_answers_them()
+    public async Task A_token_for_the_VG_scopes_carries_each_user_s_own_roles_and_permissions_and_userinfo_answers_them()
     {
         var application = host.Repository.StoreApplication("Kitchen");
         var cook = host.Repository.StoreRole(application, "Cook", host.Repository.StorePermissionSet(application, "Cooking", host.Repository.StorePermission(application, "UseOven")));
@@ -238,7 +238,7 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
     }
 
     [Fact]
-    public async Task Job2_userinfo_answers_the_user_attributes_the_access_token_carries_for_the_VGProfile_scope()
+    public async Task Userinfo_answers_the_user_attributes_the_access_token_carries_for_the_VGProfile_scope()
     {
         var application = host.Repository.StoreApplication("Fleet");
         var driver = host.Repository.StoreRole(application, "Driver");
@@ -331,7 +331,7 @@ public class IdentityServerJobTests : IClassFixture<IdentityServerHost>
     }
 
     [Fact]
-    public async Task Job3_change_password_takes_the_old_password_and_refuses_a_confirmation_that_differs()
+    public async Task Change_password_takes_the_old_password_and_refuses_a_confirmation_that_differs()
     {
         var application = host.Repository.StoreApplication("Payroll");
         host.Repository.StoreUser("mlee", "Secret#123", null, host.Repository.StoreRole(application, "Clerk"));

@@ -13,7 +13,7 @@ using Xunit;
 namespace Talmerex.VisualGuard.WebConsole.Engine.Tests;
 
 /// <summary>
-/// Issue 19, job 3: the console engine over a file repository, signed in as the repository's master
+/// The console engine over a file repository, signed in as the repository's master
 /// administrator, whose role holds the console's administration rights (the console program's runtime is the process's
 /// default one). A duplicate name is refused before the licence check; creating and granting are
 /// refused by it, and the test writes what follows it.
@@ -21,7 +21,7 @@ namespace Talmerex.VisualGuard.WebConsole.Engine.Tests;
 public class VGWebConsoleRuntimeTests
 {
     [Fact]
-    public void Job3_lists_applications_users_roles_and_groups_into_the_models_creates_and_grants_roles_and_refuses_a_duplicate_name()
+    public void Lists_applications_users_roles_and_groups_into_the_models_creates_and_grants_roles_and_refuses_a_duplicate_name()
     {
         using FileRepository repository = FileRepository.Create();
         var orders = repository.StoreApplication("Orders");

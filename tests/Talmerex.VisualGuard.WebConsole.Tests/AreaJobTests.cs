@@ -9,7 +9,7 @@ using Xunit;
 namespace Talmerex.VisualGuard.WebConsole.Tests;
 
 /// <summary>
-/// Issue 24: the administration areas from the running console, signed in, on the file repository of
+/// The administration areas from the running console, signed in, on the file repository of
 /// the host, from just behind the web-console licence check (the areas' routes as RegisterArea maps them
 /// once HasWebconsoleLicense answers yes). A change the licence refuses is written behind that check
 /// through the repository, and the list is read again through the console.
@@ -48,7 +48,7 @@ public class AreaJobTests
     }
 
     [Fact]
-    public async Task Job1_applications_list_details_security_add_and_PowerBuilder_mapping()
+    public async Task Applications_list_details_security_add_and_PowerBuilder_mapping()
     {
         var orders = host.Repository.StoreApplication("Orders");
         using (HttpClient client = await host.SignedInAsync())
@@ -88,7 +88,7 @@ public class AreaJobTests
     }
 
     [Fact]
-    public async Task Job2_users_list_edit_lock_approve_remove_and_groups_with_the_add_user_choices()
+    public async Task Users_list_edit_lock_approve_remove_and_groups_with_the_add_user_choices()
     {
         var jdoe = host.Repository.StoreUser("jdoe2", "Secret#123");
         var managers = host.Repository.StoreGroup("Managers2", Array.Empty<Talmerex.VisualGuard.Security.Role.VGRoleInformation>());
@@ -138,7 +138,7 @@ public class AreaJobTests
     }
 
     [Fact]
-    public async Task Job3_groups_roles_permission_sets_and_permissions_list_detail_create()
+    public async Task Groups_roles_permission_sets_and_permissions_list_detail_create()
     {
         var sales = host.Repository.StoreApplication("Sales3");
         var read = host.Repository.StorePermission(sales, "ReadOrders3");
@@ -184,7 +184,7 @@ public class AreaJobTests
     }
 
     [Fact]
-    public async Task Job3_role_page_users_groups_and_permission_sets_of_the_selected_roles()
+    public async Task Role_page_users_groups_and_permission_sets_of_the_selected_roles()
     {
         var sales = host.Repository.StoreApplication("Sales4");
         var clerks = host.Repository.StorePermissionSet(sales, "Clerks4", host.Repository.StorePermission(sales, "ReadOrders4"));
@@ -219,7 +219,7 @@ public class AreaJobTests
     }
 
     [Fact]
-    public async Task Job3_permission_set_action_panel_trees_and_removal()
+    public async Task Permission_set_action_panel_trees_and_removal()
     {
         var sales = host.Repository.StoreApplication("Sales5");
         var clerks = host.Repository.StorePermissionSet(sales, "Clerks5", host.Repository.StorePermission(sales, "ReadOrders5"));
@@ -235,7 +235,7 @@ public class AreaJobTests
     }
 
     [Fact]
-    public async Task Job3_where_a_role_permission_comes_from_and_its_PowerServer_security()
+    public async Task Where_a_role_permission_comes_from_and_its_PowerServer_security()
     {
         var sales = host.Repository.StoreApplication("Sales6");
         var read = host.Repository.StorePermission(sales, "ReadOrders6");
@@ -305,7 +305,7 @@ public class AreaJobTests
     }
 
     [Fact]
-    public async Task Job4_identity_server_app_clients_and_their_secret_keys()
+    public async Task Identity_server_app_clients_and_their_secret_keys()
     {
         var portal = host.Repository.StoreApplication("Portal4");
         Guid clientId = StoreIdentityAppClient(portal.Id, "PortalWeb4", "s3cret-4");
@@ -327,7 +327,7 @@ public class AreaJobTests
     }
 
     [Fact]
-    public async Task Job8_the_permission_matrix_and_the_pdf_documentation_downloaded_from_the_console()
+    public async Task The_permission_matrix_and_the_pdf_documentation_downloaded_from_the_console()
     {
         var billing = host.Repository.StoreApplication("Billing8");
         var pay = host.Repository.StorePermission(billing, "PayInvoice8");
@@ -352,7 +352,7 @@ public class AreaJobTests
     }
 
     [Fact]
-    public async Task Job7_the_MFA_policy_page_its_checks_and_the_licence_refusing_its_update()
+    public async Task The_MFA_policy_page_its_checks_and_the_licence_refusing_its_update()
     {
         using HttpClient client = await host.SignedInAsync();
 

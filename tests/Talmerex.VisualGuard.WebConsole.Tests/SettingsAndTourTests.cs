@@ -22,7 +22,7 @@ using Xunit;
 namespace Talmerex.VisualGuard.WebConsole.Tests;
 
 /// <summary>
-/// Issue 24, jobs 7 (settings: user interface, licence; the MFA policy is in AreaJobTests) and 9 (getting-started tour), from
+/// Settings (user interface, licence; the MFA policy is in AreaJobTests) and the getting-started tour, from
 /// just behind the web-console licence check (BehindLicenceCheck maps the areas' routes), signed in.
 /// </summary>
 [Collection(WebConsoleCollection.Name)]
@@ -59,7 +59,7 @@ public class SettingsAndTourTests
     }
 
     [Fact]
-    public async Task Job7_the_user_interface_refuses_a_fixed_ribbon_without_a_fixed_header_before_it_reads_the_record()
+    public async Task The_user_interface_refuses_a_fixed_ribbon_without_a_fixed_header_before_it_reads_the_record()
     {
         using HttpClient client = await SignedInAsync();
 
@@ -72,7 +72,7 @@ public class SettingsAndTourTests
     }
 
     [Fact]
-    public async Task Job7_the_licence_page_shows_the_licence_groups_to_a_master_administrator_only()
+    public async Task The_licence_page_shows_the_licence_groups_to_a_master_administrator_only()
     {
         StoreAdministratorNotMaster(host.Repository);
 
@@ -91,7 +91,7 @@ public class SettingsAndTourTests
     }
 
     [Fact]
-    public async Task Job9_a_domain_administrator_without_applications_is_sent_to_the_tour_which_ends_on_request()
+    public async Task A_domain_administrator_without_applications_is_sent_to_the_tour_which_ends_on_request()
     {
         string tourFile = TourFile;
         File.WriteAllText(tourFile, "{}");
@@ -160,7 +160,7 @@ public class SettingsAndTourTests
     }
 
     [Fact]
-    public async Task Job9_the_set_up_wizard_of_a_console_without_repository_creates_a_SQL_Server_repository_and_refuses_to_create_it_twice()
+    public async Task The_set_up_wizard_of_a_console_without_repository_creates_a_SQL_Server_repository_and_refuses_to_create_it_twice()
     {
         using HttpClient client = CreateBrowser();
         Assert.Equal(HttpStatusCode.Redirect, (await client.GetAsync("/VGConfigure")).StatusCode);

@@ -9,7 +9,7 @@ using Xunit;
 namespace Talmerex.VisualGuard.WebConsole.Tests;
 
 /// <summary>
-/// Issue 23: the web console starts on a file repository, signs a user in and out, and shows its
+/// The web console starts on a file repository, signs a user in and out, and shows its
 /// layout with the menu of the active areas. One host for the test run (the collection: the console's
 /// default runtime is the process's, as in the program).
 /// </summary>
@@ -24,7 +24,7 @@ public class WebConsoleJobTests
     }
 
     [Fact]
-    public async Task Job1_the_console_starts_on_the_repository_of_its_settings_and_serves_the_sign_in_page()
+    public async Task The_console_starts_on_the_repository_of_its_settings_and_serves_the_sign_in_page()
     {
         using HttpClient client = host.CreateBrowser();
 
@@ -40,7 +40,7 @@ public class WebConsoleJobTests
     }
 
     [Fact]
-    public async Task Job2_sign_in_sets_the_VGToken_and_goes_to_the_dashboard_a_wrong_password_or_no_name_is_refused_sign_out_ends_it()
+    public async Task Sign_in_sets_the_VGToken_and_goes_to_the_dashboard_a_wrong_password_or_no_name_is_refused_sign_out_ends_it()
     {
         using HttpClient client = host.CreateBrowser();
 
@@ -71,7 +71,7 @@ public class WebConsoleJobTests
     }
 
     [Fact]
-    public async Task Job3_the_layout_shows_the_menu_of_the_active_areas_whose_entries_and_routes_wait_for_a_web_console_licence()
+    public async Task The_layout_shows_the_menu_of_the_active_areas_whose_entries_and_routes_wait_for_a_web_console_licence()
     {
         using HttpClient client = host.CreateBrowser();
         HttpResponseMessage signedIn = await WebConsoleHost.SignInAsync(client, ConsoleAdministrator.Name, ConsoleAdministrator.Password);
@@ -95,7 +95,7 @@ public class WebConsoleJobTests
     }
 
     [Fact]
-    public async Task Job3_without_a_web_console_licence_no_menu_entry_leads_to_a_route_that_is_not_served()
+    public async Task Without_a_web_console_licence_no_menu_entry_leads_to_a_route_that_is_not_served()
     {
         using HttpClient client = host.CreateBrowser();
         Assert.True((await WebConsoleHost.SignInAsync(client, ConsoleAdministrator.Name, ConsoleAdministrator.Password)).IsSuccessStatusCode);
@@ -109,7 +109,7 @@ public class WebConsoleJobTests
     }
 
     [Fact]
-    public async Task Job3_from_just_behind_the_licence_checks_the_layout_shows_the_areas_menu()
+    public async Task From_just_behind_the_licence_checks_the_layout_shows_the_areas_menu()
     {
         var behind = host.BehindLicence;
         using HttpClient client = behind.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false, BaseAddress = new Uri("https://localhost") });

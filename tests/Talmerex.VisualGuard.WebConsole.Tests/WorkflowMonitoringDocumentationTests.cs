@@ -20,7 +20,7 @@ using Xunit;
 namespace Talmerex.VisualGuard.WebConsole.Tests;
 
 /// <summary>
-/// Issue 24, jobs 5, 6 and 8: workflows and notifications, monitoring and the event log, documentation,
+/// Workflows and notifications, monitoring and the event log, documentation,
 /// from the running console, signed in, on the host's file repository, from just behind the
 /// web-console licence check (BehindLicenceCheck).
 /// </summary>
@@ -82,7 +82,7 @@ public class WorkflowMonitoringDocumentationTests
     }
 
     [Fact]
-    public async Task Job5_processes_and_custom_workflows_from_the_console_whose_process_list_waits_for_the_notification_licence()
+    public async Task Processes_and_custom_workflows_from_the_console_whose_process_list_waits_for_the_notification_licence()
     {
         using HttpClient client = await SignedInAsync();
         // the processes' page: its grid loads from WorkflowEndPoint, which the licence refuses with its message
@@ -119,7 +119,7 @@ public class WorkflowMonitoringDocumentationTests
     }
 
     [Fact]
-    public async Task Job5_the_minute_job_runs_the_workflow_server_whose_licence_check_holds_and_behind_it_a_process_mails_through_the_SMTP_setting()
+    public async Task The_minute_job_runs_the_workflow_server_whose_licence_check_holds_and_behind_it_a_process_mails_through_the_SMTP_setting()
     {
         // the job Startup schedules with Quartz: WorkFlowBackgroundProcessor every minute
         IScheduler scheduler = await host.BehindLicence.Services.GetRequiredService<ISchedulerFactory>().GetScheduler();
@@ -166,7 +166,7 @@ public class WorkflowMonitoringDocumentationTests
     }
 
     [Fact]
-    public async Task Job6_event_log_search_criteria_and_recent_events_and_the_monitoring_charts_waiting_for_their_licence()
+    public async Task Event_log_search_criteria_and_recent_events_and_the_monitoring_charts_waiting_for_their_licence()
     {
         // events of the repository's log (logging on, as the repository's settings switch it), written as the core logs them
         BehindTheCheck(c =>
@@ -229,7 +229,7 @@ public class WorkflowMonitoringDocumentationTests
     }
 
     [Fact]
-    public async Task Job8_the_permission_matrix_of_a_selected_user_downloads_as_Excel_and_marks_a_role_granted_since()
+    public async Task The_permission_matrix_of_a_selected_user_downloads_as_Excel_and_marks_a_role_granted_since()
     {
         var orders = host.Repository.StoreApplication("Ledger");
         var post = host.Repository.StorePermission(orders, "PostEntry");

@@ -10,7 +10,7 @@ namespace VGAzureWebAppInstaller.Tests;
 
 public class InstallerTests
 {
-    // Job 2 from the program's start: the wizard packages the web console for a SQL Server repository (the generated configuration
+    // From the program's start: the wizard packages the web console for a SQL Server repository (the generated configuration
     // in the package) and publishes the package to the folder the publish settings name. 051's licence check
     // (AllowWebConsole) refuses to go on to the sign-in without a key, so the package keeps its generated configuration.
     [Fact]

@@ -10,7 +10,7 @@ namespace VGIdentityServerCustomAction.Tests
 {
     public class InstallerTests
     {
-        // Job 3: Install with the parameters InstallUtil hands in through the context, then Uninstall.
+        // Install with the parameters InstallUtil hands in through the context, then Uninstall.
         [Fact]
         public void InstallCreatesPoolAndSiteAndRemovesConfig_UninstallRemovesFolder()
         {

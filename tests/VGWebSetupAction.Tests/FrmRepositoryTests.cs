@@ -15,7 +15,7 @@ namespace VGWebSetupAction.Tests;
 
 public class FrmRepositoryTests
 {
-    // Job 1: the wizard, on a file repository, writes the repository configuration, web.config's WCUIID
+    // The wizard, on a file repository, writes the repository configuration, web.config's WCUIID
     // and the module list into the target folder.
     [Fact]
     public void FileRepositoryWizardWritesConfigurationIntoTarget()
@@ -46,7 +46,7 @@ public class FrmRepositoryTests
         Assert.Equal(2, modules.SelectNodes("/Modules/Module").Count);
     }
 
-    // Job 1 on SQL Server (the stand-in): the database list comes from the server, choosing the repository's database
+    // On SQL Server (the stand-in): the database list comes from the server, choosing the repository's database
     // fills the repository name, and the configuration names the SQL Server repository.
     [Fact]
     public void SqlServerRepositoryWizardWritesConfigurationIntoTarget()
