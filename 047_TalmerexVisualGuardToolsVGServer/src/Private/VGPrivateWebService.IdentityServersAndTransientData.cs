@@ -9,7 +9,7 @@ using Talmerex.VisualGuard.Security.VGDistributedTransientData;
 namespace Talmerex.VisualGuard.Tools.VGServer.Private
 {
     /// <summary>
-    /// The operations of IVGPrivateWebService.2.cs, in the pattern of the others: the payload is
+    /// The operations of IVGPrivateWebService.IdentityServersAndTransientData.cs, in the pattern of the others: the payload is
     /// deserialized, handed to the repository's craft system, and the result (or the exception)
     /// serialized back.
     /// </summary>
