@@ -121,8 +121,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                     // Each concrete rule type needs a public parameterless constructor, or the
                     // exception ends the whole load.
-                    object obj = Activator.CreateInstance(type);
-                    VERule rule = (VERule)obj;
+                    VERule rule = (VERule)Activator.CreateInstance(type);
                     // On a duplicate id the first rule found is kept and later ones are skipped.
                     if (Rules.ContainsKey(rule.VERuleID))
                     {
