@@ -123,10 +123,10 @@ END;");
             }
             foreach (var item in rule.Children)
             {
-                var flag = this.isCommitStatmentFound(item);
-                if (flag)
+                var commitFound = this.isCommitStatmentFound(item);
+                if (commitFound)
                 {
-                    return flag;
+                    return commitFound;
                 }
             }
             return false;

@@ -204,13 +204,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     // statements with an ELSE part can end the loop on every path.
                     if (statement.Children[0].Children.Any(c => string.Equals("else_part", c.RuleName, StringComparison.OrdinalIgnoreCase)))
                     {
-                        // flag stays true only while every branch visited so far ends in a jump.
+                        // everyBranchJumps stays true only while every branch visited so far ends in a jump.
                         // Once it is false, the rest of the branches are skipped.
-                        bool flag = true;
+                        bool everyBranchJumps = true;
 
                         foreach (RuleSet ifstatement in statement.Children[0].Children)
                         {
-                            if (flag && ifstatement.Children.Count != 0)
+                            if (everyBranchJumps && ifstatement.Children.Count != 0)
                             {
                                 // The THEN branch is a direct seq_of_statements child; ELSIF and
                                 // ELSE wrap their own sequence one level deeper.
@@ -221,28 +221,28 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                     // every path also count as terminating.
                                     if (ossStatements != null && InValidStatement(ossStatements))
                                     {
-                                        flag = true;
+                                        everyBranchJumps = true;
                                     }
                                     else
                                     {
-                                        flag = false;
+                                        everyBranchJumps = false;
                                     }
                                 }
                                 else if (string.Equals("elsif_part", ifstatement.RuleName, StringComparison.OrdinalIgnoreCase))
                                 {
                                     var ossparent = ifstatement.Children.FirstOrDefault(c => string.Equals("seq_of_statements", c.RuleName, StringComparison.OrdinalIgnoreCase));
                                     // An ELSIF or ELSE whose sequence is missing or empty leaves
-                                    // flag unchanged rather than clearing it.
+                                    // everyBranchJumps unchanged rather than clearing it.
                                     if (ossparent != null && ossparent.Children.Count > 0)
                                     {
                                         var ossStatements = ossparent.Children.Where(c => string.Equals(c.RuleName, "statement", StringComparison.OrdinalIgnoreCase)).ToList();
                                         if (ossStatements != null && InValidStatement(ossStatements))
                                         {
-                                            flag = true;
+                                            everyBranchJumps = true;
                                         }
                                         else
                                         {
-                                            flag = false;
+                                            everyBranchJumps = false;
                                         }
                                     }
                                 }
@@ -254,11 +254,11 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                         var ossStatements = ossparent.Children.Where(c => string.Equals(c.RuleName, "statement", StringComparison.OrdinalIgnoreCase)).ToList();
                                         if (ossStatements != null && InValidStatement(ossStatements))
                                         {
-                                            flag = true;
+                                            everyBranchJumps = true;
                                         }
                                         else
                                         {
-                                            flag = false;
+                                            everyBranchJumps = false;
                                         }
                                     }
                                 }
@@ -267,7 +267,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
                         // If every branch jumps, the loop cannot reach a second pass, so the whole
                         // body is reported as invalid at this point.
-                        if (flag)
+                        if (everyBranchJumps)
                         {
                             return true;
                         }

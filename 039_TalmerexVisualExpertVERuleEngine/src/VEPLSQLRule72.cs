@@ -111,21 +111,21 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// </summary>
         private bool IsCursorLoopStatement(RuleSet rule)
         {
-            bool flag = false;
+            bool isCursorLoop = false;
 
-            if (rule.Children.Count == 0) return flag;
+            if (rule.Children.Count == 0) return isCursorLoop;
 
             // Find cursor_loop_param to ensure the loop is a cursor-based loop
             var cursorLoopParam = rule.Children.FirstOrDefault(c => string.Equals("cursor_loop_param", c.RuleName, StringComparison.OrdinalIgnoreCase));
 
-            if (cursorLoopParam == null || cursorLoopParam.Children.Count == 0) return flag;
+            if (cursorLoopParam == null || cursorLoopParam.Children.Count == 0) return isCursorLoop;
 
             if (cursorLoopParam.Children.Any(c => string.Equals("select_statement", c.RuleName, StringComparison.OrdinalIgnoreCase)))
             {
-                flag = true;
+                isCursorLoop = true;
             }
 
-            return flag;
+            return isCursorLoop;
         }
 
         /// <summary>
