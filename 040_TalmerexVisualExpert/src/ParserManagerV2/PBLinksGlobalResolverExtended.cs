@@ -2477,10 +2477,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     // Sibling chains at the same level, with the same name and the same previous
                     // destination, get the same DataObject type. This way each occurrence does not
                     // repeat the lookup.
-                    foreach (var list2 in list)
+                    foreach (var siblingChain in list)
                     {
                         // The level is 1-based, matching the counter in ResolveDependantLink.
-                        var testLink = GetDependantLinkAtLevel(list2, dependencyLevel);
+                        var testLink = GetDependantLinkAtLevel(siblingChain, dependencyLevel);
                         if (testLink == null) continue;
                         if (testLink.IsResolved) continue;
                         if (!testLink.TypeOfLink.Equals(type)) continue;

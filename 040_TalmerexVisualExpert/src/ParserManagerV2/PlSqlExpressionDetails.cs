@@ -139,14 +139,14 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             }
             foreach (var item in plSqlExpressionDetails.Statements)
             {
-                foreach (PlSqlExpressionDetails item1 in item.ColumnLinks)
+                foreach (PlSqlExpressionDetails columnLink in item.ColumnLinks)
                 {
-                    GenerateNestedLinks(item1, ref allLinks);
+                    GenerateNestedLinks(columnLink, ref allLinks);
                 }
 
-                foreach (PlSqlExpressionDetails item1 in item.TableLinks)
+                foreach (PlSqlExpressionDetails tableLink in item.TableLinks)
                 {
-                    GenerateNestedLinks(item1, ref allLinks);
+                    GenerateNestedLinks(tableLink, ref allLinks);
                 }
             }
         }

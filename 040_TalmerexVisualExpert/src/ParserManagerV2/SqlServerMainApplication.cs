@@ -105,11 +105,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 if (this.Declarations.TryGetValue(item.Key, out foundItem))
                 {
-                    foreach (VESqlServerItem item1 in item.Value)
+                    foreach (VESqlServerItem childItem in item.Value)
                     {
                         // Throws if two children share a ParserId, since Children is added to with
                         // Add.
-                        foundItem.Children.Add(item1.ParserId, item1);
+                        foundItem.Children.Add(childItem.ParserId, childItem);
                     }
                 }
                 else

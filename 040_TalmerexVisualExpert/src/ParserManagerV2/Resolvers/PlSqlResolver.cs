@@ -1136,9 +1136,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 		/// </summary>
 		private string GetTableNameAndColumnNameFromId(string id)
 		{
-			string[] array = id.Split('|', StringSplitOptions.None);
-			int num = array.Length - 1;
-			return array[num - 1] + '|' + array[num];
+			string[] segments = id.Split('|', StringSplitOptions.None);
+			int lastIndex = segments.Length - 1;
+			return segments[lastIndex - 1] + '|' + segments[lastIndex];
 		}
 
 		/// <summary>
