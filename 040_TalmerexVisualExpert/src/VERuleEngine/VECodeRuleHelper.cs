@@ -625,11 +625,11 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 bool isNotEmptyItem = itemsBySourceCodeExtracteds.TryGetValue(failResult.Key, out items);
                 VEParserItemBase item = null;
 
-                foreach (var item2 in itemsByReferenceRule)
+                foreach (var ruleGroup in itemsByReferenceRule)
                 {
-                    if (!VECodeRuleHelper.PostProcessRule(item2.Key, item2.Value, items, allLinksOfTheProject))
+                    if (!VECodeRuleHelper.PostProcessRule(ruleGroup.Key, ruleGroup.Value, items, allLinksOfTheProject))
                     {
-                        foreach (SearchMatch matchItem in item2.Value)
+                        foreach (SearchMatch matchItem in ruleGroup.Value)
                         {
                             IVEProgressReporterHelper.SetIncrease(setup.ProgressReporter.Secondary);
                             setup.TasksCancellationToken.ThrowIfCancellationRequested();
@@ -657,7 +657,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     }
                     else
                     {
-                        IVEProgressReporterHelper.SetIncrease(setup.ProgressReporter.Secondary, item2.Value.Count);
+                        IVEProgressReporterHelper.SetIncrease(setup.ProgressReporter.Secondary, ruleGroup.Value.Count);
                         setup.TasksCancellationToken.ThrowIfCancellationRequested();
                     }
                 }
@@ -690,11 +690,11 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 VETSQLCodeRuleContainerFinder codeRuleContainerFinder = new VETSQLCodeRuleContainerFinder();
                 var itemsByReferenceRule = failResult.Value.GroupBy(r => r.ReferencedRule).Select(x => new { Key = x.Key, Value = x.ToList() }).ToList();
 
-                foreach (var item2 in itemsByReferenceRule)
+                foreach (var ruleGroup in itemsByReferenceRule)
                 {
-                    if (!PostProcessRule(item2.Key, item2.Value, items, allLinksOfTheProject))
+                    if (!PostProcessRule(ruleGroup.Key, ruleGroup.Value, items, allLinksOfTheProject))
                     {
-                        foreach (SearchMatch matchItem in item2.Value)
+                        foreach (SearchMatch matchItem in ruleGroup.Value)
                         {
                             IVEProgressReporterHelper.SetIncrease(setup.ProgressReporter.Secondary);
                             setup.TasksCancellationToken.ThrowIfCancellationRequested();
@@ -719,7 +719,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     }
                     else
                     {
-                        IVEProgressReporterHelper.SetIncrease(setup.ProgressReporter.Secondary, item2.Value.Count);
+                        IVEProgressReporterHelper.SetIncrease(setup.ProgressReporter.Secondary, ruleGroup.Value.Count);
                         setup.TasksCancellationToken.ThrowIfCancellationRequested();
                     }
                 }
