@@ -120,12 +120,12 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     catch (Exception e)
                     {
                         
-                        string exceptionMessge1 = "Error in Parsing Generic Sql SourceCode.";
-                        string exceptionMessage2 = e.Message;
+                        string exceptionTitle = "Error in Parsing Generic Sql SourceCode.";
+                        string exceptionMessage = e.Message;
                         string exceptionDetails = "Error in Parsing Generic Sql SourceCode. Task Id:" + t.ID + ",Link Details: " + (t.Data == null ? "NULL" : t.Data.ToString());
                         // The exception is logged and swallowed so the remaining sources still get
                         // parsed.
-                        LogException(exceptionMessge1, exceptionMessage2, exceptionDetails, e, System.Diagnostics.TraceLevel.Warning);
+                        LogException(exceptionTitle, exceptionMessage, exceptionDetails, e, System.Diagnostics.TraceLevel.Warning);
                     }
                     return t;
                 });
@@ -147,10 +147,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     catch (Exception e)
                     {
                         
-                        string exceptionMessge1 = "Error in Parsing Generic Sql SourceCode.";
-                        string exceptionMessage2 = e.Message;
+                        string exceptionTitle = "Error in Parsing Generic Sql SourceCode.";
+                        string exceptionMessage = e.Message;
                         string exceptionDetails = "Error in Parsing Generic Sql SourceCode. Task Id:" + t.ID + ",Link Details: " + (t.Data == null ? "NULL" : t.Data.ToString());
-                        LogException(exceptionMessge1, exceptionMessage2, exceptionDetails, e, System.Diagnostics.TraceLevel.Warning);
+                        LogException(exceptionTitle, exceptionMessage, exceptionDetails, e, System.Diagnostics.TraceLevel.Warning);
                     }
                     finally
                     {
@@ -212,10 +212,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     catch (Exception e)
                     {
                         
-                        string exceptionMessge1 = "Error in Parsing Generic Sql Literal.";
-                        string exceptionMessage2 = e.Message;
+                        string exceptionTitle = "Error in Parsing Generic Sql Literal.";
+                        string exceptionMessage = e.Message;
                         string exceptionDetails = "Error in Parsing Generic Sql Literal. Task Id:" + t.ID + ",Link Details: " + (t.Data == null ? "NULL" : t.Data.ToString());
-                        LogException(exceptionMessge1, exceptionMessage2, exceptionDetails, e, System.Diagnostics.TraceLevel.Warning);
+                        LogException(exceptionTitle, exceptionMessage, exceptionDetails, e, System.Diagnostics.TraceLevel.Warning);
                     }
                     finally
                     {
@@ -241,10 +241,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     catch (Exception e)
                     {
                      
-                        string exceptionMessge1 = "Error in Parsing Generic Sql Literal.";
-                        string exceptionMessage2 = e.Message;
+                        string exceptionTitle = "Error in Parsing Generic Sql Literal.";
+                        string exceptionMessage = e.Message;
                         string exceptionDetails = "Error in Parsing Generic Sql Literal. Task Id:" + t.ID + ",Link Details: " + (t.Data == null ? "NULL" : t.Data.ToString());
-                        LogException(exceptionMessge1, exceptionMessage2, exceptionDetails, e, System.Diagnostics.TraceLevel.Warning);
+                        LogException(exceptionTitle, exceptionMessage, exceptionDetails, e, System.Diagnostics.TraceLevel.Warning);
                     }
                     finally
                     {
@@ -454,10 +454,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 catch (System.Exception e)
                 {
                     
-                    string exceptionMessge1 = "Error in Parsing Generic Sql Code.";
-                    string exceptionMessage2 = e.Message;
+                    string exceptionTitle = "Error in Parsing Generic Sql Code.";
+                    string exceptionMessage = e.Message;
                     string exceptionDetails = "Error in Parsing Generic Sql Code. File: " + fileName;
-                    LogException(exceptionMessge1, exceptionMessage2, exceptionDetails, e, System.Diagnostics.TraceLevel.Warning);
+                    LogException(exceptionTitle, exceptionMessage, exceptionDetails, e, System.Diagnostics.TraceLevel.Warning);
                 }
                 return null;
             }
