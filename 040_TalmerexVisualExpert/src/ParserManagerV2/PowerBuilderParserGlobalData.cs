@@ -798,24 +798,24 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 paramLinkInfo.DestinationItemId = GetSystemTypeAncestor( paramLink.Destination, out destinationId );
                 paramLinkInfo.DestinationID = destinationId;
 
-                List<VEParameterLinkInfo> links0 = null;
+                List<VEParameterLinkInfo> sourceParameterLinks = null;
 
                 // Parameters are grouped by the ParserId of the calling source item. A new group
                 // always takes its first parameter. Later ones are added only when no IsSame match
                 // exists, because both named and positional forms can produce the same link.
-                if ( !ParameterLinks.TryGetValue( paramLink.Source.ParserId, out links0 ) )
+                if ( !ParameterLinks.TryGetValue( paramLink.Source.ParserId, out sourceParameterLinks ) )
                 {
-                    links0 = new List<VEParameterLinkInfo>();
-                    ParameterLinks.Add( paramLink.Source.ParserId, links0 );
+                    sourceParameterLinks = new List<VEParameterLinkInfo>();
+                    ParameterLinks.Add( paramLink.Source.ParserId, sourceParameterLinks );
 
-                    links0.Add( paramLinkInfo );
+                    sourceParameterLinks.Add( paramLinkInfo );
                 }
                 else
                 {
                     // PowerBuilder knows named and positional parameter link.
                     // Dont know why there is some duplication for Link ancestors.
-                    if ( !links0.Any( p => p.IsSame( paramLinkInfo ) ) )
-                        links0.Add( paramLinkInfo );
+                    if ( !sourceParameterLinks.Any( p => p.IsSame( paramLinkInfo ) ) )
+                        sourceParameterLinks.Add( paramLinkInfo );
                 }
             }
         }
@@ -838,21 +838,21 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
                 paramLinkInfo.DestinationItemId = GetSystemType( paramLink.Destination );
 
-                List<VEParameterLinkInfo> links0 = null;
+                List<VEParameterLinkInfo> sourceParameterLinks = null;
 
-                if ( !ParameterLinks.TryGetValue( paramLink.Source.ParserId, out links0 ) )
+                if ( !ParameterLinks.TryGetValue( paramLink.Source.ParserId, out sourceParameterLinks ) )
                 {
-                    links0 = new List<VEParameterLinkInfo>();
-                    ParameterLinks.Add( paramLink.Source.ParserId, links0 );
+                    sourceParameterLinks = new List<VEParameterLinkInfo>();
+                    ParameterLinks.Add( paramLink.Source.ParserId, sourceParameterLinks );
 
-                    links0.Add( paramLinkInfo );
+                    sourceParameterLinks.Add( paramLinkInfo );
                 }
                 else
                 {
                     // PowerBuilder knows named and positional parameter link.
                     // Dont know why there is some duplication for Link ancestors.
-                    if ( !links0.Any( p => p.IsSame( paramLinkInfo ) ) )
-                        links0.Add( paramLinkInfo );
+                    if ( !sourceParameterLinks.Any( p => p.IsSame( paramLinkInfo ) ) )
+                        sourceParameterLinks.Add( paramLinkInfo );
                 }
             }
         }
@@ -909,21 +909,21 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
                 paramLinkInfo.DestinationItemId = GetSystemType( call.Destination );
 
-                List<VEParameterLinkInfo> links0 = null;
+                List<VEParameterLinkInfo> sourceParameterLinks = null;
 
-                if ( !ParameterLinks.TryGetValue( call.Source.ParserId, out links0 ) )
+                if ( !ParameterLinks.TryGetValue( call.Source.ParserId, out sourceParameterLinks ) )
                 {
-                    links0 = new List<VEParameterLinkInfo>();
-                    ParameterLinks.Add( call.Source.ParserId, links0 );
+                    sourceParameterLinks = new List<VEParameterLinkInfo>();
+                    ParameterLinks.Add( call.Source.ParserId, sourceParameterLinks );
 
-                    links0.Add( paramLinkInfo );
+                    sourceParameterLinks.Add( paramLinkInfo );
                 }
                 else
                 {
                     // PowerBuilder know many times named and positional parameter link.
                     // Dont know why there is some duplication for Link ancestors.
-                    if ( !links0.Any( p => p.IsSame( paramLinkInfo ) ) )
-                        links0.Add( paramLinkInfo );
+                    if ( !sourceParameterLinks.Any( p => p.IsSame( paramLinkInfo ) ) )
+                        sourceParameterLinks.Add( paramLinkInfo );
                 }
 
             }

@@ -998,12 +998,12 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             if (item.ParserId.Contains('"'))
             {
                 var relativeKey = VESqlServerItem.GetNonDefaultId(item.ParserId.Replace("\"", ""), item.Name, Defaults, requireDatabaseQualifiedId);
-                if (!items.TryGetValue(relativeKey, out List<VESqlServerItem> temp2))
+                if (!items.TryGetValue(relativeKey, out List<VESqlServerItem> keyItems))
                 {
-                    temp2 = new List<VESqlServerItem>();
-                    items.Add(relativeKey, temp2);
+                    keyItems = new List<VESqlServerItem>();
+                    items.Add(relativeKey, keyItems);
                 }
-                temp2.Add(item);
+                keyItems.Add(item);
             }
         }
 

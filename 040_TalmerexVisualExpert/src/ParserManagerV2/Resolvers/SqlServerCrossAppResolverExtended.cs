@@ -465,8 +465,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     }
                     else
                     {
-                        var linkRelativePath1 = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
-                        if (foundResultItems.TryGetValue(linkRelativePath1, out foundItems))
+                        var nonDefaultRelativePath = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
+                        if (foundResultItems.TryGetValue(nonDefaultRelativePath, out foundItems))
                         {
                             parserItem = foundItems[0];
                             GenerateLinksForTargetItem(parserItem, linkDictionaryItem, foundItems);
@@ -515,8 +515,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     }
                     else
                     {
-                        var linkRelativePath1 = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
-                        if (foundResultItems.TryGetValue(linkRelativePath1, out foundItems))
+                        var nonDefaultRelativePath = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
+                        if (foundResultItems.TryGetValue(nonDefaultRelativePath, out foundItems))
                         {
                             parserItem = foundItems[0];
                             GenerateLinksForTargetItem(parserItem, linkDictionaryItem, foundItems);
@@ -668,8 +668,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         }
                         else
                         {
-                            var linkRelativePath1 = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
-                            if (foundResultItems.TryGetValue(linkRelativePath1, out foundItems))
+                            var nonDefaultRelativePath = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
+                            if (foundResultItems.TryGetValue(nonDefaultRelativePath, out foundItems))
                             {
                                 parserItem = foundItems[0];
                                 GenerateLinksForTargetItem(parserItem, linkDictionaryItem, foundItems);
@@ -756,8 +756,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         }
                         else
                         {
-                            var linkRelativePath1 = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
-                            if (foundResultItems.TryGetValue(linkRelativePath1, out foundItems))
+                            var nonDefaultRelativePath = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
+                            if (foundResultItems.TryGetValue(nonDefaultRelativePath, out foundItems))
                             {
                                 parserItem = foundItems[0];
                                 GenerateLinksForTargetItem(parserItem, linkDictionaryItem, foundItems);
@@ -842,8 +842,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         }
                         else
                         {
-                            var linkRelativePath1 = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
-                            if (foundResultItems.TryGetValue(linkRelativePath1, out foundItems))
+                            var nonDefaultRelativePath = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
+                            if (foundResultItems.TryGetValue(nonDefaultRelativePath, out foundItems))
                             {
                                 parserItem = foundItems[0];
                                 GenerateLinksForTargetItem(parserItem, linkDictionaryItem, foundItems);
@@ -928,8 +928,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         }
                         else
                         {
-                            var linkRelativePath1 = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
-                            if (foundResultItems.TryGetValue(linkRelativePath1, out foundItems))
+                            var nonDefaultRelativePath = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
+                            if (foundResultItems.TryGetValue(nonDefaultRelativePath, out foundItems))
                             {
                                 parserItem = foundItems[0];
                                 GenerateLinksForTargetItem(parserItem, linkDictionaryItem, foundItems);
@@ -1023,8 +1023,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         }
                         else
                         {
-                            var linkRelativePath1 = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
-                            if (foundResultItems.TryGetValue(linkRelativePath1, out foundItems))
+                            var nonDefaultRelativePath = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
+                            if (foundResultItems.TryGetValue(nonDefaultRelativePath, out foundItems))
                             {
                                 parserItem = foundItems[0];
                                 GenerateLinksForTargetItem(parserItem, linkDictionaryItem, foundItems);
@@ -1112,8 +1112,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         }
                         else
                         {
-                            var linkRelativePath1 = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
-                            if (foundResultItems.TryGetValue(linkRelativePath1, out foundItems))
+                            var nonDefaultRelativePath = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
+                            if (foundResultItems.TryGetValue(nonDefaultRelativePath, out foundItems))
                             {
                                 parserItem = foundItems[0];
                                 GenerateLinksForTargetItem(parserItem, linkDictionaryItem, foundItems);
@@ -1209,8 +1209,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         }
                         else
                         {
-                            var linkRelativePath1 = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
-                            if (foundResultItems.TryGetValue(linkRelativePath1, out foundItems))
+                            var nonDefaultRelativePath = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
+                            if (foundResultItems.TryGetValue(nonDefaultRelativePath, out foundItems))
                             {
                                 parserItem = foundItems[0];
                                 GenerateLinksForTargetItem(parserItem, linkDictionaryItem, foundItems);
@@ -1297,8 +1297,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         }
                         else
                         {
-                            var linkRelativePath1 = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
-                            if (foundResultItems.TryGetValue(linkRelativePath1, out foundItems))
+                            var nonDefaultRelativePath = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
+                            if (foundResultItems.TryGetValue(nonDefaultRelativePath, out foundItems))
                             {
                                 parserItem = foundItems[0];
                                 GenerateLinksForTargetItem(parserItem, linkDictionaryItem, foundItems);
@@ -1382,8 +1382,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         }
                         else
                         {
-                            var linkRelativePath1 = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
-                            if (foundResultItems.TryGetValue(linkRelativePath1, out foundItems))
+                            var nonDefaultRelativePath = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
+                            if (foundResultItems.TryGetValue(nonDefaultRelativePath, out foundItems))
                             {
                                 parserItem = foundItems[0];
                                 GenerateLinksForTargetItem(parserItem, linkDictionaryItem, foundItems);
@@ -1468,8 +1468,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         }
                         else
                         {
-                            var linkRelativePath1 = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
-                            if (foundResultItems.TryGetValue(linkRelativePath1, out foundItems))
+                            var nonDefaultRelativePath = VESqlServerItem.GetNonDefaultIdEx(linkDictionaryItem.Key, result.Defaults);
+                            if (foundResultItems.TryGetValue(nonDefaultRelativePath, out foundItems))
                             {
                                 parserItem = foundItems[0];
                                 GenerateLinksForTargetItem(parserItem, linkDictionaryItem, foundItems);
@@ -1640,8 +1640,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         }
                         else
                         {
-                            var linkRelativePath1 = VESqlServerItem.GetNonDefaultIdEx(linkItem.Key, result.Defaults);
-                            if (foundResultItems.TryGetValue(linkRelativePath1, out foundItems))
+                            var nonDefaultRelativePath = VESqlServerItem.GetNonDefaultIdEx(linkItem.Key, result.Defaults);
+                            if (foundResultItems.TryGetValue(nonDefaultRelativePath, out foundItems))
                             {
                                 parserItem = foundItems[0];
                                 GenerateLinksForColumnItems(parserItem, linkItem, foundItems);
@@ -1686,8 +1686,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         }
                         else
                         {
-                            var linkRelativePath1 = VESqlServerItem.GetNonDefaultIdEx(linkItem.Key, result.Defaults);
-                            if (foundResultItems.TryGetValue(linkRelativePath1, out foundItems))
+                            var nonDefaultRelativePath = VESqlServerItem.GetNonDefaultIdEx(linkItem.Key, result.Defaults);
+                            if (foundResultItems.TryGetValue(nonDefaultRelativePath, out foundItems))
                             {
                                 parserItem = foundItems[0];
                                 GenerateLinksForColumnItems(parserItem, linkItem, foundItems);
