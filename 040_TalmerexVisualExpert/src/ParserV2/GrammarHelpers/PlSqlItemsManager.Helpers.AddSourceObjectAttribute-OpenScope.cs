@@ -539,10 +539,10 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
                         continue;
                     }
 
-                    var tmp1 = sourceEntries.Value as VESqlServerItem;
+                    var sourceSqlItem = sourceEntries.Value as VESqlServerItem;
 
-                    MergeItem(tmp1, destinationItem);
-                    MergeChildrenToAllLevels(tmp1, destinationItem);
+                    MergeItem(sourceSqlItem, destinationItem);
+                    MergeChildrenToAllLevels(sourceSqlItem, destinationItem);
                 }
                 else
                 {
