@@ -130,14 +130,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 if (count == StorageMultifileInfo.MaximumAllowedNodesPerFlie)
                 {
                     count = 0;
-                    String dir1 = Path.Combine(StorageMultifileInfo.BlockFilesDirectory, range.StartLevel + "-" + fileId);
+                    String blockFilePath = Path.Combine(StorageMultifileInfo.BlockFilesDirectory, range.StartLevel + "-" + fileId);
                     VEASTSerializationHelper.ProtoSerialize<SerialInfo>(new SerialInfo()
                     {
                         LevelNodes = new SortedDictionary<int, List<int>> { { range.StartLevel, ids } },
                         Nodes = dictionnary
                     },
-                                 dir1);
-                    res.Add(dir1);
+                                 blockFilePath);
+                    res.Add(blockFilePath);
                     dictionnary = new Dictionary<int, RuleSet>();
                     ids = new List<int>();
                     fileId++;
@@ -147,14 +147,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 {
                     if (dictionnary.Count > 0)
                     {
-                        String dir1 = Path.Combine(StorageMultifileInfo.BlockFilesDirectory, range.StartLevel + "-" + fileId);
+                        String blockFilePath = Path.Combine(StorageMultifileInfo.BlockFilesDirectory, range.StartLevel + "-" + fileId);
                         VEASTSerializationHelper.ProtoSerialize<SerialInfo>(new SerialInfo()
                         {
                             LevelNodes = new SortedDictionary<int, List<int>> { { range.StartLevel, ids } },
                             Nodes = dictionnary
                         },
-                                  dir1);
-                        res.Add(dir1);
+                                  blockFilePath);
+                        res.Add(blockFilePath);
                     }
                 }
 
