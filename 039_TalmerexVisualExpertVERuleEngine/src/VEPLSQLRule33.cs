@@ -108,17 +108,17 @@ Where p.Id = pv.Product_Id;         <span style=""color:#008000;"";><b>--Complia
                                         // Once any join clause exists, the WHERE clause is not
                                         // consulted, even if it carries the linking conditions.
                                         isHasJoinCondition = true;
-                                        foreach (var item1 in join_clause_list)
+                                        foreach (var joinClause in join_clause_list)
                                         {
-                                            if (item1.Children.Count > 0)
+                                            if (joinClause.Children.Count > 0)
                                             {
                                                 // NATURAL and CROSS joins are skipped, so their
                                                 // tables are never collected and cannot trigger a
                                                 // failure.
-                                                if (!item1.Children.Any(c => string.Equals(c.RuleName, "natural_key", StringComparison.OrdinalIgnoreCase) ||
+                                                if (!joinClause.Children.Any(c => string.Equals(c.RuleName, "natural_key", StringComparison.OrdinalIgnoreCase) ||
                                                     string.Equals(c.RuleName, Cross_key, StringComparison.OrdinalIgnoreCase)))
                                                 {
-                                                    FillTables(item1, contents, tablesCollection);
+                                                    FillTables(joinClause, contents, tablesCollection);
                                                 }
                                             }
                                         }
@@ -130,11 +130,11 @@ Where p.Id = pv.Product_Id;         <span style=""color:#008000;"";><b>--Complia
                                         if (tablesCollection.Count > 1)
                                         {
                                             isNotHavingAlias = true;
-                                            foreach (var item2 in join_clause_list)
+                                            foreach (var joinClause in join_clause_list)
                                             {
-                                                if (item2.Children.Count > 0)
+                                                if (joinClause.Children.Count > 0)
                                                 {
-                                                    RuleSet join_on_part = item2.Children.FirstOrDefault(c => string.Equals(c.RuleName, Join_on_part, StringComparison.OrdinalIgnoreCase));
+                                                    RuleSet join_on_part = joinClause.Children.FirstOrDefault(c => string.Equals(c.RuleName, Join_on_part, StringComparison.OrdinalIgnoreCase));
                                                     if (join_on_part != null && join_on_part.Children.Count > 0)
                                                     {
                                                         RuleSet condition = join_on_part.Children.FirstOrDefault(c => string.Equals(c.RuleName, "condition", StringComparison.OrdinalIgnoreCase));
