@@ -197,13 +197,13 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
         /// Adds one rule link at the item's own location and one per link of the item, all named
         /// after the item and the rule id, skipping any already recorded.
         /// </summary>
-        private void CreateComponentLink(VEPBRuleData data, VEPowerBuilderObjectItem linkContainerComponent, VEParserItemBase obj,
+        private void CreateComponentLink(VEPBRuleData data, VEPowerBuilderObjectItem linkContainerComponent, VEParserItemBase sourceItem,
             VEParserItemBase destinationObjectItem)
         {
-            var structureName = obj.Name + "-" + VERuleID;
+            var structureName = sourceItem.Name + "-" + VERuleID;
 
-            VEPowerBuilderLink ruleLink1 = VEPowerBuilderLink.New(linkContainerComponent.SourceCodeExtractedId, VEPowerBuilderItem.New(obj), structureName) as VEPowerBuilderLink;
-            obj.CopyLocationInfoTo(ruleLink1);
+            VEPowerBuilderLink ruleLink1 = VEPowerBuilderLink.New(linkContainerComponent.SourceCodeExtractedId, VEPowerBuilderItem.New(sourceItem), structureName) as VEPowerBuilderLink;
+            sourceItem.CopyLocationInfoTo(ruleLink1);
 
             ruleLink1.Destination = destinationObjectItem;
             ruleLink1.TypeOfLink = VELinkType.CodeRule;
@@ -214,9 +214,9 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
                 data.ComponentData.ComponentLinks.Add(ruleLink1);
             }
 
-            foreach (var structureLink in obj.Links)
+            foreach (var structureLink in sourceItem.Links)
             {
-                VEPowerBuilderLink ruleLink = VEPowerBuilderLink.New(linkContainerComponent.SourceCodeExtractedId, VEPowerBuilderItem.New(obj), structureName) as VEPowerBuilderLink;
+                VEPowerBuilderLink ruleLink = VEPowerBuilderLink.New(linkContainerComponent.SourceCodeExtractedId, VEPowerBuilderItem.New(sourceItem), structureName) as VEPowerBuilderLink;
                 ((VEPowerBuilderLink)structureLink).CopyLocationInfoTo(ruleLink);
 
                 ruleLink.Destination = destinationObjectItem;

@@ -142,14 +142,14 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
                     {
                         continue;
                     }
-                    VEPowerBuilderObjectItem obj = link.Source as VEPowerBuilderObjectItem;
+                    VEPowerBuilderObjectItem sourceComponent = link.Source as VEPowerBuilderObjectItem;
                     if (itemDestination2 == null)
                     {
                         continue;
                     }
                     // The violation link is named from the type prefix, the link name and the rule
                     // id. For example, "Connection_" + "ConnectToServer" + "-" + the rule id.
-                    VEPowerBuilderLink ruleLink = VEPowerBuilderLink.New(link, itemDestination2, obj) as VEPowerBuilderLink;
+                    VEPowerBuilderLink ruleLink = VEPowerBuilderLink.New(link, itemDestination2, sourceComponent) as VEPowerBuilderLink;
                     ruleLink.Name = name + link.Name + "-" + VERuleID;
                     ruleLink.TypeOfLink = VELinkType.CodeRule;
                     // This link is added without a duplicate check. The declaration links built
@@ -160,7 +160,7 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
                     // through, typically the variable declaration. That item is then reported as
                     // well.
                     var linkItemSource = link.Previous.Destination;
-                    CreateComponentLink(data, obj, linkItemSource, itemDestination2);
+                    CreateComponentLink(data, sourceComponent, linkItemSource, itemDestination2);
                 }
             }
         }
@@ -169,11 +169,11 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
         /// Adds one violation link at the item's own location and one per usage of the item. Each
         /// link is added only if an identical link is not already present.
         /// </summary>
-        private void CreateComponentLink(VEPBRuleData data, VEPowerBuilderObjectItem linkContainerComponent, VEParserItemBase obj, VEParserItemBase destinationObjectItem)
+        private void CreateComponentLink(VEPBRuleData data, VEPowerBuilderObjectItem linkContainerComponent, VEParserItemBase sourceItem, VEParserItemBase destinationObjectItem)
         {
-            string linkName = obj.Name + "-" + VERuleID;
-            VEPowerBuilderLink ruleLink1 = VEPowerBuilderLink.New(linkContainerComponent.SourceCodeExtractedId, VEPowerBuilderItem.New(obj), linkName) as VEPowerBuilderLink;
-            obj.CopyLocationInfoTo(ruleLink1);
+            string linkName = sourceItem.Name + "-" + VERuleID;
+            VEPowerBuilderLink ruleLink1 = VEPowerBuilderLink.New(linkContainerComponent.SourceCodeExtractedId, VEPowerBuilderItem.New(sourceItem), linkName) as VEPowerBuilderLink;
+            sourceItem.CopyLocationInfoTo(ruleLink1);
             // The destination is the item the caller resolved, which may be the powerobject
             // fallback when RuleItem is not set.
             ruleLink1.Destination = destinationObjectItem;
@@ -183,11 +183,11 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
                 data.ComponentData.ComponentLinks.Add(ruleLink1);
             }
 
-            foreach (VEParserLinkBase link in obj.Links)
+            foreach (VEParserLinkBase link in sourceItem.Links)
             {
                 // Each usage gets a fresh link carrying the same name. Only the copied location
                 // tells two usages apart.
-                VEPowerBuilderLink ruleLink2 = VEPowerBuilderLink.New(linkContainerComponent.SourceCodeExtractedId, VEPowerBuilderItem.New(obj), linkName) as VEPowerBuilderLink;                
+                VEPowerBuilderLink ruleLink2 = VEPowerBuilderLink.New(linkContainerComponent.SourceCodeExtractedId, VEPowerBuilderItem.New(sourceItem), linkName) as VEPowerBuilderLink;                
                 ((VEPowerBuilderLink)link).CopyLocationInfoTo(ruleLink2);
                 ruleLink2.Destination = destinationObjectItem;
                 ruleLink2.TypeOfLink = VELinkType.CodeRule;
