@@ -166,8 +166,8 @@ END GetCompleteCustomerDetails");
             var requiredTypeItems = new List<VESqlServerItem>();
             foreach (var item in postProcessingData.Items)
             {
-                // The check continues only if at least one item of type 5016 has no links yet.
-                if ((int)item.Type == 5016 && item.Links.Count == 0)
+                // The check continues only if at least one item of type PL_Parameter has no links yet.
+                if ((int)item.Type == (int)VEItemType.PL_Parameter && item.Links.Count == 0)
                 {
                     requiredTypeItems.Add(item);
                 }
