@@ -1,3 +1,4 @@
+using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.ParserV2.Grammars;
 using Talmerex.VisualExpert.ParserV2.Model;
 
@@ -14,7 +15,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override bool IsFileBlock(VESqlServerItem item)
         {
-            return (int)item.Type == 5026
+            return (int)item.Type == (int)VEItemType.PL_Block
                 && string.Equals(item.Name, "FILEBLOCK", System.StringComparison.OrdinalIgnoreCase);
         }
 

@@ -18,7 +18,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override bool IsFileBlock(VESqlServerItem item)
         {
-            return (int)item.Type == 5026
+            return (int)item.Type == (int)VEItemType.PL_Block
                 && string.Equals(item.Name, "FILEBLOCK", System.StringComparison.OrdinalIgnoreCase);
         }
 
