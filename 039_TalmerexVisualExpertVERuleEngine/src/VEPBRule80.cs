@@ -215,97 +215,97 @@ namespace Talmerex.VisualExpert.VERuleEngine
             int displayIcon = displayIconAttribute.TryParseInt32();
 
             //VScrollBar
-            if(displayIcon == 20043 && !string.IsNullOrWhiteSpace(_parameter.VScrollBarPrefix) && !urItem.Name.StartsWith(_parameter.VScrollBarPrefix))
+            if(displayIcon == (int)VEDisplayIconType.Vscrollbar && !string.IsNullOrWhiteSpace(_parameter.VScrollBarPrefix) && !urItem.Name.StartsWith(_parameter.VScrollBarPrefix))
             {
                 return true;
             }
 
             //HTrackBar
-            if(displayIcon == 20018 && !string.IsNullOrWhiteSpace(_parameter.HTrackBarPrefix) && !urItem.Name.StartsWith(_parameter.HTrackBarPrefix))
+            if(displayIcon == (int)VEDisplayIconType.Htrackbar && !string.IsNullOrWhiteSpace(_parameter.HTrackBarPrefix) && !urItem.Name.StartsWith(_parameter.HTrackBarPrefix))
             {
                 return true;
             }
 
             //VTrackBar
-            if(displayIcon == 20044 && !string.IsNullOrWhiteSpace(_parameter.VTrackBarPrefix) && !urItem.Name.StartsWith(_parameter.VTrackBarPrefix))
+            if(displayIcon == (int)VEDisplayIconType.Vtrackbar && !string.IsNullOrWhiteSpace(_parameter.VTrackBarPrefix) && !urItem.Name.StartsWith(_parameter.VTrackBarPrefix))
             {
                 return true;
             }
 
             //HProgressBar
-            if(displayIcon == 20016 && !string.IsNullOrWhiteSpace(_parameter.HProgressBarPrefix) && !urItem.Name.StartsWith(_parameter.HProgressBarPrefix))
+            if(displayIcon == (int)VEDisplayIconType.Hprogressbar && !string.IsNullOrWhiteSpace(_parameter.HProgressBarPrefix) && !urItem.Name.StartsWith(_parameter.HProgressBarPrefix))
             {
                 return true;
             }
 
             //VProgressBar
-            if(displayIcon == 20042 && !string.IsNullOrWhiteSpace(_parameter.VProgressBarPrefix) && !urItem.Name.StartsWith(_parameter.VProgressBarPrefix))
+            if(displayIcon == (int)VEDisplayIconType.Vprogressbar && !string.IsNullOrWhiteSpace(_parameter.VProgressBarPrefix) && !urItem.Name.StartsWith(_parameter.VProgressBarPrefix))
             {
                 return true;
             }
 
             //DropDownListBox
-            if(displayIcon == 20012 && !string.IsNullOrWhiteSpace(_parameter.DropDownListBoxPrefix) && !urItem.Name.StartsWith(_parameter.DropDownListBoxPrefix))
+            if(displayIcon == (int)VEDisplayIconType.DropdownListbox && !string.IsNullOrWhiteSpace(_parameter.DropDownListBoxPrefix) && !urItem.Name.StartsWith(_parameter.DropDownListBoxPrefix))
             {
                 return true;
             }
 
             //DropDownPictureListBox
-            if(displayIcon == 20013 && !string.IsNullOrWhiteSpace(_parameter.DropDownPictureListBoxPrefix) && !urItem.Name.StartsWith(_parameter.DropDownPictureListBoxPrefix))
+            if(displayIcon == (int)VEDisplayIconType.DropdownPictureListbox && !string.IsNullOrWhiteSpace(_parameter.DropDownPictureListBoxPrefix) && !urItem.Name.StartsWith(_parameter.DropDownPictureListBoxPrefix))
             {
                 return true;
             }
 
             //ListBox
-            if(displayIcon == 20021 && !string.IsNullOrWhiteSpace(_parameter.ListBoxPrefix) && !urItem.Name.StartsWith(_parameter.ListBoxPrefix))
+            if(displayIcon == (int)VEDisplayIconType.Listbox && !string.IsNullOrWhiteSpace(_parameter.ListBoxPrefix) && !urItem.Name.StartsWith(_parameter.ListBoxPrefix))
             {
                 return true;
             }
 
             //PictureListBox
-            if(displayIcon == 20022 && !string.IsNullOrWhiteSpace(_parameter.PictureListBoxPrefix) && !urItem.Name.StartsWith(_parameter.PictureListBoxPrefix))
+            if(displayIcon == (int)VEDisplayIconType.PictureListbox && !string.IsNullOrWhiteSpace(_parameter.PictureListBoxPrefix) && !urItem.Name.StartsWith(_parameter.PictureListBoxPrefix))
             {
                 return true;
             }
 
             //ListView
-            if(displayIcon == 20023 && !string.IsNullOrWhiteSpace(_parameter.ListViewPrefix) && !urItem.Name.StartsWith(_parameter.ListViewPrefix))
+            if(displayIcon == (int)VEDisplayIconType.ListView && !string.IsNullOrWhiteSpace(_parameter.ListViewPrefix) && !urItem.Name.StartsWith(_parameter.ListViewPrefix))
             {
                 return true;
             }
 
             //TreeView
-            if(displayIcon == 20040 && !string.IsNullOrWhiteSpace(_parameter.TreeViewPrefix) && !urItem.Name.StartsWith(_parameter.TreeViewPrefix))
+            if(displayIcon == (int)VEDisplayIconType.TreeView && !string.IsNullOrWhiteSpace(_parameter.TreeViewPrefix) && !urItem.Name.StartsWith(_parameter.TreeViewPrefix))
             {
                 return true;
             }
 
             //DataWindow
-            if(displayIcon == 20010 && !string.IsNullOrWhiteSpace(_parameter.DataWindowPrefix) && !urItem.Name.StartsWith(_parameter.DataWindowPrefix))
+            if(displayIcon == (int)VEDisplayIconType.DataWindowControl && !string.IsNullOrWhiteSpace(_parameter.DataWindowPrefix) && !urItem.Name.StartsWith(_parameter.DataWindowPrefix))
             {
                 return true;
             }
 
             //Graph
-            if(displayIcon == 20014 && !string.IsNullOrWhiteSpace(_parameter.GraphPrefix) && !urItem.Name.StartsWith(_parameter.GraphPrefix))
+            if(displayIcon == (int)VEDisplayIconType.Graph && !string.IsNullOrWhiteSpace(_parameter.GraphPrefix) && !urItem.Name.StartsWith(_parameter.GraphPrefix))
             {
                 return true;
             }
 
             //OleControl
-            if(displayIcon == 20031 && !string.IsNullOrWhiteSpace(_parameter.OleControlPrefix) && !urItem.Name.StartsWith(_parameter.OleControlPrefix))
+            if(displayIcon == (int)VEDisplayIconType.OleControl && !string.IsNullOrWhiteSpace(_parameter.OleControlPrefix) && !urItem.Name.StartsWith(_parameter.OleControlPrefix))
             {
                 return true;
             }
 
             //UserObjectControl
-            if(displayIcon == 534 && !string.IsNullOrWhiteSpace(_parameter.UserObjectPrefix) && !urItem.Name.StartsWith(_parameter.UserObjectPrefix))
+            if(displayIcon == (int)VEDisplayIconType.PBUserObject && !string.IsNullOrWhiteSpace(_parameter.UserObjectPrefix) && !urItem.Name.StartsWith(_parameter.UserObjectPrefix))
             {
                 return true;
             }
 
             //TabControl
-            if(displayIcon == 20039 && !string.IsNullOrWhiteSpace(_parameter.TabControlPrefix) && !urItem.Name.StartsWith(_parameter.TabControlPrefix))
+            if(displayIcon == (int)VEDisplayIconType.Tab && !string.IsNullOrWhiteSpace(_parameter.TabControlPrefix) && !urItem.Name.StartsWith(_parameter.TabControlPrefix))
             {
                 return true;
             }
@@ -317,138 +317,138 @@ namespace Talmerex.VisualExpert.VERuleEngine
             }
 
             //DatePicker
-            if(displayIcon == 20011 && !string.IsNullOrWhiteSpace(_parameter.DatePickerPrefix) && !urItem.Name.StartsWith(_parameter.DatePickerPrefix))
+            if(displayIcon == (int)VEDisplayIconType.DatePicker && !string.IsNullOrWhiteSpace(_parameter.DatePickerPrefix) && !urItem.Name.StartsWith(_parameter.DatePickerPrefix))
             {
                 return true;
             }
 
             //InkEdit
-            if(displayIcon == 20019 && !string.IsNullOrWhiteSpace(_parameter.InkEditPrefix) && !urItem.Name.StartsWith(_parameter.InkEditPrefix))
+            if(displayIcon == (int)VEDisplayIconType.InkEdit && !string.IsNullOrWhiteSpace(_parameter.InkEditPrefix) && !urItem.Name.StartsWith(_parameter.InkEditPrefix))
             {
                 return true;
             }
 
             //InkPicture
-            if(displayIcon == 20020 && !string.IsNullOrWhiteSpace(_parameter.InkPicturePrefix) && !urItem.Name.StartsWith(_parameter.InkPicturePrefix))
+            if(displayIcon == (int)VEDisplayIconType.InkPicture && !string.IsNullOrWhiteSpace(_parameter.InkPicturePrefix) && !urItem.Name.StartsWith(_parameter.InkPicturePrefix))
             {
                 return true;
             }
 
             //CommandButton
-            if(displayIcon == 20007 && !string.IsNullOrWhiteSpace(_parameter.CommandButtonPrefix) && !urItem.Name.StartsWith(_parameter.CommandButtonPrefix))
+            if(displayIcon == (int)VEDisplayIconType.CommandButton && !string.IsNullOrWhiteSpace(_parameter.CommandButtonPrefix) && !urItem.Name.StartsWith(_parameter.CommandButtonPrefix))
             {
                 return true;
             }
 
             //PictureButton
-            if(displayIcon == 20008 && !string.IsNullOrWhiteSpace(_parameter.PictureButtonPrefix) && !urItem.Name.StartsWith(_parameter.PictureButtonPrefix))
+            if(displayIcon == (int)VEDisplayIconType.PictureButton && !string.IsNullOrWhiteSpace(_parameter.PictureButtonPrefix) && !urItem.Name.StartsWith(_parameter.PictureButtonPrefix))
             {
                 return true;
             }
 
             //CheckBox
-            if(displayIcon == 20006 && !string.IsNullOrWhiteSpace(_parameter.CheckBoxPrefix) && !urItem.Name.StartsWith(_parameter.CheckBoxPrefix))
+            if(displayIcon == (int)VEDisplayIconType.Checkbox && !string.IsNullOrWhiteSpace(_parameter.CheckBoxPrefix) && !urItem.Name.StartsWith(_parameter.CheckBoxPrefix))
             {
                 return true;
             }
 
             //RadioButton
-            if(displayIcon == 20034 && !string.IsNullOrWhiteSpace(_parameter.RadioButtonPrefix) && !urItem.Name.StartsWith(_parameter.RadioButtonPrefix))
+            if(displayIcon == (int)VEDisplayIconType.RadioButton && !string.IsNullOrWhiteSpace(_parameter.RadioButtonPrefix) && !urItem.Name.StartsWith(_parameter.RadioButtonPrefix))
             {
                 return true;
             }
             //StaticText
-            if(displayIcon == 20037 && !string.IsNullOrWhiteSpace(_parameter.StaticTextPrefix) && !urItem.Name.StartsWith(_parameter.StaticTextPrefix))
+            if(displayIcon == (int)VEDisplayIconType.StaticText && !string.IsNullOrWhiteSpace(_parameter.StaticTextPrefix) && !urItem.Name.StartsWith(_parameter.StaticTextPrefix))
             {
                 return true;
             }
 
             //StaticHyperLink
-            if(displayIcon == 20038 && !string.IsNullOrWhiteSpace(_parameter.StaticHyperLinkPrefix) && !urItem.Name.StartsWith(_parameter.StaticHyperLinkPrefix))
+            if(displayIcon == (int)VEDisplayIconType.StaticHyperlink && !string.IsNullOrWhiteSpace(_parameter.StaticHyperLinkPrefix) && !urItem.Name.StartsWith(_parameter.StaticHyperLinkPrefix))
             {
                 return true;
             }
 
             //Picture
-            if(displayIcon == 20032 && !string.IsNullOrWhiteSpace(_parameter.PicturePrefix) && !urItem.Name.StartsWith(_parameter.PicturePrefix))
+            if(displayIcon == (int)VEDisplayIconType.Picture && !string.IsNullOrWhiteSpace(_parameter.PicturePrefix) && !urItem.Name.StartsWith(_parameter.PicturePrefix))
             {
                 return true;
             }
 
             //PictureHyperLink
-            if(displayIcon == 20033 && !string.IsNullOrWhiteSpace(_parameter.PictureHyperLinkPrefix) && !urItem.Name.StartsWith(_parameter.PictureHyperLinkPrefix))
+            if(displayIcon == (int)VEDisplayIconType.PictureHyperlink && !string.IsNullOrWhiteSpace(_parameter.PictureHyperLinkPrefix) && !urItem.Name.StartsWith(_parameter.PictureHyperLinkPrefix))
             {
                 return true;
             }
 
             //GroupBox
-            if(displayIcon == 20015 && !string.IsNullOrWhiteSpace(_parameter.GroupBoxPrefix) && !urItem.Name.StartsWith(_parameter.GroupBoxPrefix))
+            if(displayIcon == (int)VEDisplayIconType.Groupbox && !string.IsNullOrWhiteSpace(_parameter.GroupBoxPrefix) && !urItem.Name.StartsWith(_parameter.GroupBoxPrefix))
             {
                 return true;
             }
 
             //Line
-            if(displayIcon == 20045 && !string.IsNullOrWhiteSpace(_parameter.LinePrefix) && !urItem.Name.StartsWith(_parameter.LinePrefix))
+            if(displayIcon == (int)VEDisplayIconType.Line && !string.IsNullOrWhiteSpace(_parameter.LinePrefix) && !urItem.Name.StartsWith(_parameter.LinePrefix))
             {
                 return true;
             }
 
             //Oval
-            if(displayIcon == 20046 && !string.IsNullOrWhiteSpace(_parameter.OvalPrefix) && !urItem.Name.StartsWith(_parameter.OvalPrefix))
+            if(displayIcon == (int)VEDisplayIconType.Oval && !string.IsNullOrWhiteSpace(_parameter.OvalPrefix) && !urItem.Name.StartsWith(_parameter.OvalPrefix))
             {
                 return true;
             }
 
             //Rectangle
-            if(displayIcon == 20047 && !string.IsNullOrWhiteSpace(_parameter.RectanglePrefix) && !urItem.Name.StartsWith(_parameter.RectanglePrefix))
+            if(displayIcon == (int)VEDisplayIconType.Rectangle && !string.IsNullOrWhiteSpace(_parameter.RectanglePrefix) && !urItem.Name.StartsWith(_parameter.RectanglePrefix))
             {
                 return true;
             }
 
             //RoundRectangle
-            if(displayIcon == 20048 && !string.IsNullOrWhiteSpace(_parameter.RoundRectanglePrefix) && !urItem.Name.StartsWith(_parameter.RoundRectanglePrefix))
+            if(displayIcon == (int)VEDisplayIconType.RoundRectangle && !string.IsNullOrWhiteSpace(_parameter.RoundRectanglePrefix) && !urItem.Name.StartsWith(_parameter.RoundRectanglePrefix))
             {
                 return true;
             }
 
             //SingleLineEdit
-            if(displayIcon == 20036 && !string.IsNullOrWhiteSpace(_parameter.SingleLineEditPrefix) && !urItem.Name.StartsWith(_parameter.SingleLineEditPrefix))
+            if(displayIcon == (int)VEDisplayIconType.SingleLineEdit && !string.IsNullOrWhiteSpace(_parameter.SingleLineEditPrefix) && !urItem.Name.StartsWith(_parameter.SingleLineEditPrefix))
             {
                 return true;
             }
 
             //EditMask
-            if(displayIcon == 20026 && !string.IsNullOrWhiteSpace(_parameter.EditMaskPrefix) && !urItem.Name.StartsWith(_parameter.EditMaskPrefix))
+            if(displayIcon == (int)VEDisplayIconType.EditMask && !string.IsNullOrWhiteSpace(_parameter.EditMaskPrefix) && !urItem.Name.StartsWith(_parameter.EditMaskPrefix))
             {
                 return true;
             }
 
             //MultiLineEdit
-            if(displayIcon == 20025 && !string.IsNullOrWhiteSpace(_parameter.MultiLineEditPrefix) && !urItem.Name.StartsWith(_parameter.MultiLineEditPrefix))
+            if(displayIcon == (int)VEDisplayIconType.MultilineEdit && !string.IsNullOrWhiteSpace(_parameter.MultiLineEditPrefix) && !urItem.Name.StartsWith(_parameter.MultiLineEditPrefix))
             {
                 return true;
             }
 
             //RichTextEdit
-            if(displayIcon == 20035 && !string.IsNullOrWhiteSpace(_parameter.RichTextEditPrefix) && !urItem.Name.StartsWith(_parameter.RichTextEditPrefix))
+            if(displayIcon == (int)VEDisplayIconType.RichTextEdit && !string.IsNullOrWhiteSpace(_parameter.RichTextEditPrefix) && !urItem.Name.StartsWith(_parameter.RichTextEditPrefix))
             {
                 return true;
             }
 
             //HScrollBar
-            if(displayIcon == 20017 && !string.IsNullOrWhiteSpace(_parameter.HScrollBarPrefix) && !urItem.Name.StartsWith(_parameter.HScrollBarPrefix))
+            if(displayIcon == (int)VEDisplayIconType.Hscrollbar && !string.IsNullOrWhiteSpace(_parameter.HScrollBarPrefix) && !urItem.Name.StartsWith(_parameter.HScrollBarPrefix))
             {
                 return true;
             }
 
             //Animation
-            if(displayIcon == 20005 && !string.IsNullOrWhiteSpace(_parameter.AnimationPrefix) && !urItem.Name.StartsWith(_parameter.AnimationPrefix))
+            if(displayIcon == (int)VEDisplayIconType.Animation && !string.IsNullOrWhiteSpace(_parameter.AnimationPrefix) && !urItem.Name.StartsWith(_parameter.AnimationPrefix))
             {
                 return true;
             }
 
             //MonthCalendar
-            if(displayIcon == 20024 && !string.IsNullOrWhiteSpace(_parameter.MonthCalendarPrefix) && !urItem.Name.StartsWith(_parameter.MonthCalendarPrefix))
+            if(displayIcon == (int)VEDisplayIconType.MonthCalendar && !string.IsNullOrWhiteSpace(_parameter.MonthCalendarPrefix) && !urItem.Name.StartsWith(_parameter.MonthCalendarPrefix))
             {
                 return true;
             }
@@ -597,7 +597,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     // Inside the USEROBJECT ancestor, the icon value picks which prefix applies.
                     // With these values the user-object prefix is used; with any other icon the
                     // tab-page prefix is used.
-                    if(displayIcon == 20053 || displayIcon == 534)
+                    if(displayIcon == (int)VEDisplayIconType.UserObjectControl || displayIcon == (int)VEDisplayIconType.PBUserObject)
                     {
                         if(!string.IsNullOrWhiteSpace(_parameter.UserObjectPrefix) && !actualItem.Name.StartsWith(_parameter.UserObjectPrefix))
                         {
