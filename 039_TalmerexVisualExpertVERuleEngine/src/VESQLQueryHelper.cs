@@ -469,8 +469,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
             {
                 return result;
             }
-            // The attribute counts only when its value parses to exactly 539.
-            result = VEConvert.TryParseInt32(attribute.AttributeValue) == 539;
+            // The attribute counts only when its value parses to exactly VEItemType.PBAttribute.
+            result = VEConvert.TryParseInt32(attribute.AttributeValue) == (int)VEItemType.PBAttribute;
             return result;
         }
 
@@ -482,7 +482,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
             {
                 return result;
             }
-            result = VEConvert.TryParseInt32(attribute.AttributeValue) == 539;
+            result = VEConvert.TryParseInt32(attribute.AttributeValue) == (int)VEItemType.PBAttribute;
             return result;
         }
 
@@ -494,8 +494,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
             {
                 return result;
             }
-            // The attribute counts only when its value parses to exactly 20056.
-            result = VEConvert.TryParseInt32(attribute.AttributeValue) == 20056;
+            // The attribute counts only when its value parses to exactly VEDisplayIconType.PBConstant.
+            result = VEConvert.TryParseInt32(attribute.AttributeValue) == (int)VEDisplayIconType.PBConstant;
             return result;
         }
 
