@@ -210,24 +210,24 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 // delete, 4 other SQL.
                 switch (sqlStmtStartToken.Type)
                 {
-                    case 183:
-                    case 184:
+                    case PBTypesGrammarV3ExtParser.SELECT:
+                    case PBTypesGrammarV3ExtParser.SELECTBLOB:
                         SetSqlItemCounterDetails(0);
                         break;
-                    case 101:
+                    case PBTypesGrammarV3ExtParser.INSERT:
                         SetSqlItemCounterDetails(1);
                         break;
-                    case 216:
-                    case 217:
+                    case PBTypesGrammarV3ExtParser.UPDATE:
+                    case PBTypesGrammarV3ExtParser.UPDATEBLOB:
                         SetSqlItemCounterDetails(2);
                         break;
-                    case 40:
+                    case PBTypesGrammarV3ExtParser.DELETE:
                         SetSqlItemCounterDetails(3);
                         break;
                     // These two token types carry the query as text, so the kind is decided by
                     // running the SQL query grammar over that text.
-                    case 53:
-                    case 170:
+                    case PBTypesGrammarV3ExtParser.DQUOTED_STRING:
+                    case PBTypesGrammarV3ExtParser.QUOTED_STRING:
                         var sqlType = GetSqlQueryType(sqlStmtStartToken.Text, engine, source);
                         SetSqlItemCounterDetails(sqlType);
                         break;
