@@ -65,8 +65,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public static bool IsTypeOrComponent(VEParserItemBase item)
         {
-            // Type 538, or any PowerBuilder item with no parent, counts as a type or component.
-            return ((int)item.Type == 538 || (item is VEPowerBuilderItem powerBuilderItem && powerBuilderItem.Parent == null));
+            // Type PBContent, or any PowerBuilder item with no parent, counts as a type or component.
+            return ((int)item.Type == (int)VEItemType.PBContent || (item is VEPowerBuilderItem powerBuilderItem && powerBuilderItem.Parent == null));
         }
 
         public void FillIfEmpty(
