@@ -128,7 +128,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 {
                     if (linkBase != null)
                     {
-                        VEDependantLink linkDependant = (VEDependantLink)linkBase;
+                        VEDependantLink linkDependant = linkBase;
                         VEPowerBuilderItem? outBuilderItem = null;
                         // Only CryptAlgorithm references on objects derived from oleobject are
                         // checked.

@@ -101,14 +101,14 @@ end variables");
             {
                 // Only assignments that carry a child with rule id 1 are considered; each such
                 // child holds the access-modifier text that is read below.
-                List<RuleSet> lcRules = rule.Children.Where(c => c.RuleId == 1).ToList() as List<RuleSet>;
+                List<RuleSet> lcRules = rule.Children.Where(c => c.RuleId == 1).ToList();
 
                 if (lcRules != null && lcRules.Count != 0)
                 {
                     // The modifier children (id 1) and the children with id 171 are paired by
                     // position, so the check below needs both lists to be the same length; a
                     // mismatch skips the whole node.
-                    List<RuleSet> acsRules = rule.Children.Where(c => c.RuleId == 171).ToList() as List<RuleSet>;
+                    List<RuleSet> acsRules = rule.Children.Where(c => c.RuleId == 171).ToList();
 
                     if (acsRules != null && acsRules.Count != 0
                         && lcRules.Count == acsRules.Count)

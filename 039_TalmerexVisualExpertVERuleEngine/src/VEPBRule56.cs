@@ -185,7 +185,7 @@ end function");
             {
                 // A match outside any known container falls back to the current component; if that
                 // is also null the match is dropped silently.
-                var container = ((VECodeRuleContainerFinder)data.ComponentData.ContainerFinder).GetContainerItem(match) ?? data.ComponentData.CurrentComponentItem;
+                var container = data.ComponentData.ContainerFinder.GetContainerItem(match) ?? data.ComponentData.CurrentComponentItem;
 
                 if (container == null)
                 {

@@ -182,7 +182,7 @@ end function");
 
             foreach (var match in failResults)
             {
-                var container = ((VECodeRuleContainerFinder)data.ComponentData.ContainerFinder).GetContainerItem(match) ?? data.ComponentData.CurrentComponentItem;
+                var container = data.ComponentData.ContainerFinder.GetContainerItem(match) ?? data.ComponentData.CurrentComponentItem;
 
                 if (container == null)
                 {

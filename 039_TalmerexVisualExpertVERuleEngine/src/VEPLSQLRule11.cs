@@ -126,7 +126,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                 // and type too.
                                 VELocationInfo locationInfo = rule.Parent.SetLinkLocationInfo();
                                 SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId);
-                                searchMatch.ReferencedRule = (VERule)this;
+                                searchMatch.ReferencedRule = this;
                                 failResults.Add(searchMatch);
                             }
                         }

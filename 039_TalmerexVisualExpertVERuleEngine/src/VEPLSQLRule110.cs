@@ -166,7 +166,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 if (existedStatement && !existedOtherStatement)
                 {
                     SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId);
-                    searchMatch.ReferencedRule = (VERule)this;
+                    searchMatch.ReferencedRule = this;
                     failResults.Add(searchMatch);
                 }
             }
@@ -204,7 +204,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         private void AddToFailResults(VELocationInfo locationInfo, List<SearchMatch> failResults, int sourceCodeExtractedId)
         {            
             SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId);
-            searchMatch.ReferencedRule = (VERule)this;
+            searchMatch.ReferencedRule = this;
             failResults.Add(searchMatch);
         }
     }

@@ -97,7 +97,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 {
                     VELocationInfo locationInfo = rule.SetLinkLocationInfo();
                     SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId);
-                    searchMatch.ReferencedRule = (VERule)this;
+                    searchMatch.ReferencedRule = this;
                     failResults.Add(searchMatch);
                 }
             }

@@ -109,7 +109,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         // of its elements lack a direction.
                         VELocationInfo locationInfo = rule.SetLinkLocationInfo();
                         SearchMatch searchMatch = new SearchMatch(this.VERuleID, locationInfo, sourceCodeExtractedId);
-                        searchMatch.ReferencedRule = (VERule)this;
+                        searchMatch.ReferencedRule = this;
                         failResults.Add(searchMatch);
                     }
                 }

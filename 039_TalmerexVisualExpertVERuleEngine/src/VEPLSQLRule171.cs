@@ -122,7 +122,7 @@ END;", this.MAXIMUMWHENCLAUSESLINES));
                         // The finding spans the whole branch node, so one overlong branch gives
                         // exactly one finding however far over the limit it goes.
                         SearchMatch match = new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId);
-                        match.ReferencedRule = this as VERule;
+                        match.ReferencedRule = this;
                         failResults.Add(match);
                     }
                 }

@@ -105,7 +105,7 @@ END;");
                     if (value != null)
                     {
                         SearchMatch match = new SearchMatch(this.VERuleID, value.SetLinkLocationInfo(), sourceCodeExtractedId);
-                        match.ReferencedRule = this as VERule;
+                        match.ReferencedRule = this;
                         failResults.Add(match);
                     }
                 }

@@ -240,7 +240,7 @@ end Employees;", this.MAXIMUMLINESOFCODEFROMFILE));
                         // 1, column 1, because the problem belongs to the file rather than to one
                         // place in it.
                         SearchMatch match = new SearchMatch(this.VERuleID, 0, contents.Length, 1, 1, sourceCodeExtractedId);
-                        match.ReferencedRule = this as VERule;
+                        match.ReferencedRule = this;
                         failResults.Add(match);
                     }
                 }

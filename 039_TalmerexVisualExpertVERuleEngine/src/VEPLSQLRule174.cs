@@ -147,7 +147,7 @@ END GetCompleteCustomerDetails", this.MAXIMUMLINELENGTH));
                         // currentLine was already increased, so it is the 1-based number of the
                         // line just ended.
                         SearchMatch match = new SearchMatch(this.VERuleID, lineStartPosition, lineStartPosition + currentCharCount, currentLine, 1, sourceCodeExtractedId);
-                        match.ReferencedRule = this as VERule;
+                        match.ReferencedRule = this;
                         failResults.Add(match);
                     }
 
@@ -173,7 +173,7 @@ END GetCompleteCustomerDetails", this.MAXIMUMLINELENGTH));
             if (currentCharCount > MAXIMUMLINELENGTH)
             {
                 SearchMatch match = new SearchMatch(this.VERuleID, lineStartPosition, lineStartPosition + currentCharCount, currentLine + 1, 1, sourceCodeExtractedId);
-                match.ReferencedRule = this as VERule;
+                match.ReferencedRule = this;
                 failResults.Add(match);
             }
         }

@@ -54,7 +54,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 return;
             }
 
-            FindDBMSXMLSAVEUsedInternal(data.Contents, (RuleSet)data.ASTBuilder.Root, data.FailResults, data.SourceCodeExtractedId);
+            FindDBMSXMLSAVEUsedInternal(data.Contents, data.ASTBuilder.Root, data.FailResults, data.SourceCodeExtractedId);
         }
 
         private void FindDBMSXMLSAVEUsedInternal(string contents, RuleSet rule, List<SearchMatch> failResults,

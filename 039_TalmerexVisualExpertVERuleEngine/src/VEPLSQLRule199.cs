@@ -58,7 +58,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 return;
             }
 
-            FindDBMSLOCKSLEEPUsedInternal(data.Contents, (RuleSet)data.ASTBuilder.Root, data.FailResults, data.SourceCodeExtractedId);
+            FindDBMSLOCKSLEEPUsedInternal(data.Contents, data.ASTBuilder.Root, data.FailResults, data.SourceCodeExtractedId);
         }
 
         private void FindDBMSLOCKSLEEPUsedInternal(string contents, RuleSet rule, List<SearchMatch> failResults,

@@ -51,7 +51,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 return;
             }
 
-            DESShouldNotReusedInternal(data.Contents, (RuleSet)data.ASTBuilder.Root, data.FailResults, data.SourceCodeExtractedId);
+            DESShouldNotReusedInternal(data.Contents, data.ASTBuilder.Root, data.FailResults, data.SourceCodeExtractedId);
         }
 
         private void DESShouldNotReusedInternal(string contents, RuleSet rule, List<SearchMatch> failResults,

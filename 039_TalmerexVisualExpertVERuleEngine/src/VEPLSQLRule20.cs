@@ -54,7 +54,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                 return;
             }
 
-            FindGOTOLabelsJumpbackwardsInternal(data.Contents, (RuleSet)data.ASTBuilder.Root, data.FailResults, data.SourceCodeExtractedId);
+            FindGOTOLabelsJumpbackwardsInternal(data.Contents, data.ASTBuilder.Root, data.FailResults, data.SourceCodeExtractedId);
         }
 
         private void FindGOTOLabelsJumpbackwardsInternal(string contents, RuleSet rule, List<SearchMatch> failResults,

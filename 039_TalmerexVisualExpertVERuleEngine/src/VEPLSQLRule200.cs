@@ -195,7 +195,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         {
             VELocationInfo locationInfo = rule.SetLinkLocationInfo();
             SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
-            searchMatch.ReferencedRule = (this as VERule);
+            searchMatch.ReferencedRule = this;
             failResults.Add(searchMatch);
         }
         /// <summary>

@@ -159,7 +159,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         subprogramUnsupported.Contains(routineName.ToUpper()))
                     {
                         SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
-                        searchMatch.ReferencedRule = (this as VERule);
+                        searchMatch.ReferencedRule = this;
                         failResults.Add(searchMatch);
                     }
                 }
@@ -200,7 +200,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                          subprogramUnsupported.Contains(constantsName.ToUpper())))
                     {
                         SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
-                        searchMatch.ReferencedRule = (this as VERule);
+                        searchMatch.ReferencedRule = this;
                         failResults.Add(searchMatch);
                     }
                 }

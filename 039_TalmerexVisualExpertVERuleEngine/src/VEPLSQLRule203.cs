@@ -101,7 +101,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                         subprogramUnsupported.Contains(routineName.ToUpper()))
                     {
                         SearchMatch searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
-                        searchMatch.ReferencedRule = (this as VERule);
+                        searchMatch.ReferencedRule = this;
                         failResults.Add(searchMatch);
                     }
                 }

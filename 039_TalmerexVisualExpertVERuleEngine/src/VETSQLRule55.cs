@@ -140,7 +140,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
                 {
                     // Empty statements are found by scanning characters, so a semicolon inside a
                     // string literal or comment is scanned the same way.
-                    if (c == (char)';')
+                    if (c == ';')
                     {
                         startPosition = index;
                         // Looks past the semicolon for the next character that is not whitespace.
@@ -175,7 +175,7 @@ namespace  Talmerex.VisualExpert.VERuleEngine
                                     continue;
                                     
                                  default:
-                                    if (c == (char)';')
+                                    if (c == ';')
                                     {
                                         // The match spans from the first semicolon to the second.
                                         // The column is always reported as 1.

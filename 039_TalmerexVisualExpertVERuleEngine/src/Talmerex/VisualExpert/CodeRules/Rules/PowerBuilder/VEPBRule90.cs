@@ -177,7 +177,7 @@ namespace Talmerex.VisualExpert.CodeRules.Rules.PowerBuilder
                         continue;
                     }
 
-                    var ruleLink1 = VEPowerBuilderLink.New((VEPowerBuilderLink)dependantLink, self, linkContainerComponent) as VEPowerBuilderLink;
+                    var ruleLink1 = VEPowerBuilderLink.New(dependantLink, self, linkContainerComponent) as VEPowerBuilderLink;
                     // The name is the type prefix, the link name, a dash and the rule id, e.g.
                     // "javavm_" + "createjavavm" + "-" + rule id gives "javavm_createjavavm-"
                     // followed by the id.
