@@ -379,7 +379,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         #region Deprecated
         public bool IsSameOverload(VEDependantLink sourceLink, VEDependantLink levelLink)
         {
-            return Find((VEPowerBuilderLink)sourceLink, (VEPowerBuilderLink)levelLink);
+            return Find(sourceLink, levelLink);
         }
 
         public bool IsResolved(List<VEPowerBuilderLink> list)

@@ -131,7 +131,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 
         #region Report progress
         public void ReportProgress(AnalyzeSetup setup) {
-            ((IVEProgressReporter)setup.ProgressReporter).Secondary.SetIncrease();
+            setup.ProgressReporter.Secondary.SetIncrease();
         }
         #endregion
 

@@ -787,8 +787,8 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         private VEPowerBuilderItem ResolvePreviousLink(VEDependantLink link) {
             if (link == null) return null;
             if (link.Destination == null) {
-                var links = new List<VEDependantLink> { link as VEDependantLink };
-                ResolveDependantLink(links, link as VEDependantLink);
+                var links = new List<VEDependantLink> { link };
+                ResolveDependantLink(links, link);
             }
             return GetDestinationType(link.Destination as VEPowerBuilderItem);
         }

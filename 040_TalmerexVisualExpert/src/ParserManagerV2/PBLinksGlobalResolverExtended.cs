@@ -2892,7 +2892,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         if (ignoreSystemType && parent.Type == VEItemType.PBSystemType) continue;
 
                         var source = Components[link.SourceCodeExtractedId];
-                        var l = VEPowerBuilderLink.New(link, parent as VEPowerBuilderItem, source);
+                        var l = VEPowerBuilderLink.New(link, parent, source);
                         l.TypeOfLink = VELinkType.PBOpen;
                         AddItemLinkToLocalCache(l);
                     }
@@ -2925,7 +2925,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                             if (ignoreSystemType && dataWindowcomponent.Type == VEItemType.PBSystemType) continue;
 
                             var dataWindowSource = Components[innerlink.SourceCodeExtractedId];
-                            var dataWindowLink2 = VEPowerBuilderLink.New(innerlink, dataWindowcomponent as VEPowerBuilderItem, dataWindowSource);
+                            var dataWindowLink2 = VEPowerBuilderLink.New(innerlink, dataWindowcomponent, dataWindowSource);
                             dataWindowLink2.TypeOfLink = VELinkType.PBOpen;
                             AddItemLinkToLocalCache(dataWindowLink2);
                         }
@@ -2965,7 +2965,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         if (ignoreSystemType && parent.Type == VEItemType.PBSystemType) continue;
 
                         var source = link.Source as VEPowerBuilderObjectItem;
-                        var l = VEPowerBuilderLink.New(link, parent as VEPowerBuilderItem, source);
+                        var l = VEPowerBuilderLink.New(link, parent, source);
                         l.TypeOfLink = VELinkType.PBWebService;
                         AddItemLinkToLocalCache(l);
                     }
@@ -2994,7 +2994,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
                         if(!innerlink.Name.IsHttp()) continue;
 
-                        var cl = parent as VEPowerBuilderItem;
+                        var cl = parent;
                         if (cl == null) continue;
 
                         var source = link.Source as VEPowerBuilderObjectItem;

@@ -192,7 +192,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
 				foreach (var	p in sqlObject.SystemAttributes) {
 					VEPLSQLSystemType atttibute = p.Value;
 					if(atttibute.Type ==VEItemType.PL_Parameter)
-						types.Add(atttibute as VESqlServerItem);
+						types.Add(atttibute);
 				}
 			}
 			else {

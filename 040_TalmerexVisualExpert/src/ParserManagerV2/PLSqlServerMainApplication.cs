@@ -307,7 +307,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             if (!SystemTypes.TryGetValue("PUBLIC", out pubSystemType_))
                 throw new System.Exception("PUBLIC SCHEMA item not found in system types.");
 
-            PublicSchema = (VEParserItemBase)pubSystemType_;
+            PublicSchema = pubSystemType_;
         }
 
         /// <summary>

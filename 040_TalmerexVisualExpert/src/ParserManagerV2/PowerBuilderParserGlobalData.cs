@@ -671,7 +671,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 if (!target.ContainsKey(item.Key))
                 {
-                    target.Add(item.Key, item.Value as VEPowerBuilderObjectItem);
+                    target.Add(item.Key, item.Value);
                 }
             }
         }
@@ -682,7 +682,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 if (!target.ContainsKey(item.Key))
                 {
-                    target.Add(item.Key, item.Value as VEPowerBuilderObjectItem);
+                    target.Add(item.Key, item.Value);
                 }
             }
         }
@@ -1000,7 +1000,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 return "PBBuiltInType!powerobject";
 
             // The item itself is tested first, so a system type resolves to its own ParserId.
-            for ( VEPowerBuilderItem type = pbItem; type != null; type = type.Ancestor as VEPowerBuilderItem )
+            for ( VEPowerBuilderItem type = pbItem; type != null; type = type.Ancestor )
             {
                 if ( type is VEPowerBuilderSystemType )
                     return type.ParserId;
@@ -1030,7 +1030,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             // Walks from the item itself up the ancestor chain and returns the first system type
             // met. If the chain ends without one, it falls back to the built-in powerobject type.
-            for ( VEPowerBuilderItem type = pbItem; type != null; type = type.Ancestor as VEPowerBuilderItem )
+            for ( VEPowerBuilderItem type = pbItem; type != null; type = type.Ancestor )
             {
                 if ( type is VEPowerBuilderSystemType )
                     return type.ParserId;

@@ -117,11 +117,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             switch (group)
             {
-                case DBItemGroup.Application: return (VESqlServerItem)Data.GlobalApplication;
-                case DBItemGroup.Servers: return (VESqlServerItem)Data.GlobalApplication;
-                case DBItemGroup.Databases: return (VESqlServerItem)Data.GlobalServer;
-                case DBItemGroup.Schemas: return (VESqlServerItem)Data.GlobalDatabase;
-                case DBItemGroup.SchemaObjects: return (VESqlServerItem)Data.GlobalSchema;
+                case DBItemGroup.Application: return Data.GlobalApplication;
+                case DBItemGroup.Servers: return Data.GlobalApplication;
+                case DBItemGroup.Databases: return Data.GlobalServer;
+                case DBItemGroup.Schemas: return Data.GlobalDatabase;
+                case DBItemGroup.SchemaObjects: return Data.GlobalSchema;
                 default: return null;
             }
         }
@@ -136,11 +136,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
             switch (group)
             {
-                case DBItemGroup.Application: return (VESqlServerItem)Data.GlobalApplication;
-                case DBItemGroup.Servers: return (VESqlServerItem)Data.GlobalApplication;
-                case DBItemGroup.Databases: return (VESqlServerItem)Data.GlobalServer;
-                case DBItemGroup.Schemas: return (VESqlServerItem)Data.GlobalDatabase;
-                case DBItemGroup.SchemaObjects: return (VESqlServerItem)Data.GlobalSchema;
+                case DBItemGroup.Application: return Data.GlobalApplication;
+                case DBItemGroup.Servers: return Data.GlobalApplication;
+                case DBItemGroup.Databases: return Data.GlobalServer;
+                case DBItemGroup.Schemas: return Data.GlobalDatabase;
+                case DBItemGroup.SchemaObjects: return Data.GlobalSchema;
                 default: return null;
             }
         }

@@ -808,7 +808,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 			// resolver. That cast requires Data to be a SqlServerParserGlobalData at run time.
 			if (this.IsExistsPreviousAnalyzeResults(this.AnalyzeInfo) == true) {
 				this.CrossAppData = new SqlServerCrossAppResolverExtended(setup).Resolve(
-					(SqlServerParserGlobalData)this.Data,
+					this.Data,
 					this.AnalyzeInfo.CommonInfo.CrossAppAnalysisData.SqlPreviousAnalysisResults,
 					this.AnalyzeInfo.SqlServerInfo.Applications);
 			}

@@ -135,7 +135,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     {
                         // Children is keyed by ParserId, so two declarations with the same
                         // ParserId under one parent make Add throw.
-                        foundItem.Children.Add(declaration.ParserId, (VEParserItemBase)declaration);
+                        foundItem.Children.Add(declaration.ParserId, declaration);
                     }
                 }
                 else

@@ -489,7 +489,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             if (pEtlLink.Previous == null)
                 return destinationItem;
 
-            VEPlSqlServerLink previousLink = (VEPlSqlServerLink)(pEtlLink.Previous);
+            VEPlSqlServerLink previousLink = pEtlLink.Previous;
             if (previousLink == null)
                 return destinationItem;
 

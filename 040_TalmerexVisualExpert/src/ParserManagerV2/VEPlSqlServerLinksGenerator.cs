@@ -1143,7 +1143,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2 {
         }
 
         public void SetSource(VEPlSqlStatement sqlStatement) {
-            SetSource(sqlStatement, (VEParserItemBase)null);
+            SetSource(sqlStatement, null);
         }
 
         public void SetSource(VEPlSqlStatement sqlStatement, VEParserItemBase sourceItem) {

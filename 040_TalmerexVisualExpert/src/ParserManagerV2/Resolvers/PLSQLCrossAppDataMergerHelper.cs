@@ -74,7 +74,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 				var syns = data.PublicSchema.Children.Where(x => x.Value.Type == VEItemType.PL_Synonym);
 				foreach (var syn in syns)
 				{
-					data.GlobalPublicSynonyms.Add(syn.Value.Name, syn.Value as VESqlServerItem);
+					data.GlobalPublicSynonyms.Add(syn.Value.Name, syn.Value);
 				}
 			}
 		}

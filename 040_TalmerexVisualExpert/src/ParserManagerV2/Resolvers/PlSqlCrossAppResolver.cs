@@ -63,7 +63,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                 var results = new List<SqlServerCrossAppParserGlobalData>();
                 // Every entry is cast to SqlServerCrossAppParserGlobalData. An entry of any other
                 // type throws InvalidCastException.
-                AnalysisResults.ForEach(r => results.Add((SqlServerCrossAppParserGlobalData)r));
+                AnalysisResults.ForEach(r => results.Add(r));
                 CurrentData.AnalysisResults = results;
             }
         }
@@ -461,7 +461,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
                 foreach (var item in declaration.Value)
                 {
-                    foundItem.Children.Add(item.ParserId, (VEParserItemBase)item);
+                    foundItem.Children.Add(item.ParserId, item);
                 }
 
             }
@@ -554,7 +554,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                 {
                     // This cast requires every PL/SQL link here to also be a VESqlServerLink, or
                     // it throws InvalidCastException.
-                    var clone = VESqlServerLink.Clone((VESqlServerLink)sqlServerLink);
+                    var clone = VESqlServerLink.Clone(sqlServerLink);
 
                     clone.Destination = targetItem;
                     clone.TypeOfLink = GetLinkType(clone.Source, clone.Destination);
@@ -645,7 +645,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     {
                         var targetItem = tempItem[index];
 
-                        var clone = VESqlServerLink.Clone((VESqlServerLink)columnLink.Link);
+                        var clone = VESqlServerLink.Clone(columnLink.Link);
 
                         clone.Destination = targetItem;
                         clone.TypeOfLink = GetLinkType(clone.Source, clone.Destination);
@@ -771,7 +771,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
                 foreach (var link in linkDictionaryItem.Value)
                 {
-                    var clone = VESqlServerLink.Clone((VESqlServerLink)link);
+                    var clone = VESqlServerLink.Clone(link);
                     clone.Destination = targetItem;
                     clone.TypeOfLink = GetLinkType(clone.Source, clone.Destination);
                     targetItem.Links.Add(clone);
@@ -835,7 +835,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
                 foreach (var link in linkDictionaryItem.Value)
                 {
-                    var clone = VESqlServerLink.Clone((VESqlServerLink)link);
+                    var clone = VESqlServerLink.Clone(link);
 
                     clone.Destination = targetItem;
                     clone.TypeOfLink = GetLinkType(clone.Source, clone.Destination);
@@ -953,7 +953,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
                 foreach (var link in linkDictionaryItem.Value)
                 {
-                    var clone = VESqlServerLink.Clone((VESqlServerLink)link);
+                    var clone = VESqlServerLink.Clone(link);
 
                     clone.Destination = targetItem;
                     clone.TypeOfLink = GetLinkType(clone.Source, clone.Destination);
@@ -1008,7 +1008,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
                 foreach (var link in linkDictionaryItem.Value)
                 {
-                    var clone = VESqlServerLink.Clone((VESqlServerLink)link);
+                    var clone = VESqlServerLink.Clone(link);
 
                     clone.Destination = targetItem;
                     clone.TypeOfLink = GetLinkType(clone.Source, clone.Destination);
@@ -1126,7 +1126,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
                 foreach (var link in linkDictionaryItem.Value)
                 {
-                    var clone = VESqlServerLink.Clone((VESqlServerLink)link);
+                    var clone = VESqlServerLink.Clone(link);
 
                     clone.Destination = targetItem;
                     clone.TypeOfLink = GetLinkType(clone.Source, clone.Destination);
@@ -1180,7 +1180,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
                 foreach (var link in linkDictionaryItem.Value)
                 {
-                    var clone = VESqlServerLink.Clone((VESqlServerLink)link);
+                    var clone = VESqlServerLink.Clone(link);
 
                     clone.Destination = targetItem;
                     clone.TypeOfLink = GetLinkType(clone.Source, clone.Destination);
@@ -1298,7 +1298,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
                 foreach (var link in linkDictionaryItem.Value)
                 {
-                    var clone = VESqlServerLink.Clone((VESqlServerLink)link);
+                    var clone = VESqlServerLink.Clone(link);
 
                     clone.Destination = targetItem;
                     clone.TypeOfLink = GetLinkType(clone.Source, clone.Destination);
@@ -1353,7 +1353,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
                 foreach (var link in linkDictionaryItem.Value)
                 {
-                    var clone = VESqlServerLink.Clone((VESqlServerLink)link);
+                    var clone = VESqlServerLink.Clone(link);
 
                     clone.Destination = targetItem;
                     clone.TypeOfLink = GetLinkType(clone.Source, clone.Destination);
@@ -1476,7 +1476,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
                 foreach (var link in linkDictionaryItem.Value)
                 {
-                    var clone = VESqlServerLink.Clone((VESqlServerLink)link);
+                    var clone = VESqlServerLink.Clone(link);
 
                     clone.Destination = targetItem;
                     clone.TypeOfLink = GetLinkType(clone.Source, clone.Destination);
@@ -1535,7 +1535,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
                 foreach (var link in linkDictionaryItem.Value)
                 {
-                    var clone = VESqlServerLink.Clone((VESqlServerLink)link);
+                    var clone = VESqlServerLink.Clone(link);
 
                     clone.Destination = targetItem;
                     clone.TypeOfLink = GetLinkType(clone.Source, clone.Destination);
@@ -1655,7 +1655,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
                 foreach (var link in linkDictionaryItem.Value)
                 {
-                    var clone = VESqlServerLink.Clone((VESqlServerLink)link);
+                    var clone = VESqlServerLink.Clone(link);
 
                     clone.Destination = targetItem;
                     clone.TypeOfLink = GetLinkType(clone.Source, clone.Destination);
@@ -1713,7 +1713,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
                 foreach (var link in linkDictionaryItem.Value)
                 {
-                    var clone = VESqlServerLink.Clone((VESqlServerLink)link);
+                    var clone = VESqlServerLink.Clone(link);
 
                     clone.Destination = targetItem;
                     clone.TypeOfLink = GetLinkType(clone.Source, clone.Destination);
@@ -2238,7 +2238,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     // Part 0 is never used as a name; the server is named from part 1.
                     virtualItem = VESqlServerItem.CreateVirtualItem(SplittedId[1], itemId, VEItemType.Server);
                     parent = globalData.GlobalApplication;
-                    parent.Children.Add(virtualItem.ParserId, (VEParserItemBase)virtualItem);
+                    parent.Children.Add(virtualItem.ParserId, virtualItem);
                     globalData.GlobalDeclarations.Add(virtualItem.ParserId, virtualItem);
                     globalData.AddToVirtualItems(virtualItem);
                     return virtualItem;
@@ -2247,7 +2247,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     if (!globalData.GlobalDeclarations.TryGetValue(serverStr, out parent))
                         parent = CreateVirtualItemForNonDefaults(serverStr, globalData);
                     virtualItem = VESqlServerItem.CreateVirtualItem(SplittedId[2], itemId, VEItemType.Database);
-                    parent.Children.Add(virtualItem.ParserId, (VEParserItemBase)virtualItem);
+                    parent.Children.Add(virtualItem.ParserId, virtualItem);
                     globalData.GlobalDeclarations.Add(virtualItem.ParserId, virtualItem);
                     globalData.AddToVirtualItems(virtualItem);
                     return virtualItem;
@@ -2256,7 +2256,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     if (!globalData.GlobalDeclarations.TryGetValue(databaseStr, out parent))
                         parent = CreateVirtualItemForNonDefaults(databaseStr, globalData);
                     virtualItem = VESqlServerItem.CreateVirtualItem(SplittedId[3], itemId,VEItemType.Schema);
-                    parent.Children.Add(virtualItem.ParserId, (VEParserItemBase)virtualItem);
+                    parent.Children.Add(virtualItem.ParserId, virtualItem);
                     globalData.GlobalDeclarations.Add(virtualItem.ParserId, virtualItem);
                     globalData.AddToVirtualItems(virtualItem);
                     return virtualItem;
@@ -2265,7 +2265,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     if (!globalData.GlobalDeclarations.TryGetValue(schemaStr, out parent))
                         parent = CreateVirtualItemForNonDefaults(schemaStr, globalData);
                     virtualItem = VESqlServerItem.CreateVirtualItem(SplittedId[4], itemId,VEItemType.Table);
-                    parent.Children.Add(virtualItem.ParserId, (VEParserItemBase)virtualItem);
+                    parent.Children.Add(virtualItem.ParserId, virtualItem);
                     globalData.GlobalDeclarations.Add(virtualItem.ParserId, virtualItem);
                     globalData.AddToVirtualItems(virtualItem);
                     return virtualItem;
@@ -2288,7 +2288,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                 case 2:
                     virtualItem = VESqlServerItem.CreateVirtualItem(SplittedId[1], itemId, VEItemType.Server);
                     parent = globalData.GlobalApplication;
-                    parent.Children.Add(virtualItem.ParserId, (VEParserItemBase)virtualItem);
+                    parent.Children.Add(virtualItem.ParserId, virtualItem);
                     globalData.GlobalDeclarations.Add(virtualItem.ParserId, virtualItem);
                     globalData.AddToVirtualItems(virtualItem);
                     return virtualItem;
@@ -2297,7 +2297,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     if (!globalData.GlobalDeclarations.TryGetValue(serverStr, out parent))
                         parent = CreateVirtualItemForNonDefaults(serverStr, globalData);
                     virtualItem = VESqlServerItem.CreateVirtualItem(SplittedId[2], itemId, VEItemType.Database);
-                    parent.Children.Add(virtualItem.ParserId, (VEParserItemBase)virtualItem);
+                    parent.Children.Add(virtualItem.ParserId, virtualItem);
                     globalData.GlobalDeclarations.Add(virtualItem.ParserId, virtualItem);
                     globalData.AddToVirtualItems(virtualItem);
                     return virtualItem;
@@ -2306,7 +2306,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     if (!globalData.GlobalDeclarations.TryGetValue(databaseStr, out parent))
                         parent = CreateVirtualItemForNonDefaults(databaseStr, globalData);
                     virtualItem = VESqlServerItem.CreateVirtualItem(SplittedId[3], itemId, VEItemType.Schema);
-                    parent.Children.Add(virtualItem.ParserId, (VEParserItemBase)virtualItem);
+                    parent.Children.Add(virtualItem.ParserId, virtualItem);
                     globalData.GlobalDeclarations.Add(virtualItem.ParserId, virtualItem);
                     globalData.AddToVirtualItems(virtualItem);
                     return virtualItem;
@@ -2315,7 +2315,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     if (!globalData.GlobalDeclarations.TryGetValue(schemaStr, out parent))
                         parent = CreateVirtualItemForNonDefaults(schemaStr, globalData);
                     virtualItem = VESqlServerItem.CreateVirtualItem(SplittedId[4], itemId, VEItemType.Table);
-                    parent.Children.Add(virtualItem.ParserId, (VEParserItemBase)virtualItem);
+                    parent.Children.Add(virtualItem.ParserId, virtualItem);
                     globalData.GlobalDeclarations.Add(virtualItem.ParserId, virtualItem);
                     globalData.AddToVirtualItems(virtualItem);
                     return virtualItem;

@@ -1774,7 +1774,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
             // With no default item for this type, the virtual item is built from the ID path
             // instead.
             if (defaultItem == null)
-                return CreateVirtualItemForNonDefaults(itemId, globalData as SqlServerParserGlobalData);
+                return CreateVirtualItemForNonDefaults(itemId, globalData);
             var itemName = itemId.GetLastPartInID();
             var parserId = defaultItem.ParserId.GenerateID(itemName);
             // An existing child of that name under the default item is reused, so repeated

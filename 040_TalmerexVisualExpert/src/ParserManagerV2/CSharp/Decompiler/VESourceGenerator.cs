@@ -248,7 +248,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Decompiler
                 ISymbol symbol = owner.GetSymbol() ?? (owner is VariableInitializer || (owner.Parent is InvocationExpression && ((InvocationExpression)owner.Parent).Target == owner) ? owner.Parent.GetSymbol() : null);
                 if (symbol is IParameter && owner is ParameterDeclaration)
                 {
-                    IParameterizedMember member = ((IParameter)symbol).Owner as IParameterizedMember;
+                    IParameterizedMember member = ((IParameter)symbol).Owner;
                     MethodDefinition method = member != null ? ToCecil(member) as MethodDefinition : null;
                     isLocal = true;
                     if (method != null)
