@@ -196,7 +196,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 // by its SynonymTableName attribute.
                 if (prevLink != null && prevLink.Destination != null && prevLink.Destination.Type == VEItemType.TS_Synonym)
                 {
-                    var synonymTable = prevLink.Destination.Attributes.FirstOrDefault(x => x.AttributeType == (VEAttributeType)VEAttributeType.PL_SYNONM_SOURCE);
+                    var synonymTable = prevLink.Destination.Attributes.FirstOrDefault(x => x.AttributeType == VEAttributeType.PL_SYNONM_SOURCE);
                     if (synonymTable != null && !string.IsNullOrEmpty(synonymTable.Value))
                     {
                         var valueParts = synonymTable.Value.GetSplitParts();
@@ -638,7 +638,7 @@ namespace Talmerex.VisualExpert.ParserV2
                                 // returns after that attempt whether or not it succeeded.
                                 if (item.Attributes != null && item.Attributes.Count > 0)
                                 {
-                                    var attribute = item.Attributes.FirstOrDefault(x => x.AttributeType == (VEAttributeType)VEAttributeType.PL_SYNONM_SOURCE);
+                                    var attribute = item.Attributes.FirstOrDefault(x => x.AttributeType == VEAttributeType.PL_SYNONM_SOURCE);
                                     if (attribute != null && !string.IsNullOrEmpty(attribute.Value))
                                     {
                                         var synonymTableParts = attribute.Value.GetSplitParts();
@@ -881,7 +881,7 @@ namespace Talmerex.VisualExpert.ParserV2
                             {
                                 if (item.Attributes != null && item.Attributes.Count > 0)
                                 {
-                                    var attribute = item.Attributes.FirstOrDefault(x => x.AttributeType == (VEAttributeType)VEAttributeType.PL_SYNONM_SOURCE);
+                                    var attribute = item.Attributes.FirstOrDefault(x => x.AttributeType == VEAttributeType.PL_SYNONM_SOURCE);
                                     if (attribute != null && !string.IsNullOrEmpty(attribute.Value))
                                     {
                                         var synonymTableParts = attribute.Value.GetSplitParts();
@@ -2585,7 +2585,7 @@ namespace Talmerex.VisualExpert.ParserV2
         private VESqlServerItem CreateVirtualItemWithoutGlobalDeclaration(VEPlSqlServerLink link, string id, string itemName)
         {
             VESqlServerItem virtualItem;
-            virtualItem = VESqlServerItem.CreateVirtualItem((VESqlServerLink)link, id, itemName);
+            virtualItem = VESqlServerItem.CreateVirtualItem(link, id, itemName);
 
             return virtualItem;
         }
@@ -2634,7 +2634,7 @@ namespace Talmerex.VisualExpert.ParserV2
         private VESqlServerItem CreateVirtualItem(VEPlSqlServerLink link, string id, string itemName)
         {
             VESqlServerItem virtualItem;
-            virtualItem = VESqlServerItem.CreateVirtualItem((VESqlServerLink)link, id, itemName);
+            virtualItem = VESqlServerItem.CreateVirtualItem(link, id, itemName);
 
             AddToGlobalDeclaration(ref virtualItem);
             return virtualItem;

@@ -66,28 +66,28 @@ namespace Talmerex.VisualExpert.ParserV2
             {
                 ProcessAncestors(ancestorsLinks);
                 // Progress moves and cancellation is checked once per key, not once per link.
-                IVEProgressReporterHelper.SetIncrease(((IVEProgressReporter)Setup.ProgressReporter).Secondary);
+                IVEProgressReporterHelper.SetIncrease(Setup.ProgressReporter.Secondary);
                 Setup.TasksCancellationToken.ThrowIfCancellationRequested();
             }
 
             foreach (var urItem in Data.GlobalTSqlUnResolvedReferences)
             {
                 ProcessUnResolvedReferences(urItem);
-                IVEProgressReporterHelper.SetIncrease(((IVEProgressReporter)Setup.ProgressReporter).Secondary);
+                IVEProgressReporterHelper.SetIncrease(Setup.ProgressReporter.Secondary);
                 Setup.TasksCancellationToken.ThrowIfCancellationRequested();
             }
 
                 foreach (var depLink in Data.GlobalTSqlUnResolvedDependantReferences)
                 {
                     ProcessDependantReferences(depLink);
-                    IVEProgressReporterHelper.SetIncrease(((IVEProgressReporter)Setup.ProgressReporter).Secondary);
+                    IVEProgressReporterHelper.SetIncrease(Setup.ProgressReporter.Secondary);
                     Setup.TasksCancellationToken.ThrowIfCancellationRequested();
                 }
 
             foreach (var columnLinks in Data.GlobalTSqlUnResolvedColumnReferences)
             {
                 ProcessColumnReferences(columnLinks);
-                IVEProgressReporterHelper.SetIncrease(((IVEProgressReporter)Setup.ProgressReporter).Secondary);
+                IVEProgressReporterHelper.SetIncrease(Setup.ProgressReporter.Secondary);
                 Setup.TasksCancellationToken.ThrowIfCancellationRequested();
             }
         }
@@ -1957,7 +1957,7 @@ namespace Talmerex.VisualExpert.ParserV2
             }
 
             if (!(iconid == -1))
-                item.SetAttribute(VEAttributeType.DisplayIcon, ((int)iconid).ToString());
+                item.SetAttribute(VEAttributeType.DisplayIcon, iconid.ToString());
         }
 
         /// <summary>

@@ -80,10 +80,10 @@ namespace Talmerex.VisualExpert.ParserV2
 
             // Without a display name the description stays null, so a constant gets just the
             // keyword prefix, as in "Constant ".
-            VEParserAttributeBase displayName = item.Attributes.FirstOrDefault(a => (VEAttributeType)a.AttributeType == VEAttributeType.PowerDisplayName);
+            VEParserAttributeBase displayName = item.Attributes.FirstOrDefault(a => a.AttributeType == VEAttributeType.PowerDisplayName);
             if (displayName != null)
             {
-                VEParserAttributeBase defaultValue = item.Attributes.FirstOrDefault(a => (VEAttributeType)a.AttributeType == VEAttributeType.PB_InitialValue);
+                VEParserAttributeBase defaultValue = item.Attributes.FirstOrDefault(a => a.AttributeType == VEAttributeType.PB_InitialValue);
                 // Example: display name "li_count" and initial value "5" give "li_count, =5".
                 if (defaultValue != null)
                     item.Description = string.Format("{0}, ={1}", displayName.Value, defaultValue.Value);
@@ -118,7 +118,7 @@ namespace Talmerex.VisualExpert.ParserV2
             else
             {
                 StringBuilder sb = new StringBuilder();
-                VEParserAttributeBase accessType = item.Attributes.FirstOrDefault(a => (VEAttributeType)a.AttributeType == VEAttributeType.PB_Access);
+                VEParserAttributeBase accessType = item.Attributes.FirstOrDefault(a => a.AttributeType == VEAttributeType.PB_Access);
 
                 if (accessType != null)
                 {
@@ -130,7 +130,7 @@ namespace Talmerex.VisualExpert.ParserV2
                     sb.Append("event ");
                 }
 
-                VEParserAttributeBase returnType = item.Attributes.FirstOrDefault(a => (VEAttributeType)a.AttributeType == VEAttributeType.PB_DataType);
+                VEParserAttributeBase returnType = item.Attributes.FirstOrDefault(a => a.AttributeType == VEAttributeType.PB_DataType);
                 if (returnType != null)
                 {
                     sb.Append(returnType.Value);
@@ -160,11 +160,11 @@ namespace Talmerex.VisualExpert.ParserV2
             }
             else
             {
-                VEParserAttributeBase returnType = item.Attributes.FirstOrDefault(a => (VEAttributeType)a.AttributeType == VEAttributeType.PB_DataType);
+                VEParserAttributeBase returnType = item.Attributes.FirstOrDefault(a => a.AttributeType == VEAttributeType.PB_DataType);
                 string param = GetParameterDescription(item);
                 if (returnType != null)
                 {
-                    VEParserAttributeBase accessType = item.Attributes.FirstOrDefault(a => (VEAttributeType)a.AttributeType == VEAttributeType.PB_Access);
+                    VEParserAttributeBase accessType = item.Attributes.FirstOrDefault(a => a.AttributeType == VEAttributeType.PB_Access);
                     if (accessType != null)
                         item.Description = string.Format("{0} function {1} {2}{3}", accessType.Value, returnType.Value, item.Name, param);
                     else
@@ -172,7 +172,7 @@ namespace Talmerex.VisualExpert.ParserV2
                 }
                 else
                 {
-                    VEParserAttributeBase accessType = item.Attributes.FirstOrDefault(a => (VEAttributeType)a.AttributeType == VEAttributeType.PB_Access);
+                    VEParserAttributeBase accessType = item.Attributes.FirstOrDefault(a => a.AttributeType == VEAttributeType.PB_Access);
                     if (accessType != null)
                         item.Description = string.Format("{0} subroutine {1}{2}", accessType.Value, item.Name, param);
                     else
@@ -214,20 +214,20 @@ namespace Talmerex.VisualExpert.ParserV2
             if (item.Attributes == null || item.Attributes.Count == 0) return;
             StringBuilder sb = new StringBuilder();
 
-            VEParserAttributeBase paramAttribute = item.Attributes.FirstOrDefault(a => (VEAttributeType)a.AttributeType == VEAttributeType.PB_ReadOnlyAndRef);
+            VEParserAttributeBase paramAttribute = item.Attributes.FirstOrDefault(a => a.AttributeType == VEAttributeType.PB_ReadOnlyAndRef);
             if (paramAttribute != null)
             {
                 sb.Append(paramAttribute.Value);
                 sb.Append(" ");
             }
 
-            VEParserAttributeBase returnType = item.Attributes.FirstOrDefault(a => (VEAttributeType)a.AttributeType == VEAttributeType.PB_DataType);
+            VEParserAttributeBase returnType = item.Attributes.FirstOrDefault(a => a.AttributeType == VEAttributeType.PB_DataType);
             if (returnType != null)
             {
                 sb.Append(returnType.Value);
             }
 
-            VEParserAttributeBase pbStructure = item.Attributes.FirstOrDefault(a => (VEAttributeType)a.AttributeType == VEAttributeType.PowerStructure);
+            VEParserAttributeBase pbStructure = item.Attributes.FirstOrDefault(a => a.AttributeType == VEAttributeType.PowerStructure);
             if (pbStructure != null)
             {
                 sb.Append(pbStructure.Value);
@@ -235,13 +235,13 @@ namespace Talmerex.VisualExpert.ParserV2
             }
 
 
-            VEParserAttributeBase paramName = item.Attributes.FirstOrDefault(a => (VEAttributeType)a.AttributeType == VEAttributeType.PowerParamName);
+            VEParserAttributeBase paramName = item.Attributes.FirstOrDefault(a => a.AttributeType == VEAttributeType.PowerParamName);
             if (paramName != null)
             {
                 sb.Append(paramName.Value);
             }
 
-            VEParserAttributeBase defVal = item.Attributes.FirstOrDefault(a => (VEAttributeType)a.AttributeType == VEAttributeType.PB_InitialValue);
+            VEParserAttributeBase defVal = item.Attributes.FirstOrDefault(a => a.AttributeType == VEAttributeType.PB_InitialValue);
             if (defVal != null)
             {
                 sb.Append(" = ");

@@ -326,7 +326,7 @@ namespace Talmerex.VisualExpert.CommonV2.DTO
             VEStorageLink pending;
             if (dependantLinksBeingCreated.TryGetValue(link, out pending))
                 return pending;
-            VEStorageLink glink = Create(link as VEPowerBuilderLink);
+            VEStorageLink glink = Create(link);
             dependantLinksBeingCreated.Add(link, glink);
             if (link.Previous != null)
                 glink.Previous = CreateLink(link.Previous);

@@ -440,7 +440,7 @@ namespace Talmerex.VisualExpert.ParserV2.DataRecorder
             foreach (VEPowerBuilderObjectItem item in container.Comments)
             {
                 var dbItem = new VEDBItem();
-                dbItem.FillDBItem((VEParserItemBase)item, Resolver.AnalyzeInfo.CommonInfo.AppId);
+                dbItem.FillDBItem(item, Resolver.AnalyzeInfo.CommonInfo.AppId);
                 list.Add(dbItem);
             }
 

@@ -348,7 +348,7 @@ namespace Talmerex.VisualExpert.ParserV2.GrammarHelpers
 
         public VEPlSqlServerLink CreateStarColumnLink(IToken token)
         {
-            var link = (VEPlSqlServerLink)GetVEPlSqlServerLinkFromIToken(token, null, SourceCodeId, VEItemType.PL_Column);
+            var link = GetVEPlSqlServerLinkFromIToken(token, null, SourceCodeId, VEItemType.PL_Column);
             link.TypeOfLink = VELinkType.PL_Column_Reference;
             return link;
         }

@@ -360,7 +360,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             link.Destination = GetDummyItem(systemType, typeIdResult);
             link.IsResolved = true;
 
-            Parameters.Add((VEPowerBuilderLink)link);
+            Parameters.Add(link);
         }
         #endregion
 

@@ -46,19 +46,19 @@ namespace Talmerex.VisualExpert.ParserV2.ParserSerializer
             RuntimeTypeModel actualType = RuntimeTypeModel.Default;
             actualType[typeof(VEParserAttributeBase)].AddSubType(3, typeof(VEPowerBuilderItemAttribute));
             // VEPowerBuilderItem
-            actualType[typeof(VEParserItemBase)].AddSubType((int)99, typeof(VEPowerBuilderItem));
-            actualType[typeof(VEPowerBuilderItem)].AddSubType((int)99, typeof(VEPowerBuilderObjectItem));
-            actualType[typeof(VEPowerBuilderItem)].AddSubType((int)90, typeof(VEPowerBuilderSystemType));
-            actualType[typeof(VEPowerBuilderItem)].AddSubType((int)91, typeof(VEPowerBuilderSystemFunction));
-            actualType[typeof(VEPowerBuilderItem)].AddSubType((int)92, typeof(VEPowerBuilderSystemEvent));
-            actualType[typeof(VEPowerBuilderItem)].AddSubType((int)93, typeof(VEPowerBuilderSystemParameter));
+            actualType[typeof(VEParserItemBase)].AddSubType(99, typeof(VEPowerBuilderItem));
+            actualType[typeof(VEPowerBuilderItem)].AddSubType(99, typeof(VEPowerBuilderObjectItem));
+            actualType[typeof(VEPowerBuilderItem)].AddSubType(90, typeof(VEPowerBuilderSystemType));
+            actualType[typeof(VEPowerBuilderItem)].AddSubType(91, typeof(VEPowerBuilderSystemFunction));
+            actualType[typeof(VEPowerBuilderItem)].AddSubType(92, typeof(VEPowerBuilderSystemEvent));
+            actualType[typeof(VEPowerBuilderItem)].AddSubType(93, typeof(VEPowerBuilderSystemParameter));
 
-            actualType[typeof(VEPowerBuilderObjectItem)].AddSubType((int)99, typeof(Talmerex.VisualExpert.ParserManagerV2.DataWindowItem));
+            actualType[typeof(VEPowerBuilderObjectItem)].AddSubType(99, typeof(Talmerex.VisualExpert.ParserManagerV2.DataWindowItem));
 
             // VEPowerBuilderLink
-            actualType[typeof(VEParserLinkBase)].AddSubType((int)98, typeof(VEPowerBuilderLink));
-            actualType[typeof(VEParserLinkBase)].AddSubType((int)99, typeof(VELink));
-            actualType[typeof(VEPowerBuilderLink)].AddSubType((int)99, typeof(Talmerex.VisualExpert.ParserManagerV2.VEDependantLink));
+            actualType[typeof(VEParserLinkBase)].AddSubType(98, typeof(VEPowerBuilderLink));
+            actualType[typeof(VEParserLinkBase)].AddSubType(99, typeof(VELink));
+            actualType[typeof(VEPowerBuilderLink)].AddSubType(99, typeof(Talmerex.VisualExpert.ParserManagerV2.VEDependantLink));
         }
 
         /// <summary>

@@ -36,7 +36,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
 
             if (parserItem.Attributes == null) return ConvertToDisplayIcon(parserItem.Type);
 
-            VEParserAttributeBase attr = (VEParserAttributeBase)parserItem.Attributes.FirstOrDefault(a => a.AttributeType == VEAttributeType.DisplayIcon);
+            VEParserAttributeBase attr = parserItem.Attributes.FirstOrDefault(a => a.AttributeType == VEAttributeType.DisplayIcon);
 
             if (attr == null) return ConvertToDisplayIcon(parserItem.Type);
 

@@ -502,13 +502,13 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
             VEDependantLink linkl = dLink.Previous;
             for (; linkl != null; linkl = linkl.Previous)
             {
-                FromIdToObjectDependantLinkCurrentOnly(linkl as VEDependantLink, items, types, systemTypes, setup,
+                FromIdToObjectDependantLinkCurrentOnly(linkl, items, types, systemTypes, setup,
                     addLinksToSourceDestinationLinksList);
             }
             linkl = dLink.Next;
             for (; linkl != null; linkl = linkl.Next)
             {
-                FromIdToObjectDependantLinkCurrentOnly(linkl as VEDependantLink, items, types, systemTypes, setup,
+                FromIdToObjectDependantLinkCurrentOnly(linkl, items, types, systemTypes, setup,
                     addLinksToSourceDestinationLinksList);
             }
         }
@@ -523,12 +523,12 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
             VEDependantLink linkl = dLink.Previous;
             for (; linkl != null; linkl = linkl.Previous)
             {
-                FromIdToObjectDependantLinkCurrentOnly(linkl as VEDependantLink, types, systemTypes, setup);
+                FromIdToObjectDependantLinkCurrentOnly(linkl, types, systemTypes, setup);
             }
             linkl = dLink.Next;
             for (; linkl != null; linkl = linkl.Next)
             {
-                FromIdToObjectDependantLinkCurrentOnly(linkl as VEDependantLink, types, systemTypes, setup);
+                FromIdToObjectDependantLinkCurrentOnly(linkl, types, systemTypes, setup);
             }
         }
 
@@ -799,7 +799,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
                 item.OverloadsList.ForEach(overloadId =>
                 {
                     if (overloadId.IsSystemTypeId())
-                        item.Overloads.Add(systemTypes.FindItem(overloadId) as VEParserItemBase);
+                        item.Overloads.Add(systemTypes.FindItem(overloadId));
                     else
                     {
                         item.Overloads.Add(items.FindItem(overloadId));
@@ -825,12 +825,12 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
             if (link.SourceItemId != null)
             {
                 if (link.SourceItemId.IsSystemTypeId())
-                    link.Source = systemTypes.FindItem(link.SourceItemId) as VEParserItemBase;
+                    link.Source = systemTypes.FindItem(link.SourceItemId);
                 else
                 {
-                    link.Source = items.FindItem(link.SourceItemId) as VEParserItemBase;
-                    if (link.Source == null) link.Source = types.FindType(link.SourceItemId) as VEParserItemBase;
-                    if (link.Source == null) link.Source = setup.FindItem(link.SourceItemId) as VEParserItemBase;
+                    link.Source = items.FindItem(link.SourceItemId);
+                    if (link.Source == null) link.Source = types.FindType(link.SourceItemId);
+                    if (link.Source == null) link.Source = setup.FindItem(link.SourceItemId);
                 }
                 link.SourceItemId = null;
 
@@ -853,11 +853,11 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
             if (link.SourceItemId != null)
             {
                 if (link.SourceItemId.IsSystemTypeId())
-                    link.Source = systemTypes.FindItem(link.SourceItemId) as VEParserItemBase;
+                    link.Source = systemTypes.FindItem(link.SourceItemId);
                 else
                 {
-                    link.Source = types.FindType(link.SourceItemId) as VEParserItemBase;
-                    if (link.Source == null) link.Source = setup.FindItem(link.SourceItemId) as VEParserItemBase;
+                    link.Source = types.FindType(link.SourceItemId);
+                    if (link.Source == null) link.Source = setup.FindItem(link.SourceItemId);
                 }
                 link.SourceItemId = null;
             }
@@ -876,7 +876,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
                 if (link.TypeOfLink == VELinkType.PBDummyLink)
                 {
                     VEPowerBuilderItem item = VEPowerBuilderObjectItem.BlankClone(link.Name, null);
-                    link.Destination = item as VEParserItemBase;
+                    link.Destination = item;
                     if (link.DestinationItemId.IsSystemTypeId())
                         item.Ancestor = systemTypes.FindItem(link.DestinationItemId);
                     else
@@ -889,12 +889,12 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
                 else
                 {
                     if (link.DestinationItemId.IsSystemTypeId())
-                        link.Destination = systemTypes.FindItem(link.DestinationItemId) as VEParserItemBase;
+                        link.Destination = systemTypes.FindItem(link.DestinationItemId);
                     else
                     {
-                        link.Destination = items.FindItem(link.DestinationItemId) as VEParserItemBase;
-                        if (link.Destination == null) link.Destination = types.FindType(link.DestinationItemId) as VEParserItemBase;
-                        if (link.Destination == null) link.Destination = setup.FindItem(link.DestinationItemId) as VEParserItemBase;
+                        link.Destination = items.FindItem(link.DestinationItemId);
+                        if (link.Destination == null) link.Destination = types.FindType(link.DestinationItemId);
+                        if (link.Destination == null) link.Destination = setup.FindItem(link.DestinationItemId);
                     }
                 }
                 link.DestinationItemId = null;
@@ -918,7 +918,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
                 if (link.TypeOfLink == VELinkType.PBDummyLink)
                 {
                     VEPowerBuilderItem item = VEPowerBuilderObjectItem.BlankClone(link.Name, null);
-                    link.Destination = item as VEParserItemBase;
+                    link.Destination = item;
                     if (link.DestinationItemId.IsSystemTypeId())
                         item.Ancestor = systemTypes.FindItem(link.DestinationItemId);
                     else
@@ -930,11 +930,11 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
                 else
                 {
                     if (link.DestinationItemId.IsSystemTypeId())
-                        link.Destination = systemTypes.FindItem(link.DestinationItemId) as VEParserItemBase;
+                        link.Destination = systemTypes.FindItem(link.DestinationItemId);
                     else
                     {
-                        link.Destination = types.FindType(link.DestinationItemId) as VEParserItemBase;
-                        if (link.Destination == null) link.Destination = setup.FindItem(link.DestinationItemId) as VEParserItemBase;
+                        link.Destination = types.FindType(link.DestinationItemId);
+                        if (link.Destination == null) link.Destination = setup.FindItem(link.DestinationItemId);
                     }
                 }
                 link.DestinationItemId = null;
@@ -1331,12 +1331,12 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
             VEDependantLink linkl = dLink.Previous;
             for(;linkl != null; linkl = linkl.Previous)
             {
-                ReplaceDependantLinkItemsCurrentOnly(linkl as VEDependantLink, oldName, newName);
+                ReplaceDependantLinkItemsCurrentOnly(linkl, oldName, newName);
             }
             linkl = dLink.Next;
             for (; linkl != null; linkl = linkl.Next)
             {
-                ReplaceDependantLinkItemsCurrentOnly(linkl as VEDependantLink, oldName, newName);
+                ReplaceDependantLinkItemsCurrentOnly(linkl, oldName, newName);
             }
         }
         private static void ReplaceDependantLinkItemsCurrentOnly(this VEDependantLink dLink, string oldName, string newName)

@@ -170,7 +170,7 @@ namespace Talmerex.VisualExpert.ParserV2.PowerBuilder.Extensions
         public static VEParserItemBase FindContainer(this VEPowerBuilderLink link)
         {
             VEPowerBuilderObjectItem source = link.Source as VEPowerBuilderObjectItem;
-            return ((VEPowerBuilderItem)source).FindContainer();
+            return source.FindContainer();
         }
 
         /// <summary>
