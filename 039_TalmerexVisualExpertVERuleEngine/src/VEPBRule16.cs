@@ -33,17 +33,17 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            List<string> list = base.Doc_GetNonCompliantCode();
-            list.Add("SUBROUTINE CoInitializeSecurityAlias(string uExitCode) LIBRARY \"ole32.dll\" ALIAS FOR \"CoInitializeSecurity\"");
-            list.Add("SUBROUTINE CoInitializeSecurity(string uExitCode) LIBRARY \"ole32.dll\"");
-            list.Add("SUBROUTINE CoSetProxyBlanket(string uExitCode) LIBRARY \"ole32.dll\"");
-            return list;
+            List<string> codeExamples = base.Doc_GetNonCompliantCode();
+            codeExamples.Add("SUBROUTINE CoInitializeSecurityAlias(string uExitCode) LIBRARY \"ole32.dll\" ALIAS FOR \"CoInitializeSecurity\"");
+            codeExamples.Add("SUBROUTINE CoInitializeSecurity(string uExitCode) LIBRARY \"ole32.dll\"");
+            codeExamples.Add("SUBROUTINE CoSetProxyBlanket(string uExitCode) LIBRARY \"ole32.dll\"");
+            return codeExamples;
         }
         public override List<string> Doc_GetCompliantCode()
         {
-            List<string> list = base.Doc_GetCompliantCode();
-            list.Add("OLEObject lo_dictionary\r\ninteger li_result\r\n\r\nlo_dictionary = CREATE OLEObject\r\nli_result = lo_dictionary.ConnectToNewObject(\"Scripting.Dictionary\")      <span style=\"color:#008000;\";><b>//Compliant code</b></span>\r\n\r\nIF li_result <> 0 THEN\r\n    MessageBox(\"COM\", \"Unable to create the local dictionary object.\")\r\n    DESTROY lo_dictionary\r\n    RETURN\r\nEND IF\r\n\r\nlo_dictionary.Add(\"Status\", \"Open\")\r\n\r\nlo_dictionary.DisconnectObject()\r\nDESTROY lo_dictionary");
-            return list;
+            List<string> codeExamples = base.Doc_GetCompliantCode();
+            codeExamples.Add("OLEObject lo_dictionary\r\ninteger li_result\r\n\r\nlo_dictionary = CREATE OLEObject\r\nli_result = lo_dictionary.ConnectToNewObject(\"Scripting.Dictionary\")      <span style=\"color:#008000;\";><b>//Compliant code</b></span>\r\n\r\nIF li_result <> 0 THEN\r\n    MessageBox(\"COM\", \"Unable to create the local dictionary object.\")\r\n    DESTROY lo_dictionary\r\n    RETURN\r\nEND IF\r\n\r\nlo_dictionary.Add(\"Status\", \"Open\")\r\n\r\nlo_dictionary.DisconnectObject()\r\nDESTROY lo_dictionary");
+            return codeExamples;
         }
         public override void Process(VERuleData data)
         {

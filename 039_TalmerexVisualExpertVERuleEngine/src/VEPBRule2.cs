@@ -32,16 +32,16 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            List<string> list = base.Doc_GetNonCompliantCode();
-            list.Add("loo_Crypt = create oleobject\r\nloo_Crypt.CryptAlgorithm = \"des\" <span style=\"color:#FF0000\";><b>//Can't use DES</b></span>");
-            list.Add("CrypterObject lnv_CrypterObject\r\nlnv_CrypterObject = Create CrypterObject\r\nlblb_encrypt = lnv_CrypterObject.SymmetricEncrypt(DES!, lblb_data, lblb_key, &OperationModeCBC!, lblb_iv, PKCSPadding!) <span style=\"color:#FF0000\";><b>//Can't use DES</b></span>");
-            return list;
+            List<string> codeExamples = base.Doc_GetNonCompliantCode();
+            codeExamples.Add("loo_Crypt = create oleobject\r\nloo_Crypt.CryptAlgorithm = \"des\" <span style=\"color:#FF0000\";><b>//Can't use DES</b></span>");
+            codeExamples.Add("CrypterObject lnv_CrypterObject\r\nlnv_CrypterObject = Create CrypterObject\r\nlblb_encrypt = lnv_CrypterObject.SymmetricEncrypt(DES!, lblb_data, lblb_key, &OperationModeCBC!, lblb_iv, PKCSPadding!) <span style=\"color:#FF0000\";><b>//Can't use DES</b></span>");
+            return codeExamples;
         }
         public override List<string> Doc_GetCompliantCode()
         {
-            List<string> list = base.Doc_GetCompliantCode();
-            list.Add("CrypterObject lco_crypto\r\nblob lblb_ciphertext\r\n\r\nSetNull(lblb_ciphertext)\r\n\r\nIF IsNull(ab_data) OR IsNull(ab_key) OR IsNull(ab_nonce) THEN\r\n    RETURN lblb_ciphertext\r\nEND IF\r\n\r\n// This example chooses a 256-bit key and an exact 96-bit nonce.\r\nIF Len(ab_key) <> 32 OR Len(ab_nonce) <> 12 THEN\r\n    RETURN lblb_ciphertext\r\nEND IF\r\n\r\nlco_crypto = CREATE CrypterObject\r\n\r\nTRY\r\n    lblb_ciphertext = lco_crypto.SymmetricEncrypt(AES_GCM!, &    <span style=\"color:#008000;\";><b>//Compliant code : Use AES_GCM</b></span>\r\n        ab_data, ab_key, OperationModeCTR!, ab_nonce, NoPadding!)\r\nFINALLY\r\n    DESTROY lco_crypto\r\nEND TRY\r\n\r\nRETURN lblb_ciphertext");
-            return list;
+            List<string> codeExamples = base.Doc_GetCompliantCode();
+            codeExamples.Add("CrypterObject lco_crypto\r\nblob lblb_ciphertext\r\n\r\nSetNull(lblb_ciphertext)\r\n\r\nIF IsNull(ab_data) OR IsNull(ab_key) OR IsNull(ab_nonce) THEN\r\n    RETURN lblb_ciphertext\r\nEND IF\r\n\r\n// This example chooses a 256-bit key and an exact 96-bit nonce.\r\nIF Len(ab_key) <> 32 OR Len(ab_nonce) <> 12 THEN\r\n    RETURN lblb_ciphertext\r\nEND IF\r\n\r\nlco_crypto = CREATE CrypterObject\r\n\r\nTRY\r\n    lblb_ciphertext = lco_crypto.SymmetricEncrypt(AES_GCM!, &    <span style=\"color:#008000;\";><b>//Compliant code : Use AES_GCM</b></span>\r\n        ab_data, ab_key, OperationModeCTR!, ab_nonce, NoPadding!)\r\nFINALLY\r\n    DESTROY lco_crypto\r\nEND TRY\r\n\r\nRETURN lblb_ciphertext");
+            return codeExamples;
         }
         public override void Process(VERuleData data)
         {

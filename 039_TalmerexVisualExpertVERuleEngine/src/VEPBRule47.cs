@@ -88,16 +88,16 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <returns></returns>
         public override List<string> Doc_GetNonCompliantCode()
         {
-            List<string> list = base.Doc_GetNonCompliantCode();
+            List<string> codeExamples = base.Doc_GetNonCompliantCode();
 
-            list.Add(@"private function string TestFunctionCall_ (string cnt) <span style=""color:#FF0000"";><b>//Non compliant code</b></span>
+            codeExamples.Add(@"private function string TestFunctionCall_ (string cnt) <span style=""color:#FF0000"";><b>//Non compliant code</b></span>
 
 return cnt
 
 end function
 ");
 
-            return list;
+            return codeExamples;
         }
 
         /// <summary>
@@ -106,9 +106,9 @@ end function
         /// <returns></returns>
         public override List<string> Doc_GetCompliantCode()
         {
-            List<string> list = base.Doc_GetCompliantCode();
+            List<string> codeExamples = base.Doc_GetCompliantCode();
 
-            return list;
+            return codeExamples;
         }
 
         /// <summary>

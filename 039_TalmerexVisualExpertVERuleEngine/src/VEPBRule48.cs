@@ -92,11 +92,11 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <returns></returns>
         public override List<string> Doc_GetNonCompliantCode()
         {
-            List<string> list = base.Doc_GetNonCompliantCode();
+            List<string> codeExamples = base.Doc_GetNonCompliantCode();
 
             // The limit is inserted at {0}, which is why the literal braces in the sample cannot
             // be written unescaped.
-            list.Add(string.Format(@"private function string TestFunctionCall (int cnt)
+            codeExamples.Add(string.Format(@"private function string TestFunctionCall (int cnt)
 
 string sle_message
 
@@ -132,7 +132,7 @@ return """"
 
 end function", this.MaximumNoOfCASEClausesAllowed));
 
-            return list;
+            return codeExamples;
         }
 
         /// <summary>
@@ -141,10 +141,10 @@ end function", this.MaximumNoOfCASEClausesAllowed));
         /// <returns></returns>
         public override List<string> Doc_GetCompliantCode()
         {
-            List<string> list = base.Doc_GetCompliantCode();
+            List<string> codeExamples = base.Doc_GetCompliantCode();
 
             // Placeholder {0} is filled with the current limit.
-            list.Add(string.Format(@"private function string TestFunctionCall (int cnt)
+            codeExamples.Add(string.Format(@"private function string TestFunctionCall (int cnt)
 
 string sle_message
 
@@ -172,7 +172,7 @@ return """"
 
 end function", this.MaximumNoOfCASEClausesAllowed));
 
-            return list;
+            return codeExamples;
         }
 
         /// <summary>

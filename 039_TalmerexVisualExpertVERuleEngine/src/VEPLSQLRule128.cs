@@ -54,16 +54,16 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
 		public override List<string> Doc_GetNonCompliantCode()
 		{
-			List<string> list = base.Doc_GetNonCompliantCode();
-			list.Add("DECLARE flag BOOLEAN := TRUE;\r\nBEGIN\r\n  IF flag = FALSE THEN  <span style=\"color:#FF0000\";><b>--Non compliant code (Boolean literals is redundant)</b></span>\r\n    DBMS_OUTPUT.PUT_LINE('flag is false!');\r\n  ELSIF flag = TRUE THEN  <span style=\"color:#FF0000\";><b>--Non compliant code (Boolean literals is redundant)</b></span>\r\n    DBMS_OUTPUT.PUT_LINE('flag is true!');\r\n  END IF;\r\nEND;");
-			return list;
+			List<string> codeExamples = base.Doc_GetNonCompliantCode();
+			codeExamples.Add("DECLARE flag BOOLEAN := TRUE;\r\nBEGIN\r\n  IF flag = FALSE THEN  <span style=\"color:#FF0000\";><b>--Non compliant code (Boolean literals is redundant)</b></span>\r\n    DBMS_OUTPUT.PUT_LINE('flag is false!');\r\n  ELSIF flag = TRUE THEN  <span style=\"color:#FF0000\";><b>--Non compliant code (Boolean literals is redundant)</b></span>\r\n    DBMS_OUTPUT.PUT_LINE('flag is true!');\r\n  END IF;\r\nEND;");
+			return codeExamples;
 		}
 
 		public override List<string> Doc_GetCompliantCode()
 		{
-			List<string> list = base.Doc_GetCompliantCode();
-			list.Add("DECLARE flag BOOLEAN := TRUE;\r\nBEGIN\r\n  IF NOT flag THEN   <span style=\"color:#008000;\";><b>--Compliant code</b></span>\r\n    DBMS_OUTPUT.PUT_LINE('flag is false!');\r\n  ELSIF flag THEN     <span style=\"color:#008000;\";><b>--Compliant code</b></span>\r\n    DBMS_OUTPUT.PUT_LINE('flag is true!');\r\n  END IF;\r\nEND;");
-			return list;
+			List<string> codeExamples = base.Doc_GetCompliantCode();
+			codeExamples.Add("DECLARE flag BOOLEAN := TRUE;\r\nBEGIN\r\n  IF NOT flag THEN   <span style=\"color:#008000;\";><b>--Compliant code</b></span>\r\n    DBMS_OUTPUT.PUT_LINE('flag is false!');\r\n  ELSIF flag THEN     <span style=\"color:#008000;\";><b>--Compliant code</b></span>\r\n    DBMS_OUTPUT.PUT_LINE('flag is true!');\r\n  END IF;\r\nEND;");
+			return codeExamples;
 		}
 
 		public override void Process(VERuleData data)

@@ -54,16 +54,16 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
 		public override List<string> Doc_GetNonCompliantCode()
 		{
-            List<string> list = base.Doc_GetNonCompliantCode();
-			list.Add("SELECT \r\n/*   <span style=\"color:#FF0000\";><b>--Non compliant code (Nested comments)</b></span>\r\nSelect Name, Address, Credit Limit columns in the customer table  \r\n/*Select customer details/*\r\n*/\r\n    NAME,\r\n    ADDRESS,\r\n    CREDIT_LIMIT       \r\nFROM\r\n    CUSTOMERS");
-			return list;
+            List<string> codeExamples = base.Doc_GetNonCompliantCode();
+			codeExamples.Add("SELECT \r\n/*   <span style=\"color:#FF0000\";><b>--Non compliant code (Nested comments)</b></span>\r\nSelect Name, Address, Credit Limit columns in the customer table  \r\n/*Select customer details/*\r\n*/\r\n    NAME,\r\n    ADDRESS,\r\n    CREDIT_LIMIT       \r\nFROM\r\n    CUSTOMERS");
+			return codeExamples;
 		}
 
 		public override List<string> Doc_GetCompliantCode()
         {
-            List<string> list = base.Doc_GetCompliantCode();
-			list.Add("SELECT \r\n/*   <span style=\"color:#008000;\";><b>--Compliant code</b></span>\r\nSelect Name, Address, Credit Limit columns in the customer table  \r\nSelect customer details\r\n*/\r\n    NAME,\r\n    ADDRESS,\r\n    CREDIT_LIMIT       \r\nFROM\r\n    CUSTOMERS");
-			return list;
+            List<string> codeExamples = base.Doc_GetCompliantCode();
+			codeExamples.Add("SELECT \r\n/*   <span style=\"color:#008000;\";><b>--Compliant code</b></span>\r\nSelect Name, Address, Credit Limit columns in the customer table  \r\nSelect customer details\r\n*/\r\n    NAME,\r\n    ADDRESS,\r\n    CREDIT_LIMIT       \r\nFROM\r\n    CUSTOMERS");
+			return codeExamples;
 		}
 
 		public override void Process(VERuleData data)

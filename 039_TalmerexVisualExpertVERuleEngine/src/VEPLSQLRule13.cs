@@ -48,16 +48,16 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
 		public override List<string> Doc_GetNonCompliantCode()
 		{
-			List<string> list = base.Doc_GetNonCompliantCode();
-			list.Add("DECLARE\r\n  pi     CONSTANT REAL;     <span style=\"color:#FF0000\";><b>--Non compliant code (Constant declaration does not contains initialization assignments)</b></span>\r\n  radius          REAL := 1;\r\n  area            REAL := (pi * radius**2);\r\nBEGIN\r\n  NULL;\r\nEND;");
-			return list;
+			List<string> codeExamples = base.Doc_GetNonCompliantCode();
+			codeExamples.Add("DECLARE\r\n  pi     CONSTANT REAL;     <span style=\"color:#FF0000\";><b>--Non compliant code (Constant declaration does not contains initialization assignments)</b></span>\r\n  radius          REAL := 1;\r\n  area            REAL := (pi * radius**2);\r\nBEGIN\r\n  NULL;\r\nEND;");
+			return codeExamples;
 		}
 
 		public override List<string> Doc_GetCompliantCode()
 		{
-			List<string> list = base.Doc_GetCompliantCode();
-			list.Add("DECLARE\r\n  pi     CONSTANT REAL := 3.14159;  <span style=\"color:#008000;\";><b>--Compliant code (Constant declaration contains initialization assignments)</b></span>\r\n  radius          REAL := 1;\r\n  area            REAL := (pi * radius**2);\r\nBEGIN\r\n  NULL;\r\nEND;");
-			return list;
+			List<string> codeExamples = base.Doc_GetCompliantCode();
+			codeExamples.Add("DECLARE\r\n  pi     CONSTANT REAL := 3.14159;  <span style=\"color:#008000;\";><b>--Compliant code (Constant declaration contains initialization assignments)</b></span>\r\n  radius          REAL := 1;\r\n  area            REAL := (pi * radius**2);\r\nBEGIN\r\n  NULL;\r\nEND;");
+			return codeExamples;
 		}
 
 		public override void Process(VERuleData data)

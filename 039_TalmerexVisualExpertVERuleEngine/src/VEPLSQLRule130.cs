@@ -55,16 +55,16 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
 		public override List<string> Doc_GetNonCompliantCode()
 		{
-			List<string> list = base.Doc_GetNonCompliantCode();
-			list.Add("BEGIN\r\n\tFOR i IN 1 .. CUSTOMER_TABLE.COUNT\r\n\t\tLOOP\r\n\t\t\tIF CUSTOMER_TABLE(i) IS NOT NULL THEN\r\n\t\t\t\tDBMS_OUTPUT.PUT( i || ' = (' || CUSTOMER_TABLE(i).Name || ', ' || CUSTOMER_TABLE(i).PhoneNumber || ')' );\r\n\t\t\tEND IF;\r\n\t\tEND LOOP;\r\nEXCEPTION\r\n  WHEN ERRORS THEN      <span style=\"color:#FF0000\";><b>--Non compliant code (Only DBMS_UTILITY.FORMAT_ERROR_STACK  is used)</b></span>\r\n    Log_Errors ( 'Error Log...' || Chr(10) ||\r\n\t\tDBMS_UTILITY.FORMAT_ERROR_STACK() );\r\n    DBMS_OUTPUT.PUT_LINE ( '----------' );\r\nEND CUSTOMER_TABLE_ITERATION;");
-			return list;
+			List<string> codeExamples = base.Doc_GetNonCompliantCode();
+			codeExamples.Add("BEGIN\r\n\tFOR i IN 1 .. CUSTOMER_TABLE.COUNT\r\n\t\tLOOP\r\n\t\t\tIF CUSTOMER_TABLE(i) IS NOT NULL THEN\r\n\t\t\t\tDBMS_OUTPUT.PUT( i || ' = (' || CUSTOMER_TABLE(i).Name || ', ' || CUSTOMER_TABLE(i).PhoneNumber || ')' );\r\n\t\t\tEND IF;\r\n\t\tEND LOOP;\r\nEXCEPTION\r\n  WHEN ERRORS THEN      <span style=\"color:#FF0000\";><b>--Non compliant code (Only DBMS_UTILITY.FORMAT_ERROR_STACK  is used)</b></span>\r\n    Log_Errors ( 'Error Log...' || Chr(10) ||\r\n\t\tDBMS_UTILITY.FORMAT_ERROR_STACK() );\r\n    DBMS_OUTPUT.PUT_LINE ( '----------' );\r\nEND CUSTOMER_TABLE_ITERATION;");
+			return codeExamples;
 		}
 
 		public override List<string> Doc_GetCompliantCode()
 		{
-			List<string> list = base.Doc_GetCompliantCode();
-			list.Add("BEGIN\r\n\tFOR i IN 1 .. CUSTOMER_TABLE.COUNT\r\n\t\tLOOP\r\n\t\t\tIF CUSTOMER_TABLE(i) IS NOT NULL THEN\r\n\t\t\t\tDBMS_OUTPUT.PUT( i || ' = (' || CUSTOMER_TABLE(i).Name || ', ' || CUSTOMER_TABLE(i).PhoneNumber || ')' );\r\n\t\t\tEND IF;\r\n\t\tEND LOOP;\r\nEXCEPTION\r\n  WHEN ERRORS THEN      <span style=\"color:#008000;\";><b>--Compliant code (FORMAT_ERROR_STACK and FORMAT_ERROR_BACKTRACE are used together)</b></span>\r\n    Log_Errors ( 'Error Log...' || Chr(10) ||\r\n\t\tDBMS_UTILITY.FORMAT_ERROR_STACK() );\r\n    Log_Errors ( 'Error Log...' || Chr(10) ||\r\n\t\tDBMS_UTILITY.FORMAT_ERROR_BACKTRACE() );\r\n    DBMS_OUTPUT.PUT_LINE ( '----------' );\r\nEND CUSTOMER_TABLE_ITERATION;");
-			return list;
+			List<string> codeExamples = base.Doc_GetCompliantCode();
+			codeExamples.Add("BEGIN\r\n\tFOR i IN 1 .. CUSTOMER_TABLE.COUNT\r\n\t\tLOOP\r\n\t\t\tIF CUSTOMER_TABLE(i) IS NOT NULL THEN\r\n\t\t\t\tDBMS_OUTPUT.PUT( i || ' = (' || CUSTOMER_TABLE(i).Name || ', ' || CUSTOMER_TABLE(i).PhoneNumber || ')' );\r\n\t\t\tEND IF;\r\n\t\tEND LOOP;\r\nEXCEPTION\r\n  WHEN ERRORS THEN      <span style=\"color:#008000;\";><b>--Compliant code (FORMAT_ERROR_STACK and FORMAT_ERROR_BACKTRACE are used together)</b></span>\r\n    Log_Errors ( 'Error Log...' || Chr(10) ||\r\n\t\tDBMS_UTILITY.FORMAT_ERROR_STACK() );\r\n    Log_Errors ( 'Error Log...' || Chr(10) ||\r\n\t\tDBMS_UTILITY.FORMAT_ERROR_BACKTRACE() );\r\n    DBMS_OUTPUT.PUT_LINE ( '----------' );\r\nEND CUSTOMER_TABLE_ITERATION;");
+			return codeExamples;
 		}
 
 		public override void Process(VERuleData data)

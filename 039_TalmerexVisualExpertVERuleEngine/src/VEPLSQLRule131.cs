@@ -47,16 +47,16 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
 		public override List<string> Doc_GetNonCompliantCode()
 		{
-			List<string> list = base.Doc_GetNonCompliantCode();
-			list.Add("procedure DeleteCloneCustomer(customerName In varchar2)\r\nAs\r\nBEGIN\r\n\tDELETE CloneCustomer Where Name = customerName;\r\n\tRETURN;                 <span style=\"color:#FF0000\";><b>--Non compliant code (Procedure containing return statement)</b></span>\r\nEND DeleteCloneCustomer");
-			return list;
+			List<string> codeExamples = base.Doc_GetNonCompliantCode();
+			codeExamples.Add("procedure DeleteCloneCustomer(customerName In varchar2)\r\nAs\r\nBEGIN\r\n\tDELETE CloneCustomer Where Name = customerName;\r\n\tRETURN;                 <span style=\"color:#FF0000\";><b>--Non compliant code (Procedure containing return statement)</b></span>\r\nEND DeleteCloneCustomer");
+			return codeExamples;
 		}
 
 		public override List<string> Doc_GetCompliantCode()
 		{
-			List<string> list = base.Doc_GetCompliantCode();
-			list.Add("procedure DeleteCloneCustomer(customerName In varchar2)\r\nAs\r\nBEGIN\r\n\tDELETE CloneCustomer Where Name = customerName; <span style=\"color:#008000;\";><b>--Compliant code</b></span>\r\nEND DeleteCloneCustomer");
-			return list;
+			List<string> codeExamples = base.Doc_GetCompliantCode();
+			codeExamples.Add("procedure DeleteCloneCustomer(customerName In varchar2)\r\nAs\r\nBEGIN\r\n\tDELETE CloneCustomer Where Name = customerName; <span style=\"color:#008000;\";><b>--Compliant code</b></span>\r\nEND DeleteCloneCustomer");
+			return codeExamples;
 		}
 
 		public override void Process(VERuleData data)

@@ -48,9 +48,9 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
 		public override List<string> Doc_GetNonCompliantCode()
 		{
-			List<string> list = base.Doc_GetNonCompliantCode();
-			list.Add("SELECT *  --TODO : Add specific columns which is required.  <span style=\"color:#FF0000\";><b>--Non compliant code</b></span>\r\nFROM Person.Address  \r\nORDER BY PostalCode ASC; --TODO : Remove ASC because by default it takes as ASC. <span style=\"color:#FF0000\";><b>--Non compliant code</b></span>");
-			return list;
+			List<string> codeExamples = base.Doc_GetNonCompliantCode();
+			codeExamples.Add("SELECT *  --TODO : Add specific columns which is required.  <span style=\"color:#FF0000\";><b>--Non compliant code</b></span>\r\nFROM Person.Address  \r\nORDER BY PostalCode ASC; --TODO : Remove ASC because by default it takes as ASC. <span style=\"color:#FF0000\";><b>--Non compliant code</b></span>");
+			return codeExamples;
 		}
 
 		public override List<string> Doc_GetCompliantCode()

@@ -28,8 +28,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            List<string> list = base.Doc_GetNonCompliantCode();
-            list.Add(@"BEGIN
+            List<string> codeExamples = base.Doc_GetNonCompliantCode();
+            codeExamples.Add(@"BEGIN
   SELECT COLUMN_NAME INTO v_column FROM USER_TAB_COLS 
     WHERE TABLE_NAME = 'CUSTOMER' AND COLUMN_NAME = Cust_column;
   sql_stmt := 'UPDATE CUSTOMER SET AreaCode = :1 WHERE ' 
@@ -41,12 +41,12 @@ namespace Talmerex.VisualExpert.VERuleEngine
   END IF;
 END update_cust_areacode;");
 
-        return list;
+        return codeExamples;
         }
         public override List<string> Doc_GetCompliantCode()
         {
-            List<string> list = base.Doc_GetCompliantCode();
-            list.Add(@"BEGIN
+            List<string> codeExamples = base.Doc_GetCompliantCode();
+            codeExamples.Add(@"BEGIN
   SELECT COLUMN_NAME INTO v_column FROM USER_TAB_COLS 
     WHERE TABLE_NAME = 'CUSTOMER' AND COLUMN_NAME = Cust_column;
   sql_stmt := 'UPDATE CUSTOMER SET AreaCode = :1 WHERE ' 
@@ -61,7 +61,7 @@ END update_cust_areacode;");
     DBMS_OUTPUT.PUT_LINE ('Invalid Column: ' || Cust_column);
 END update_cust_areacode;");
 
-        return list;
+        return codeExamples;
         }
 
         public override void Process(VERuleData data)

@@ -35,8 +35,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            List<string> list = base.Doc_GetNonCompliantCode();
-            list.Add(@"CREATE OR REPLACE PACKAGE error_logger_pkg 
+            List<string> codeExamples = base.Doc_GetNonCompliantCode();
+            codeExamples.Add(@"CREATE OR REPLACE PACKAGE error_logger_pkg 
 IS 
    failure_forall   EXCEPTION;
    failure_forsome   EXCEPTION;
@@ -44,13 +44,13 @@ IS
    PRAGMA EXCEPTION_INIT (failure_forsome, -22010); 
    PRAGMA EXCEPTION_INIT (failure_forall, -22010);      <span style=""color:#FF0000"";><b>--Non compliant code </b></span>
 END");
-            return list;
+            return codeExamples;
         }
 
         public override List<string> Doc_GetCompliantCode()
         {
-            List<string> list = base.Doc_GetCompliantCode();
-            list.Add(@"CREATE OR REPLACE PACKAGE error_logger_pkg 
+            List<string> codeExamples = base.Doc_GetCompliantCode();
+            codeExamples.Add(@"CREATE OR REPLACE PACKAGE error_logger_pkg 
 IS 
    failure_forall   EXCEPTION;
    failure_forsome   EXCEPTION;
@@ -58,7 +58,7 @@ IS
    PRAGMA EXCEPTION_INIT (failure_forsome, -22010); 
    PRAGMA EXCEPTION_INIT (failure_forall, -22011);       <span style=""color:#008000;"";><b>--Compliant code </b></span>
 END");
-            return list;
+            return codeExamples;
         }
         public override void Process(VERuleData data)
         {

@@ -32,20 +32,20 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            List<string> list = base.Doc_GetNonCompliantCode();
-            list.Add(@"DECLARE
+            List<string> codeExamples = base.Doc_GetNonCompliantCode();
+            codeExamples.Add(@"DECLARE
   CURSOR curs_customer(customer_name VARCHAR2) RETURN customer%ROWTYPE;         <span style=""color:#FF0000"";><b>--Non compliant code (Variable declare more than one time)</b></span>
 
   CURSOR curs_customer(customer_name VARCHAR2) RETURN customer%ROWTYPE IS SELECT * FROM CUSTOMERS WHERE name = customer_name; 
 BEGIN
   NULL;
 END;");
-            return list;
+            return codeExamples;
         }
         public override List<string> Doc_GetCompliantCode()
         {
-            List<string> list = base.Doc_GetCompliantCode();
-            list.Add(@"DECLARE
+            List<string> codeExamples = base.Doc_GetCompliantCode();
+            codeExamples.Add(@"DECLARE
   CURSOR curs_customer1(customer_name VARCHAR2) RETURN customer%ROWTYPE;        <span style=""color:#008000;"";><b>--Compliant code (Variable declare once)</b></span>
 
   CURSOR curs_customer2(customer_name VARCHAR2) RETURN customer%ROWTYPE IS SELECT * FROM CUSTOMERS WHERE name = customer_name; 
@@ -53,7 +53,7 @@ BEGIN
   NULL;
 END;");
 
-            return list;
+            return codeExamples;
         }
         public override void Process(VERuleData data)
         {

@@ -29,8 +29,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            List<string> list = base.Doc_GetNonCompliantCode();
-            list.Add(@"CREATE TRIGGER trgCustomerAdded  <span style=""color:#FF0000"";><b>--Non compliant code (Only create is used)</b></span>
+            List<string> codeExamples = base.Doc_GetNonCompliantCode();
+            codeExamples.Add(@"CREATE TRIGGER trgCustomerAdded  <span style=""color:#FF0000"";><b>--Non compliant code (Only create is used)</b></span>
 BEFORE INSERT ON CUSTOMERS FOR EACH ROW
 DECLARE
    PRAGMA AUTONOMOUS_TRANSACTION;
@@ -38,12 +38,12 @@ BEGIN
    INSERT INTO CUSTOMERS VALUES(:new.pFirstName, :new.pLastName);
    COMMIT;  -- allowed only in autonomous triggers
 END;");
-            return list;
+            return codeExamples;
         }
         public override List<string> Doc_GetCompliantCode()
         {
-            List<string> list = base.Doc_GetCompliantCode();
-            list.Add(@"CREATE OR REPLACE TRIGGER trgCustomerAdded <span style=""color:#008000;"";><b>--Compliant code (Create OR Replace is used instead of only Create)</b></span>
+            List<string> codeExamples = base.Doc_GetCompliantCode();
+            codeExamples.Add(@"CREATE OR REPLACE TRIGGER trgCustomerAdded <span style=""color:#008000;"";><b>--Compliant code (Create OR Replace is used instead of only Create)</b></span>
 BEFORE INSERT ON CUSTOMERS FOR EACH ROW
 DECLARE
    PRAGMA AUTONOMOUS_TRANSACTION;
@@ -51,7 +51,7 @@ BEGIN
    INSERT INTO CUSTOMERS VALUES(:new.pFirstName, :new.pLastName);
    COMMIT;  -- allowed only in autonomous triggers
 END;");
-            return list;
+            return codeExamples;
         }
         public override void Process(VERuleData data)
         {

@@ -29,8 +29,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            List<string> list = base.Doc_GetNonCompliantCode();
-            list.Add(@"&lt;&lt;outerloop&gt;&gt;
+            List<string> codeExamples = base.Doc_GetNonCompliantCode();
+            codeExamples.Add(@"&lt;&lt;outerloop&gt;&gt;
 DECLARE
    abc INTEGER;
 BEGIN
@@ -44,12 +44,12 @@ BEGIN
 END 
 outerloop; <span style=""color:#FF0000"";><b>--Non compliant code (Block label is not placed in the same line as END)</b></span>");
 
-        return list;
+        return codeExamples;
         }
         public override List<string> Doc_GetCompliantCode()
         {
-            List<string> list = base.Doc_GetCompliantCode();
-            list.Add(@"&lt;&lt;outerloop&gt;&gt;
+            List<string> codeExamples = base.Doc_GetCompliantCode();
+            codeExamples.Add(@"&lt;&lt;outerloop&gt;&gt;
 DECLARE
    abc INTEGER;
 BEGIN
@@ -62,7 +62,7 @@ BEGIN
    END;
 END outerloop; <span style=""color:#008000;"";><b>--Compliant code (Block label is placed in the same line as END)</b></span>");
 
-        return list;
+        return codeExamples;
         }
         public override void Process(VERuleData data)
         {

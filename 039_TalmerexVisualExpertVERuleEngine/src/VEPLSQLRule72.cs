@@ -29,21 +29,21 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            List<string> list = base.Doc_GetNonCompliantCode();
-            list.Add("BEGIN\r\n" +
+            List<string> codeExamples = base.Doc_GetNonCompliantCode();
+            codeExamples.Add("BEGIN\r\n" +
                      ""+"  FOR order_table IN (SELECT * FROM orders) LOOP\r\n" +
                      "" +"    FOR order_items_table IN (SELECT * FROM order_items) LOOP" + "  "+"<span style=\"color:#FF0000\";><b>--Non compliant code (Used multiple for loop instead of joins)</b></span>" +"\r\n"+
                      "" + "      DBMS_OUTPUT.PUT_LINE('Order Id: ' || order_table.id || ', Order Amount: ' || order_table.amount || ', Order Items: ' || order_items_table.Quantity);" + "\r\n" +
                      "" +"    END LOOP;" +"\r\n"+
                      ""+"  END LOOP;\r\n"+
                      "END;");
-            return list;
+            return codeExamples;
         }
 
         public override List<string> Doc_GetCompliantCode()
         {
-            List<string> list = base.Doc_GetCompliantCode();
-            list.Add("SELECT\r\n" +
+            List<string> codeExamples = base.Doc_GetCompliantCode();
+            codeExamples.Add("SELECT\r\n" +
                      ""+"    od.*, odi.*" +"\r\n"+
                      "" +"FROM\r\n"+
                      ""+"    orders od\r\n"+
@@ -52,7 +52,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                      "" + "    odi.order_id = od.order_id\r\n" +
                      "" +"ORDER BY\r\n"+
                      ""+"    od.order_date DESC;");
-            return list;
+            return codeExamples;
         }
 
         public override void Process(VERuleData data)

@@ -26,8 +26,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            List<string> list = base.Doc_GetNonCompliantCode();
-            list.Add("BEGIN\r\n" +
+            List<string> codeExamples = base.Doc_GetNonCompliantCode();
+            codeExamples.Add("BEGIN\r\n" +
                      ""+"\tmanagerId := Employees.GetManagerByEmployee(:old.EMP_ID);\r\n" +
                      "" +"\tfor c in c1 loop"+"        " +"<span style=\"color:#FF0000\";><b>--Non compliant code (FORALL should be used)</b></span>"+"\r\n"+
                      "" + "\t\tUPDATE PRODUCT\r\n" +
@@ -36,13 +36,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
                      "" +"    \r\n" +
                      "" + "    end loop;\r\n" +
                      "END;");
-            return list;
+            return codeExamples;
         }
 
         public override List<string> Doc_GetCompliantCode()
         {
-            List<string> list = base.Doc_GetCompliantCode();
-            list.Add("BEGIN\r\n" +
+            List<string> codeExamples = base.Doc_GetCompliantCode();
+            codeExamples.Add("BEGIN\r\n" +
                      "" +"    \r\n" +
                      "" + "    managerId := Employees.GetManagerByEmployee(:old.EMP_ID);\r\n" +
                      "" + "    forall i IN 1..c1" + "       " + "<span style=\"color:#008000;\";><b>--Compliant code (FORALL is used)</b></span>" + "\r\n"+
@@ -51,7 +51,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                      "" + "        WHERE iterator(i).ID = Id;" + "\r\n" +
                      "" +"      \r\n" +
                      "" + "END;");
-            return list;
+            return codeExamples;
         }
 
         public override void Process(VERuleData data)

@@ -32,8 +32,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            List<string> list = base.Doc_GetNonCompliantCode();
-            list.Add("DECLARE\r\n" +
+            List<string> codeExamples = base.Doc_GetNonCompliantCode();
+            codeExamples.Add("DECLARE\r\n" +
                      ""+"CURSOR cur_dept (departmentId INTEGER) RETURN departments%ROWTYPE IS  -- Define cur_dept,\r\n" +
                      ""+"    SELECT * FROM departments              -- repeating return type\r\n" +
                      ""+"    WHERE department_id = departmentId;\t\r\n"+
@@ -47,13 +47,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
                      ""+"        DBMS_OUTPUT.PUT_LINE('Department Found: ' || temp1);\r\n" +
                      ""+"    END IF;\r\n" +
                      "" +"END;");
-            return list;
+            return codeExamples;
         }
 
         public override List<string> Doc_GetCompliantCode()
         {
-            List<string> list = base.Doc_GetCompliantCode();
-            list.Add("DECLARE\r\n" +
+            List<string> codeExamples = base.Doc_GetCompliantCode();
+            codeExamples.Add("DECLARE\r\n" +
                      "" +"limit PLS_INTEGER := 100;\r\n" +
                      "" +"CURSOR cur_dept (departmentId INTEGER) RETURN departments%ROWTYPE IS  -- Define cur_dept,\r\n" +
                      ""+"    SELECT * FROM departments              -- repeating return type\r\n" +
@@ -71,7 +71,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                      ""+"  END IF;" +"\r\n"+
                      "" + "  CLOSE cur_dept;" + "\r\n" +
                      "" + "END;");
-            return list;
+            return codeExamples;
         }
 
         public override void Process(VERuleData data)

@@ -29,8 +29,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            List<string> list = base.Doc_GetNonCompliantCode();
-            list.Add("SELECT Id,\r\n" +
+            List<string> codeExamples = base.Doc_GetNonCompliantCode();
+            codeExamples.Add("SELECT Id,\r\n" +
                      ""+"       DECODE (statecode, 101, 'New York', \r\n" +
                      ""+"                             201, 'New Jersey', \r\n" +
                      ""+"                             301, 'Seattle', \r\n" +
@@ -39,13 +39,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
                      "" +"       \"Service Center Location\" "+"<span style=\"color:#FF0000\";><b>--Non compliant code (Column aliases defined without using AS)</b></span>"+"\r\n"+
                      "" +"       FROM cars\r\n" +
                      "" +"       WHERE cars.Id < 1775");
-            return list;
+            return codeExamples;
         }
 
         public override List<string> Doc_GetCompliantCode()
         {
-            List<string> list = base.Doc_GetCompliantCode();
-            list.Add("SELECT Id,\r\n" +
+            List<string> codeExamples = base.Doc_GetCompliantCode();
+            codeExamples.Add("SELECT Id,\r\n" +
                      ""+"       DECODE (statecode, 101, 'New York', \r\n" +
                      ""+"                             201, 'New Jersey', \r\n" +
                      ""+"                             301, 'Seattle', \r\n" +
@@ -54,7 +54,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                      "" +"       \"Service Center Location\" "+"<span style=\"color:#008000;\";><b>--Compliant code(Column aliases defined using AS)</b></span>"+"\r\n"+
                      "" +"       FROM cars\r\n" +
                      "" +"       WHERE cars.Id < 1775");
-            return list;
+            return codeExamples;
         }
 
         public override void Process(VERuleData data)

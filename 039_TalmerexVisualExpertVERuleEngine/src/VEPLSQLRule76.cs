@@ -30,8 +30,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
 		public override List<string> Doc_GetNonCompliantCode()
         {
-            List<string> list = base.Doc_GetNonCompliantCode();
-            list.Add("function GetCompleteCustomerDetails(customerId In INTEGER) "+"    "+"<span style=\"color:#FF0000\";><b>--Non compliant code (Procedures OR functions is not encapsulated in packages)</b></span>"+"\r\n"+
+            List<string> codeExamples = base.Doc_GetNonCompliantCode();
+            codeExamples.Add("function GetCompleteCustomerDetails(customerId In INTEGER) "+"    "+"<span style=\"color:#FF0000\";><b>--Non compliant code (Procedures OR functions is not encapsulated in packages)</b></span>"+"\r\n"+
                      "" +"return CUSTOMER_T \r\n" +
                      "" +"Is\r\n" +
                      "" +"BEGIN\r\n" +
@@ -47,13 +47,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
                      "" +"Where Id = customerId;\r\n" +
                      "" +"\tRETURN CUSTOMER_T; \r\n" +
                      "" +"END GetCompleteCustomerDetails");
-            return list;
+            return codeExamples;
         }
 
         public override List<string> Doc_GetCompliantCode()
         {
-            List<string> list = base.Doc_GetCompliantCode();
-            list.Add("CREATE OR REPLACE PACKAGE CUSTOMER_PACKAGE " + "             " + "<span style=\"color:#008000;\";><b>--Compliant code (Procedures OR functions is encapsulated in packages)</b></span>" + "\r\n"+
+            List<string> codeExamples = base.Doc_GetCompliantCode();
+            codeExamples.Add("CREATE OR REPLACE PACKAGE CUSTOMER_PACKAGE " + "             " + "<span style=\"color:#008000;\";><b>--Compliant code (Procedures OR functions is encapsulated in packages)</b></span>" + "\r\n"+
                      "" +"As\r\n" +
                      "" + "\tfunction GetCompleteCustomerDetails(customerId In INTEGER) RETURN CUSTOMER_T;" + "\r\n" +
                      "" +"\r\n" +
@@ -84,7 +84,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                      "" +"\tRETURN CUSTOMER_T; " + "\r\n" +
                      "" +"\tEND GetCompleteCustomerDetails;" + "\r\n" +
                      "" +"END CUSTOMER_PACKAGE;");
-            return list;
+            return codeExamples;
         }
 
         public override void Process(VERuleData data)

@@ -27,26 +27,26 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            List<string> list = base.Doc_GetNonCompliantCode();
-            list.Add("procedure DeleteCloneCustomer"+"<span style=\"color:#FF0000\";><b>Non compliant code</b></span>"+"\r\n"+
+            List<string> codeExamples = base.Doc_GetNonCompliantCode();
+            codeExamples.Add("procedure DeleteCloneCustomer"+"<span style=\"color:#FF0000\";><b>Non compliant code</b></span>"+"\r\n"+
                      "" +"As\r\n" +
                      "" +"BEGIN " + "\r\n" +
                      "" +"\tDELETE CloneCustomer Where Name = 'Demo';\r\n" +
                      "" + "\tCOMMIT;" + "\r\n" +
                      "" +"END DeleteCloneCustomer;");
-            return list;
+            return codeExamples;
         }
 
         public override List<string> Doc_GetCompliantCode()
         {
-            List<string> list = base.Doc_GetCompliantCode();
-            list.Add("procedure DeleteCloneCustomer(customerName In varchar2)"+"<span style=\"color:#008000;\";><b>Compliant code</b></span>"+"\r\n"+
+            List<string> codeExamples = base.Doc_GetCompliantCode();
+            codeExamples.Add("procedure DeleteCloneCustomer(customerName In varchar2)"+"<span style=\"color:#008000;\";><b>Compliant code</b></span>"+"\r\n"+
                      "" +"As\r\n" +
                      "" +"BEGIN " + "\r\n" +
                      "" +"\tDELETE CloneCustomer Where Name = customerName;\r\n" +
                      "" +"\tCOMMIT;" +"\r\n"+
                      ""+"END DeleteCloneCustomer;");
-            return list;
+            return codeExamples;
         }
 
         public override void Process(VERuleData data)

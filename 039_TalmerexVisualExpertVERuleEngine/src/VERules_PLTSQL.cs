@@ -24,8 +24,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            var list = base.Doc_GetNonCompliantCode();
-            list.Add("PROCEDURE UpdateCustomeCity(customerId in integer, city in nvarchar2(200))\r\n" +
+            var codeExamples = base.Doc_GetNonCompliantCode();
+            codeExamples.Add("PROCEDURE UpdateCustomeCity(customerId in integer, city in nvarchar2(200))\r\n" +
                                  "IS\r\n" +
                                  "BEGIN\r\n" +
                                  "UPDATE CUSTOMERS\r\n" +
@@ -34,7 +34,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                  "  \r\n" +
                                  "\tSYNCHRONIZE;        <span style=\"color:#FF0000\";><b>--Non compliant code (SYNCHRONIZE is used)</b></span>\r\n\t"+
                                  "\r\nEND UpdateCustomeCity;");
-            return list;
+            return codeExamples;
         }
 
         public override List<string> Doc_GetCompliantCode()
@@ -121,8 +121,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            var list = base.Doc_GetNonCompliantCode();
-            list.Add("CREATE OR REPLACE PACKAGE CUSTOMER_PACKAGE \r\nIS\r\n " +
+            var codeExamples = base.Doc_GetNonCompliantCode();
+            codeExamples.Add("CREATE OR REPLACE PACKAGE CUSTOMER_PACKAGE \r\nIS\r\n " +
                                  "TYPE CUSTOMER_T IS RECORD              <span style=\"color:#FF0000\";><b>--Non compliant code (Global public variable is defined)</b></span>\r\n" +
                                  "\t( FirstName VARCHAR2(50),\r\n" +
                                  "\t  LastName VARCHAR2(50),\r\n" +
@@ -132,14 +132,14 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                  "\tfunction GetCompleteCustomerDetails(customerId In CUSTOMER_T.Id) RETURN CUSTOMER_T;\r\n" +
                                  "\r\n" +
                                  "END CUSTOMER_PACKAGE");
-            return list;
+            return codeExamples;
 
         }
 
         public override List<string> Doc_GetCompliantCode()
         {
-            var list = base.Doc_GetCompliantCode();
-            list.Add("CREATE OR REPLACE PACKAGE CUSTOMER_PACKAGE \r\n" +
+            var codeExamples = base.Doc_GetCompliantCode();
+            codeExamples.Add("CREATE OR REPLACE PACKAGE CUSTOMER_PACKAGE \r\n" +
                                 "As\r\n" +
                                 "\tfunction GetCompleteCustomerDetails(customerId In INTEGER) RETURN CUSTOMER_T;\r\n" +
                                 "\r\n" +
@@ -167,7 +167,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                 "\tEND GetCompleteCustomerDetails;\r\n" +
                                 "\r\n" +
                                 "END CUSTOMER_PACKAGE;");
-            return list;
+            return codeExamples;
 
         }
 
@@ -250,21 +250,21 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            var list = base.Doc_GetNonCompliantCode();
-            list.Add("Create TABLE EMPLOYEE <span style=\"color:#FF0000\";><b>--Non compliant code (Table definition without primary key)</b></span>\r\n(\r\n" +
+            var codeExamples = base.Doc_GetNonCompliantCode();
+            codeExamples.Add("Create TABLE EMPLOYEE <span style=\"color:#FF0000\";><b>--Non compliant code (Table definition without primary key)</b></span>\r\n(\r\n" +
                                  "  ID number(10) NOT NULL,\r\n" +
                                  "  FIRSTNAME NVARCHAR2(75),\r\n" +
                                  "  LASTNAME NVARCHAR2(75),\r\n" +
                                  "  DEPT_ID int,  \r\n" +
                                  "  ADDRESS NVARCHAR2(250) NOT NULL\r\n" +
                                  ");");
-            return list;
+            return codeExamples;
         }
 
         public override List<string> Doc_GetCompliantCode()
         {
-            var list = base.Doc_GetCompliantCode();
-            list.Add("Create TABLE EMPLOYEE <span style=\"color:#008000;\";><b>--Compliant code (Table definition with primary key)</b></span>\r\n(\r\n" +
+            var codeExamples = base.Doc_GetCompliantCode();
+            codeExamples.Add("Create TABLE EMPLOYEE <span style=\"color:#008000;\";><b>--Compliant code (Table definition with primary key)</b></span>\r\n(\r\n" +
                                 "  EMP_ID number(10) NOT NULL,\r\n" +
                                 "  FIRSTNAME NVARCHAR2(75),\r\n" +
                                 "  LASTNAME NVARCHAR2(75),\r\n" +
@@ -273,7 +273,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                 "\r\n" +
                                 "  CONSTRAINT employee_pk PRIMARY KEY (EMP_ID)\r\n" +
                                 ");");
-            return list;
+            return codeExamples;
 
         }
 
@@ -391,8 +391,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            var list = base.Doc_GetNonCompliantCode();
-            list.Add
+            var codeExamples = base.Doc_GetNonCompliantCode();
+            codeExamples.Add
                 (
                     "DECLARE\r\n" +
                     "\thash_value varchar2;\r\n" +
@@ -403,13 +403,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     "END;"
                 );
 
-            return list;
+            return codeExamples;
         }
 
         public override List<string> Doc_GetCompliantCode()
         {
-            var list = base.Doc_GetCompliantCode();
-            list.Add
+            var codeExamples = base.Doc_GetCompliantCode();
+            codeExamples.Add
                 ("" +
                     "DECLARE\r\n" +
                     "\thash_value varchar2;\r\n" +
@@ -419,7 +419,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     "\r\n" +
                     "END;"
                 );
-            return list;
+            return codeExamples;
 
         }
 
@@ -577,8 +577,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            var list = base.Doc_GetNonCompliantCode();
-            list.Add
+            var codeExamples = base.Doc_GetNonCompliantCode();
+            codeExamples.Add
                 ("DECLARE\r\n" +
                     " input NUMBER;\r\n" +
                     " result NUMBER;\r\n" +
@@ -591,13 +591,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     "\tresult:=dbms_sql.execute(input);\r\n" +
                     "\tdbms_sql.close_cursor(input);\r\n" +
                     "END;");
-            return list;
+            return codeExamples;
         }
 
         public override List<string> Doc_GetCompliantCode()
         {
-            var list = base.Doc_GetCompliantCode();
-            list.Add
+            var codeExamples = base.Doc_GetCompliantCode();
+            codeExamples.Add
                 ("" +
                     "DECLARE\r\n" +
                     " input NUMBER;\r\n" +
@@ -608,7 +608,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     "\tresult:=dbms_sql.execute(input);\r\n" +
                     "\tdbms_sql.close_cursor(input);\r\n" +
                     "END;");
-            return list;
+            return codeExamples;
 
         }
 
@@ -706,8 +706,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            var list = base.Doc_GetNonCompliantCode();
-            list.Add
+            var codeExamples = base.Doc_GetNonCompliantCode();
+            codeExamples.Add
                 (
                     "BEGIN\r\n" +
                     "\r\n" +
@@ -719,13 +719,13 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     "\r\n" +
                     "END");
 
-            return list;
+            return codeExamples;
         }
 
         public override List<string> Doc_GetCompliantCode()
         {
-            var list = base.Doc_GetCompliantCode();
-            list.Add
+            var codeExamples = base.Doc_GetCompliantCode();
+            codeExamples.Add
                 (
                     "BEGIN\r\n" +
                     "\r\n" +
@@ -737,7 +737,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     "\r\n" +
                     "END"
                 );
-            return list;
+            return codeExamples;
 
         }
 
