@@ -155,8 +155,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                 foreach (var decl in result.GlobalDeclarations)
                 {
                     VESqlServerItem item = null;
-                    bool res = GlobalData.GlobalDeclarations.TryGetValue(decl.Key, out item);
-                    if (res)
+                    if (GlobalData.GlobalDeclarations.TryGetValue(decl.Key, out item))
                     {
                         //Item Already exists - children need to be resolved.
                     }
@@ -263,8 +262,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
             foreach (var child in sourceItem.Children)
             {
                 VEParserItemBase globalChild = null;
-                var res = globalItem.Children.TryGetValue(child.Key, out globalChild);
-                if (res)
+                if (globalItem.Children.TryGetValue(child.Key, out globalChild))
                 {
                     // When the child is already the same object in both models, there is nothing
                     // to merge.
@@ -396,8 +394,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                 }
 
                 VEParserItemBase globalChild = null;
-                var res = globalItem.Children.TryGetValue(child.Key, out globalChild);
-                if (res)
+                if (globalItem.Children.TryGetValue(child.Key, out globalChild))
                 {
                     if (child.Value.Equals(globalChild))
                     {
@@ -439,8 +436,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
             // are resolved. A missing parent is built level by level from its ID.
             foreach (var item in GlobalData.GlobalUnresolvedDeclarations)
             {
-                bool res = GlobalData.GlobalDeclarations.TryGetValue(item.Key, out FoundItemFromDestinationType);
-                if (!res)
+                if (!GlobalData.GlobalDeclarations.TryGetValue(item.Key, out FoundItemFromDestinationType))
                 {
                     //item is not found. The item is perhaps one of the default item database, server, schema
                     //Or it can be of !IMP. Default Types whose parents are missing-WE have to break the ID and verify it for each level.
@@ -661,8 +657,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
                 if (links.Count > 0)
                 {
-                    var res = GlobalData.GlobalDeclarations.TryGetValue(item.Key, out foundVirtualItem);
-                    if (!res)
+                    if (!GlobalData.GlobalDeclarations.TryGetValue(item.Key, out foundVirtualItem))
                     {
                         foundVirtualItem = CreateVirtualItem(links.First(), item.Key);
                         virtualItems[index] = foundVirtualItem;
@@ -705,8 +700,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
             // a key that is actually declared.
             foreach (var item in dict)
             {
-                var res = GlobalData.GlobalDeclarations.TryGetValue(item.Key, out foundVirtualItem);
-                if (res)
+                if (GlobalData.GlobalDeclarations.TryGetValue(item.Key, out foundVirtualItem))
                 {
                     foreach (var val in item.Value)
                     {
@@ -730,8 +724,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     val.IsResolved = true;
                     // LinkID records the key that the column reference could not be found under.
                     val.Link.LinkID = item.Key;
-                    var res = GlobalData.GlobalDeclarations.TryGetValue(item.Key, out foundVirtualItem);
-                    if (!res)
+                    if (!GlobalData.GlobalDeclarations.TryGetValue(item.Key, out foundVirtualItem))
                     {
                         foundVirtualItem = CreateVirtualItem(val.Link, item.Key);
                         //add to application indirectly
@@ -769,8 +762,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
                 if (links.Count > 0)
                 {
-                    var res = GlobalData.GlobalDeclarations.TryGetValue(item.Key, out foundVirtualItem);
-                    if (!res)
+                    if (!GlobalData.GlobalDeclarations.TryGetValue(item.Key, out foundVirtualItem))
                     {
                         foundVirtualItem = CreateVirtualItem(item.Value.First(), item.Key);
                         virtualItems[index] = foundVirtualItem;
@@ -813,10 +805,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 
                 if (links.Count > 0)
                 {
-                    var res = GlobalData.GlobalDeclarations.TryGetValue(item.Key, out foundVirtualItem);
                     // When a key has several links, the link used to build the placeholder is
                     // chosen by GetLink.
-                    if (!res)
+                    if (!GlobalData.GlobalDeclarations.TryGetValue(item.Key, out foundVirtualItem))
                     {
                         var link = GetLink(item.Value);
                         foundVirtualItem = CreateVirtualItem(link, item.Key);
@@ -881,8 +872,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                      }
                      else
                      {
-                         var res = GlobalData.GlobalDeclarations.TryGetValue(item.Key, out foundVirtualItem);
-                         if (!res)
+                         if (!GlobalData.GlobalDeclarations.TryGetValue(item.Key, out foundVirtualItem))
                          {
                              foundVirtualItem = CreateVirtualItem(item.Value.First(), item.Key);
                              virtualItems[index] = foundVirtualItem;
@@ -933,8 +923,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     }
                     else
                     {
-                        var res = GlobalData.GlobalDeclarations.TryGetValue(item.Key, out foundVirtualItem);
-                        if (!res)
+                        if (!GlobalData.GlobalDeclarations.TryGetValue(item.Key, out foundVirtualItem))
                         {
                             foundVirtualItem = CreateVirtualItem(item.Value.First(), item.Key);
                             virtualItems[index] = foundVirtualItem;
@@ -983,8 +972,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     }
                     else
                     {
-                        var res = GlobalData.GlobalDeclarations.TryGetValue(item.Key, out foundVirtualItem);
-                        if (!res)
+                        if (!GlobalData.GlobalDeclarations.TryGetValue(item.Key, out foundVirtualItem))
                         {
                             foundVirtualItem = CreateVirtualItem(item.Value.First(), item.Key);
                             virtualItems[index] = foundVirtualItem;
