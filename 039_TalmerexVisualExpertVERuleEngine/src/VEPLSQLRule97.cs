@@ -95,8 +95,7 @@ FROM
                     var whereClause = VERuleHelper.FindRuleByName(rule, "where_clause");
                     if (whereClause != null)
                     {
-                        var result = IsROWNUMUsed(contents, whereClause);
-                        if (!result)
+                        if (!IsROWNUMUsed(contents, whereClause))
                         {
                             CheckSelectStatement(rule, contents, failResults, sourceCodeExtractedId);
                         }
