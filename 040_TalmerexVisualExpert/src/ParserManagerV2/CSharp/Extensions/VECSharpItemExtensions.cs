@@ -108,10 +108,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Extensions
             int index = 0;
             foreach (var child in item.Children.Values)
             {
-                VECSharpItem temp = child as VECSharpItem;
+                VECSharpItem csharpChild = child as VECSharpItem;
 
-                temp.CreateItemsHierarchyIdAndParserId(item.HierarchyId, index);
-                temp.CreateAllChildrenHierarchyIdAndParserId();
+                csharpChild.CreateItemsHierarchyIdAndParserId(item.HierarchyId, index);
+                csharpChild.CreateAllChildrenHierarchyIdAndParserId();
 
                 index++;
             }
@@ -142,9 +142,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Extensions
 
             foreach (var child in item.Children.Values)
             {
-                var temp = child as VECSharpItem;
-                temp.RemoveAttributesAndLinks();
-                temp.RemoveAllChildrenAttributesAndLinks();
+                var csharpChild = child as VECSharpItem;
+                csharpChild.RemoveAttributesAndLinks();
+                csharpChild.RemoveAllChildrenAttributesAndLinks();
             }
         }
         public static void RemoveAllChildrenLinks(this VECSharpItem item)
@@ -154,9 +154,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Extensions
 
             foreach (var child in item.Children.Values)
             {
-                var temp = child as VECSharpItem;
-                temp.RemoveLinks();
-                temp.RemoveAllChildrenLinks();
+                var csharpChild = child as VECSharpItem;
+                csharpChild.RemoveLinks();
+                csharpChild.RemoveAllChildrenLinks();
             }
         }
 

@@ -78,11 +78,11 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Recorder
             if (link == null)
                 return null;
 
-            VEDBLink temp = new VEDBLink();
+            VEDBLink dbLink = new VEDBLink();
 
-            temp.FillDBLink(link);
+            dbLink.FillDBLink(link);
 
-            return temp;
+            return dbLink;
         }
 
         #endregion
