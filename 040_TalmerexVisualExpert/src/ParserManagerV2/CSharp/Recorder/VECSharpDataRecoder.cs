@@ -97,8 +97,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Recorder
             if (attribute == null || string.IsNullOrEmpty(itemHierarchyId))
                 return null;
 
-            VEDBAttribute temp = new VEDBAttribute() { HierarchyId = itemHierarchyId, AttributeType = attribute.AttributeType, Value = attribute.Value };
-            return temp;
+            return new VEDBAttribute() { HierarchyId = itemHierarchyId, AttributeType = attribute.AttributeType, Value = attribute.Value };
 
         }
         #endregion
@@ -131,8 +130,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.CSharp.Recorder
                 // becomes "C".
                 if (item.Type == VEItemType.CS_Namespace)
                 {
-                    var temp = GetSimpleNameSpaceName(item.Name);
-                    item.Name = temp;
+                    item.Name = GetSimpleNameSpaceName(item.Name);
                 }
 
             }
