@@ -199,14 +199,14 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         && expressionItem.ItemValue.Contains('(') && expressionItem.ItemValue.Contains(')'))
                     {
                         // For those attributes that are expressions i.e surrounded by ( )
-                        var temp = PowerBuilderStringProcessor.RemoveEscapeSequencesAndQuotesExtended(expressionItem.ItemValue);
-                        temp = this.ReplaceStartChars(temp);
+                        var expressionText = PowerBuilderStringProcessor.RemoveEscapeSequencesAndQuotesExtended(expressionItem.ItemValue);
+                        expressionText = this.ReplaceStartChars(expressionText);
                         // IF before an opening parenthesis is replaced with a marker, and newlines
                         // with spaces, so the expression grammar reads the text as one line; the
                         // replacements keep length, so positions stay aligned.
-                        temp = RemoveIFRegex.Replace(temp, REPLACE_IF);
-                        temp = RemoveNEWLINERegex.Replace(temp, REPLACE_SPACE);
-                        if (string.IsNullOrEmpty(temp))
+                        expressionText = RemoveIFRegex.Replace(expressionText, REPLACE_IF);
+                        expressionText = RemoveNEWLINERegex.Replace(expressionText, REPLACE_SPACE);
+                        if (string.IsNullOrEmpty(expressionText))
                         {
                             continue;
                         }
@@ -221,7 +221,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                             // IndexOf returns -1 when cleaning changed the text so it no longer
                             // appears verbatim, and 0 when nothing was stripped from the front;
                             // both leave the position untouched.
-                            var spaceRemovedStIndex = expressionItem.ItemValue.IndexOf(temp);
+                            var spaceRemovedStIndex = expressionItem.ItemValue.IndexOf(expressionText);
                             if (spaceRemovedStIndex > 0)
                             {
                                 // The stored position is shifted in place by the offset of the
@@ -236,7 +236,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         }
 
                         this.ParseExpression(
-                            temp,
+                            expressionText,
                             expressionItem,
                             currentAttributeValuePositionInfo,
                             globalData);
@@ -252,13 +252,13 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     {
                         continue;
                     }
-                    var temp = item.ItemValue;
-                    temp = PowerBuilderStringProcessor.RemoveEscapeSequencesAndQuotesExtended(temp);
-                    temp = this.ReplaceStartChars(temp);
-                    temp = RemoveIFRegex.Replace(temp, REPLACE_IF);
-                    temp = RemoveNEWLINERegex.Replace(temp, REPLACE_SPACE);
+                    var expressionText = item.ItemValue;
+                    expressionText = PowerBuilderStringProcessor.RemoveEscapeSequencesAndQuotesExtended(expressionText);
+                    expressionText = this.ReplaceStartChars(expressionText);
+                    expressionText = RemoveIFRegex.Replace(expressionText, REPLACE_IF);
+                    expressionText = RemoveNEWLINERegex.Replace(expressionText, REPLACE_SPACE);
 
-                    if (string.IsNullOrEmpty(temp))
+                    if (string.IsNullOrEmpty(expressionText))
                     {
                         continue;
                     }
@@ -271,7 +271,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     {
                         currentAttributeValuePositionInfo =
                         itemTemp.AttributeValuePosition;
-                        var spaceRemovedStIndex = item.ItemValue.IndexOf(temp);
+                        var spaceRemovedStIndex = item.ItemValue.IndexOf(expressionText);
                         if(spaceRemovedStIndex > 0)
                         {
                             currentAttributeValuePositionInfo.StartIndex += spaceRemovedStIndex;
@@ -281,7 +281,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     }
 
                     this.ParseExpression(
-                       temp,
+                       expressionText,
                        item,
                        currentAttributeValuePositionInfo,
                        globalData);

@@ -354,17 +354,17 @@ namespace Talmerex.VisualExpert.ParserManagerV2
             {
                 var id = ParserExtensions.GenerateID(AnalyzeInfo.SqlServerInfo.VirtualRootNode.ParserId, "Virtual Node");
                 //search virtual node - if not found - create it as child of ServerVirtualNodes
-                VEParserItemBase temp;
-                if (!ServerVirtualNodes.TryGetValue(id, out temp))
+                VEParserItemBase virtualNodeItem;
+                if (!ServerVirtualNodes.TryGetValue(id, out virtualNodeItem))
                 {
-                    temp = VESqlServerItem.CreateVirtualItem("Virtual Node", id, VEItemType.Undefined);
-                    ServerVirtualNodes.Add(temp.ParserId, temp);
+                    virtualNodeItem = VESqlServerItem.CreateVirtualItem("Virtual Node", id, VEItemType.Undefined);
+                    ServerVirtualNodes.Add(virtualNodeItem.ParserId, virtualNodeItem);
 
                     // A new virtual node has no hierarchy ID yet. This call gives it one before
                     // its HierarchyId is read.
                     EnsureHierarchyIdsGenerated(ServerVirtualNodes, AnalyzeInfo.SqlServerInfo.VirtualRootNode);
                 }
-                VirtualNode = temp;
+                VirtualNode = virtualNodeItem;
             }
 
             return VirtualNode;
@@ -466,23 +466,23 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     }
 
                     //if this is the first time we hit a group, add it
-                    if (!items.TryGetValue(item.HierarchyId, out List<VEParserItemBase> temp))
+                    if (!items.TryGetValue(item.HierarchyId, out List<VEParserItemBase> hierarchyItems))
                     {
                         items.Add(item.HierarchyId, new List<VEParserItemBase> { item });
                         continue;
                     }
 
                     //safety
-                    if (temp == null || temp.Count == 0)
+                    if (hierarchyItems == null || hierarchyItems.Count == 0)
                         continue;
 
-                    var itemToAssociate = temp[0];
+                    var itemToAssociate = hierarchyItems[0];
 
                     //verify if everything is as it should - if it is not - make sure the node is added to the group
                     //NOTE - this should never be hit - but is a safety net to ensure things are as they should
                     if (itemToAssociate != item || IsVirtualHierarchy(item.HierarchyId, virtualNodeItemHierarchy))
                     {
-                        temp.Add(item);
+                        hierarchyItems.Add(item);
                         item.IsRecorded = true;
                     }
                 }
@@ -882,9 +882,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         private void AddToColumnsOnly(Dictionary<string, List<VESqlServerItem>> dictionary, VESqlServerItem item)
         {
             var key = item.Name;
-            if (dictionary.TryGetValue(key, out List<VESqlServerItem> temp))
+            if (dictionary.TryGetValue(key, out List<VESqlServerItem> keyItems))
             {
-                temp.Add(item);
+                keyItems.Add(item);
             }
             else
             {
@@ -908,13 +908,13 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
         private static void AddToList(Dictionary<string, List<VESqlServerItem>> dictionary, VESqlServerItem item, string key)
         {
-            if (!dictionary.TryGetValue(key, out List<VESqlServerItem> temp))
+            if (!dictionary.TryGetValue(key, out List<VESqlServerItem> keyItems))
             {
-                temp = new List<VESqlServerItem>();
-                dictionary.Add(key, temp);
+                keyItems = new List<VESqlServerItem>();
+                dictionary.Add(key, keyItems);
             }
 
-            temp.Add(item);
+            keyItems.Add(item);
         }
 
         private void AddToList(Dictionary<string, VESqlServerItem> dictionary, VEParserItemBase item, bool isPLSQL = false)
@@ -975,15 +975,15 @@ namespace Talmerex.VisualExpert.ParserManagerV2
 
         private static void AddToList(Dictionary<string, List<VESqlServerItem>> dictionary, VEParserItemBase item, string key, List<string> Defaults, bool requireDatabaseQualifiedId = false)
         {
-            if (!dictionary.TryGetValue(key, out List<VESqlServerItem> temp))
+            if (!dictionary.TryGetValue(key, out List<VESqlServerItem> keyItems))
             {
-                temp = new List<VESqlServerItem>();
-                dictionary.Add(key, temp);
+                keyItems = new List<VESqlServerItem>();
+                dictionary.Add(key, keyItems);
             }
 
             var castedItem = item as VESqlServerItem;
             // A base item that is not a VESqlServerItem is stored as a null list entry.
-            temp.Add(castedItem);
+            keyItems.Add(castedItem);
 
             AddNonDoubleQuotedKey(dictionary, castedItem, Defaults, requireDatabaseQualifiedId);
 
@@ -1022,14 +1022,14 @@ namespace Talmerex.VisualExpert.ParserManagerV2
         private void AddToColumnsOnly(Dictionary<string, List<VESqlServerItem>> dictionary, VEParserItemBase item)
         {
             var key = item.Name;
-            if (!dictionary.TryGetValue(key, out List<VESqlServerItem> temp))
+            if (!dictionary.TryGetValue(key, out List<VESqlServerItem> keyItems))
             {
-                temp = new List<VESqlServerItem>();
-                dictionary.Add(key, temp);
+                keyItems = new List<VESqlServerItem>();
+                dictionary.Add(key, keyItems);
             }
 
             var castedItem = item as VESqlServerItem;
-            temp.Add(castedItem);
+            keyItems.Add(castedItem);
 
             // Uses a Defaults-based ID as the key in a map that is otherwise keyed by bare column
             // name.

@@ -1755,12 +1755,12 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     item.Link.LinkID = linkItem.Key;
                     VESqlServerItem target = null;
 
-                    List<VESqlServerItem> temp;
+                    List<VESqlServerItem> columnItems;
                     // Only the current application's columns are searched here; the other
                     // applications were covered in the first pass.
-                    var stat = CurrentData.Columns.TryGetValue(completeName, out temp);
+                    var columnFound = CurrentData.Columns.TryGetValue(completeName, out columnItems);
 
-                    if (!stat)
+                    if (!columnFound)
                     {
                         target = CreateVirtualItem(item.Link, linkItem.Key);
 
@@ -1778,7 +1778,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         CurrentData.Columns.Add(completeName, new List<VESqlServerItem>() { target });
                     }
                     else
-                        target = temp[0];
+                        target = columnItems[0];
 
                     var resolveLink = item.Link;
                     resolveLink.Destination = target;
@@ -1818,10 +1818,10 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                     item.Link.LinkID = linkItem.Key;
                     VESqlServerItem target = null;
 
-                    List<VESqlServerItem> temp;
-                    var stat = CurrentData.Columns.TryGetValue(completeName, out temp);
+                    List<VESqlServerItem> columnItems;
+                    var columnFound = CurrentData.Columns.TryGetValue(completeName, out columnItems);
 
-                    if (!stat)
+                    if (!columnFound)
                     {
                         target = CreateVirtualItem(item.Link, linkItem.Key);
 
@@ -1837,7 +1837,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
                         CurrentData.Columns.Add(completeName, new List<VESqlServerItem>() { target });
                     }
                     else
-                        target = temp[0];
+                        target = columnItems[0];
 
                     var resolveLink = item.Link;
                     resolveLink.Destination = target;
