@@ -118,15 +118,15 @@ END;");
                     }
                     else if (isFindEndToken && string.Equals(Loop_key, child.RuleName, StringComparison.OrdinalIgnoreCase))
                     {
-                        VELocationInfo temp = child.SetLinkLocationInfo();
-                        locationInfo.EndIndex = temp.EndIndex;
-                        loopTokenLine = temp.LineNumber;
+                        VELocationInfo loopLocation = child.SetLinkLocationInfo();
+                        locationInfo.EndIndex = loopLocation.EndIndex;
+                        loopTokenLine = loopLocation.LineNumber;
                     }
                     else if (isFindEndToken && string.Equals("label_name", child.RuleName, StringComparison.OrdinalIgnoreCase))
                     {
-                        VELocationInfo temp = child.SetLinkLocationInfo();
-                        labelTokenLine = temp.LineNumber;
-                        locationInfo.EndIndex = temp.EndIndex;
+                        VELocationInfo labelLocation = child.SetLinkLocationInfo();
+                        labelTokenLine = labelLocation.LineNumber;
+                        locationInfo.EndIndex = labelLocation.EndIndex;
 
                         // The third comparison follows from the first two, so this amounts to
                         // checking that all three lines are equal. Example: END LOOP on line 9 and

@@ -162,10 +162,10 @@ FROM Production.Product");
         {
             // Each identifier part of a dotted name is checked separately, but all findings point
             // at the whole dbObject location.
-            List<RuleSet> list = rule.Children.Where(c => string.Equals(c.RuleName, "identifier", StringComparison.OrdinalIgnoreCase)).ToList();
-            if (list != null && list.Count > 0)
+            List<RuleSet> identifierParts = rule.Children.Where(c => string.Equals(c.RuleName, "identifier", StringComparison.OrdinalIgnoreCase)).ToList();
+            if (identifierParts != null && identifierParts.Count > 0)
             {
-                foreach (RuleSet item in list)
+                foreach (RuleSet item in identifierParts)
                 {
                     string name = VECodeRuleHelper.GetContent(item, contents, false);
                     this.IsReservedKeywords(name, rule.SetLinkLocationInfo(), failResults, sourceCodeExtractedId);
