@@ -1159,17 +1159,17 @@ namespace Talmerex.VisualExpert.ParserManagerV2.Resolvers
 			else
 			{
 				PlSqlParserGlobalData globalData = list[0] as PlSqlParserGlobalData;
-				PlSqlParserGlobalData[] array = new PlSqlParserGlobalData[list.Count - 1];
+				PlSqlParserGlobalData[] otherResults = new PlSqlParserGlobalData[list.Count - 1];
 				for (int j = 1; j < list.Count; j++)
 				{
 					var data = list[j];
 					if (data is PlSqlCrossAppParserGlobalData)
-						array[j - 1] = (PlSqlParserGlobalData)(list[j] as PlSqlCrossAppParserGlobalData).FillSqlServerParserData();
+						otherResults[j - 1] = (PlSqlParserGlobalData)(list[j] as PlSqlCrossAppParserGlobalData).FillSqlServerParserData();
 					else
-						array[j - 1] = list[j] as PlSqlParserGlobalData;
+						otherResults[j - 1] = list[j] as PlSqlParserGlobalData;
 				}
 
-				AccumulateResult(array, globalData);
+				AccumulateResult(otherResults, globalData);
 				return globalData;
 			}
 		}
