@@ -45,18 +45,18 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            var s = base.Doc_GetNonCompliantCode();
+            var codeExamples = base.Doc_GetNonCompliantCode();
             // The HTML span marks the offending line in the rendered documentation, so the snippet
             // must stay valid HTML as well as readable T-SQL.
-            s.Add("DECLARE @Number int;  \r\nSET @Number = 50;  \r\nIF ((@Number > 100))  <span style=\"color:#FF0000\";><b> --Non compliant code (Conditional with redundant pairs of parentheses)</b></span>\r\n    PRINT 'The number is large.';  \r\nELSE   \r\n    BEGIN  \r\n        IF ((@Number < 10) AND (@Number > 0)) <span style=\"color:#FF0000\";><b> --Non compliant code (Conditional with redundant pairs of parentheses)</b></span>\r\n            PRINT 'The number is small.';  \r\n        ELSE  \r\n            PRINT 'The number is medium.';  \r\n    END ;  \r\nGO ");
-            return s;
+            codeExamples.Add("DECLARE @Number int;  \r\nSET @Number = 50;  \r\nIF ((@Number > 100))  <span style=\"color:#FF0000\";><b> --Non compliant code (Conditional with redundant pairs of parentheses)</b></span>\r\n    PRINT 'The number is large.';  \r\nELSE   \r\n    BEGIN  \r\n        IF ((@Number < 10) AND (@Number > 0)) <span style=\"color:#FF0000\";><b> --Non compliant code (Conditional with redundant pairs of parentheses)</b></span>\r\n            PRINT 'The number is small.';  \r\n        ELSE  \r\n            PRINT 'The number is medium.';  \r\n    END ;  \r\nGO ");
+            return codeExamples;
         }
 
         public override List<string> Doc_GetCompliantCode()
         {
-            var s = base.Doc_GetCompliantCode();
-            s.Add("DECLARE @Number int;  \r\nSET @Number = 50;  \r\nIF (@Number > 100)  <span style=\"color:#008000;\";><b> --Compliant code (Conditional without redundant pairs of parentheses)</b></span>\r\n    PRINT 'The number is large.';  \r\nELSE   \r\n    BEGIN  \r\n        IF (@Number < 10) AND (@Number > 0) <span style=\"color:#008000;\";><b> --Compliant code (Conditional without redundant pairs of parentheses)</b></span>\r\n            PRINT 'The number is small.';  \r\n        ELSE  \r\n            PRINT 'The number is medium.';  \r\n    END ;  \r\nGO ");
-            return s;
+            var codeExamples = base.Doc_GetCompliantCode();
+            codeExamples.Add("DECLARE @Number int;  \r\nSET @Number = 50;  \r\nIF (@Number > 100)  <span style=\"color:#008000;\";><b> --Compliant code (Conditional without redundant pairs of parentheses)</b></span>\r\n    PRINT 'The number is large.';  \r\nELSE   \r\n    BEGIN  \r\n        IF (@Number < 10) AND (@Number > 0) <span style=\"color:#008000;\";><b> --Compliant code (Conditional without redundant pairs of parentheses)</b></span>\r\n            PRINT 'The number is small.';  \r\n        ELSE  \r\n            PRINT 'The number is medium.';  \r\n    END ;  \r\nGO ");
+            return codeExamples;
         }
 
         ////VE CodeRule main function that will be called during analysis

@@ -47,18 +47,18 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            var s = base.Doc_GetNonCompliantCode();
+            var codeExamples = base.Doc_GetNonCompliantCode();
             // The limit is formatted into the sample, so the text follows whatever
             // MAXIMUMPARAMETERS holds; the sample has 11 parameters, one over the default of 10.
-            s.Add(string.Format("CREATE procedure [DATA].sp_GetEmployee(@fname nvarchar(10), @lname nvarchar(10),@mname nvarchar(10), @city nvarchar(10),@state nvarchar(10), @designation nvarchar(10),@level nvarchar(10), @technology nvarchar(10),@expierence nvarchar(10), @expertise nvarchar(10),@joinSince nvarchar(10)) <span style=\"color:#FF0000\";><b> --Non compliant code (Number of parameters are more then default defined limit {0})</b></span>\r\nAS\r\nBEGIN\r\n\tSelect [DATA].[GetEmployee](@fname, @lname,@mname,@city,@state,@designation,@level, @technology,@expierence,@expertise,@joinSince);\r\nEND", this.MAXIMUMPARAMETERS));
-            return s;
+            codeExamples.Add(string.Format("CREATE procedure [DATA].sp_GetEmployee(@fname nvarchar(10), @lname nvarchar(10),@mname nvarchar(10), @city nvarchar(10),@state nvarchar(10), @designation nvarchar(10),@level nvarchar(10), @technology nvarchar(10),@expierence nvarchar(10), @expertise nvarchar(10),@joinSince nvarchar(10)) <span style=\"color:#FF0000\";><b> --Non compliant code (Number of parameters are more then default defined limit {0})</b></span>\r\nAS\r\nBEGIN\r\n\tSelect [DATA].[GetEmployee](@fname, @lname,@mname,@city,@state,@designation,@level, @technology,@expierence,@expertise,@joinSince);\r\nEND", this.MAXIMUMPARAMETERS));
+            return codeExamples;
         }
 
         public override List<string> Doc_GetCompliantCode()
         {
-            var s = base.Doc_GetCompliantCode();
+            var codeExamples = base.Doc_GetCompliantCode();
             // Only the base list is returned, so no compliant example is added for this rule.
-            return s;
+            return codeExamples;
         }
 
         ////VE CodeRule main function that will be called during analysis

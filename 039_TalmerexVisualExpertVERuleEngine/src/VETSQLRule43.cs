@@ -43,19 +43,19 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            var s = base.Doc_GetNonCompliantCode();
+            var codeExamples = base.Doc_GetNonCompliantCode();
             // The inner IF has no ELSE of its own here; merging the conditions with AND keeps the
             // same behaviour.
-            s.Add("DECLARE @Number int;  \r\nSET @Number = 50;  \r\nIF @Number > 100  \r\n    IF @Number < 200      <span style=\"color:#FF0000\";><b> --Non compliant code (Two if condition we can be merged)</b></span>\r\n        PRINT 'The number is large.';  \r\nELSE   \r\n   BEGIN  \r\n      IF @Number < 10  \r\n        PRINT 'The number is small.';  \r\n      ELSE  \r\n        PRINT 'The number is medium.';  \r\n   END ;  \r\nGO  ");
-            return s;
+            codeExamples.Add("DECLARE @Number int;  \r\nSET @Number = 50;  \r\nIF @Number > 100  \r\n    IF @Number < 200      <span style=\"color:#FF0000\";><b> --Non compliant code (Two if condition we can be merged)</b></span>\r\n        PRINT 'The number is large.';  \r\nELSE   \r\n   BEGIN  \r\n      IF @Number < 10  \r\n        PRINT 'The number is small.';  \r\n      ELSE  \r\n        PRINT 'The number is medium.';  \r\n   END ;  \r\nGO  ");
+            return codeExamples;
         }
 
         public override List<string> Doc_GetCompliantCode()
         {
-            var s = base.Doc_GetCompliantCode();
+            var codeExamples = base.Doc_GetCompliantCode();
             // Shows the two conditions merged into one IF with AND.
-            s.Add("DECLARE @Number int;  \r\nSET @Number = 50;  \r\nIF @Number > 100  AND @Number < 200      <span style=\"color:#008000;\";><b> --Compliant code</b></span>\r\n        PRINT 'The number is large.';  \r\nELSE   \r\n   BEGIN  \r\n      IF @Number < 10  \r\n        PRINT 'The number is small.';  \r\n      ELSE  \r\n        PRINT 'The number is medium.';  \r\n   END ;  \r\nGO  ");
-            return s;
+            codeExamples.Add("DECLARE @Number int;  \r\nSET @Number = 50;  \r\nIF @Number > 100  AND @Number < 200      <span style=\"color:#008000;\";><b> --Compliant code</b></span>\r\n        PRINT 'The number is large.';  \r\nELSE   \r\n   BEGIN  \r\n      IF @Number < 10  \r\n        PRINT 'The number is small.';  \r\n      ELSE  \r\n        PRINT 'The number is medium.';  \r\n   END ;  \r\nGO  ");
+            return codeExamples;
         }
 
         ////VE CodeRule main function that will be called during analysis

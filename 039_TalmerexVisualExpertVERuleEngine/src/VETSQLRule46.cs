@@ -47,18 +47,18 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            var s = base.Doc_GetNonCompliantCode();
+            var codeExamples = base.Doc_GetNonCompliantCode();
             // Product.Color is a two-part name and is left unmarked, which shows where the limit
             // lies.
-            s.Add("SELECT Production.Product.ProductID,  <span style=\"color:#FF0000\";><b> --Non compliant code (Column reference has more than two parts)</b></span>\r\nProduction.Product.Name, <span style=\"color:#FF0000\";><b> --Non compliant code (Column reference has more than two parts)</b></span>\r\nProduct.Color  \r\nFROM Production.Product  \r\nORDER BY ListPrice;");
-            return s;
+            codeExamples.Add("SELECT Production.Product.ProductID,  <span style=\"color:#FF0000\";><b> --Non compliant code (Column reference has more than two parts)</b></span>\r\nProduction.Product.Name, <span style=\"color:#FF0000\";><b> --Non compliant code (Column reference has more than two parts)</b></span>\r\nProduct.Color  \r\nFROM Production.Product  \r\nORDER BY ListPrice;");
+            return codeExamples;
         }
 
         public override List<string> Doc_GetCompliantCode()
         {
-            var s = base.Doc_GetCompliantCode();
-            s.Add("SELECT Product.ProductID,  <span style=\"color:#008000;\";><b> --Compliant code (Column reference has two or less parts)</b></span>\r\nProduct.Name,\r\nColor  \r\nFROM Production.Product  \r\nORDER BY ListPrice;");
-            return s;
+            var codeExamples = base.Doc_GetCompliantCode();
+            codeExamples.Add("SELECT Product.ProductID,  <span style=\"color:#008000;\";><b> --Compliant code (Column reference has two or less parts)</b></span>\r\nProduct.Name,\r\nColor  \r\nFROM Production.Product  \r\nORDER BY ListPrice;");
+            return codeExamples;
         }
 
         ////VE CodeRule main function that will be called during analysis

@@ -49,18 +49,18 @@ namespace Talmerex.VisualExpert.VERuleEngine
 
         public override List<string> Doc_GetNonCompliantCode()
         {
-            var s = base.Doc_GetNonCompliantCode();
+            var codeExamples = base.Doc_GetNonCompliantCode();
             // The SELECT here only assigns a variable, and it is still flagged, because the check
             // goes by node type alone.
-            s.Add("CREATE TRIGGER [DATA].Employee_Count\r\nON [DATA].EMPLOYEE\r\nAFTER DELETE\r\nAS\r\nBEGIN\r\n    DECLARE @n int\r\n    SELECT @n = COUNT(*) FROM [DATA].EMPLOYEE   <span style=\"color:#FF0000\";><b> --Non compliant code (Trigger is having Select clause)</b></span>\r\n    PRINT ' There are now ' + CAST(@n as nvarchar(10)) + ' employees.' <span style=\"color:#FF0000\";><b> --Non compliant code (Trigger is having Print clause)</b></span>\r\nEND");
-            return s;
+            codeExamples.Add("CREATE TRIGGER [DATA].Employee_Count\r\nON [DATA].EMPLOYEE\r\nAFTER DELETE\r\nAS\r\nBEGIN\r\n    DECLARE @n int\r\n    SELECT @n = COUNT(*) FROM [DATA].EMPLOYEE   <span style=\"color:#FF0000\";><b> --Non compliant code (Trigger is having Select clause)</b></span>\r\n    PRINT ' There are now ' + CAST(@n as nvarchar(10)) + ' employees.' <span style=\"color:#FF0000\";><b> --Non compliant code (Trigger is having Print clause)</b></span>\r\nEND");
+            return codeExamples;
         }
 
         public override List<string> Doc_GetCompliantCode()
         {
-            var s = base.Doc_GetCompliantCode();
+            var codeExamples = base.Doc_GetCompliantCode();
             // Only the base list is returned, so no compliant example is added for this rule.
-            return s; ////functionally this class are not possible to get compliant function, so no use of this and just return it
+            return codeExamples; ////functionally this class are not possible to get compliant function, so no use of this and just return it
         }
 
         ////VE CodeRule main function that will be called during analysis
