@@ -322,7 +322,7 @@ internal class AnalysisManager : ManagerBase
 						Controller.GuideTourVM.UpdateTourVisibilities();
 					}), System.Windows.Threading.DispatcherPriority.Normal);
 
-					#region AB#101827 to display new analysis of previously selected project
+					#region to display new analysis of previously selected project
 					if (proj != null && analyseWin != null && analyseWin.Analyse != null)
 					{
 						proj.LastAnalysis = analyseWin.Analyse.Id;

@@ -957,7 +957,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                     throw new System.IO.InvalidDataException(TranslationManager.Instance.Translate("VEU_NeedMigrationProjectDB").ToString());
                 }
 
-                //BugTracker$118058
+                // Close a documentation window left open before another project opens
                 if (Controller.CurrentDocWindows != null)
                     Controller.CurrentDocWindows.Close();
 

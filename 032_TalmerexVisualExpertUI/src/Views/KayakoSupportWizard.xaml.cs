@@ -408,7 +408,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 wizard.BackButtonVisible = false;
                 wizard.NextButtonVisible = false;
                 wizard.FinishButtonVisible = true;
-                //#3983: Keep button enabled during remote error
+                // Keep button enabled during remote error
                 wizard.FinishButtonEnabled = true;
                 wizard.CancelButtonEnabled = false;
             }
@@ -416,7 +416,7 @@ namespace Talmerex.VisualExpert.UI.Views
             {
                 wizard.NextButtonVisible = false;
                 wizard.FinishButtonVisible = true;
-                //#3983: Keep button enabled during remote error
+                // Keep button enabled during remote error
                 wizard.FinishButtonEnabled = true;
                 wizard.CancelButtonEnabled = false;
                 wizard.BackButtonEnabled = true;

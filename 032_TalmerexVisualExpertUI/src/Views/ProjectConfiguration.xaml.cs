@@ -761,7 +761,7 @@ namespace Talmerex.VisualExpert.UI.Views
             if (e.RemovedItems.Count > 0 && (e.RemovedItems[0] == AnalysisSchedulerTab) && !SaveSchedulingInfo())
             {
                 e.Handled = true;
-                // Case where the previous is here but not selected (see issue 133297)
+                // Case where the previous is here but not selected
                 int previousTabIndex = ((System.Windows.Controls.TabControl)(sender)).Items.IndexOf(e.RemovedItems[0]);
                 ProjectTabControl.SelectedIndex = previousTabIndex;
             }
