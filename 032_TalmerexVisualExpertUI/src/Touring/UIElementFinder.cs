@@ -835,7 +835,7 @@ namespace Talmerex.VisualExpert.UI.Touring
             {
                 if (child is VEItemUI)
                 {
-                    if ((int)(child as VEItemUI).DisplayIcon == 559)
+                    if ((child as VEItemUI).DisplayIcon == VEDisplayIconType.PBDWDataSource)
                     {
                         if (child.Children.Count > 0)
                         {
@@ -843,7 +843,7 @@ namespace Talmerex.VisualExpert.UI.Touring
                             {
                                 if (cchild is VEItemUI)
                                 {
-                                    if ((int)(cchild as VEItemUI).DisplayIcon == 6200)
+                                    if ((cchild as VEItemUI).DisplayIcon == VEDisplayIconType.SQL_Select)
                                     {
                                         return cchild;
                                     }
