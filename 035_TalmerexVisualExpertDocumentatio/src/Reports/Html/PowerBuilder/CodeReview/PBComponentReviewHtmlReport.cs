@@ -109,12 +109,12 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.PowerBuilder.CodeRe
 
                 // FindLast keeps only the last item for each icon, so duplicates earlier in the
                 // list are dropped.
-                controls = fullList.FindLast(X => ((int)X.DisplayIcon == 50000));
-                codeRules = fullList.FindLast(X => ((int)X.DisplayIcon == 50001));
-                largeScripts = fullList.FindLast(X => ((int)X.DisplayIcon == 50002));
-                uncommentedScripts = fullList.FindLast(X => ((int)X.DisplayIcon == 50003));
-                methods = fullList.FindLast(X => ((int)X.DisplayIcon == 50008));
-                unnamedControls = fullList.FindLast(X => ((int)X.DisplayIcon == 50004));
+                controls = fullList.FindLast(X => (X.DisplayIcon == VEDisplayIconType.Doc_UnusedComponent));
+                codeRules = fullList.FindLast(X => (X.DisplayIcon == VEDisplayIconType.Doc_DuplicateComponent));
+                largeScripts = fullList.FindLast(X => (X.DisplayIcon == VEDisplayIconType.Doc_LargeScript));
+                uncommentedScripts = fullList.FindLast(X => (X.DisplayIcon == VEDisplayIconType.Doc_UncommentedScript));
+                methods = fullList.FindLast(X => (X.DisplayIcon == VEDisplayIconType.Doc_EmptyMethod));
+                unnamedControls = fullList.FindLast(X => (X.DisplayIcon == VEDisplayIconType.Doc_NamingConventions));
 
                 // Categories are added in a fixed order of 50000, 50001, 50002, 50003, 50008 and
                 // 50004, which is not numeric order. Categories not found are skipped, so the list
