@@ -17,7 +17,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
         /// The id links this template to its registered type, and Clone returns a fresh instance
         /// that shares nothing with this one.
         /// </summary>
-        public static VEDataTemplateType GlobalId = (VEDataTemplateType)(int)VEDataTemplateType.DBTypeData;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.DBTypeData;
 
         private List<VEItemLocationContainer> _itemContainers = null;
         private List<PBAncestorHierarchyData> _ancestorHierarchy = null;

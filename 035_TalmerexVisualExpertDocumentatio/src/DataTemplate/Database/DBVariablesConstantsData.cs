@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
     /// </summary>
     public class DBVariablesConstantsData : VEDocDataTemplate, VEIDocGetData
     {
-        public static VEDataTemplateType GlobalId = (VEDataTemplateType)(int)VEDataTemplateType.DBVariablesConstantsData;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.DBVariablesConstantsData;
 
         private List<DBImpactAnalysisData> _impactAnalysis;
 

@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database
         private string _sourceCode = null;
         private List<DBReferenceData> _references = null;
 
-        public static VEDataTemplateType GlobalId = (VEDataTemplateType)(int)VEDataTemplateType.DBViewData;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.DBViewData;
 
         public DBViewData()
         {

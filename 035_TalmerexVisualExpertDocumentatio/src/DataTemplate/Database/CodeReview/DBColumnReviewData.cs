@@ -12,7 +12,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.Database.CodeReview
     /// </summary>
     public class DBColumnReviewData : VEDocDataTemplate, VEIDocGetData
     {
-        public static VEDataTemplateType GlobalId = (VEDataTemplateType) VEDataTemplateType.DBColumnReviewData;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.DBColumnReviewData;
 
         private string _name = null;
         private string _dataType = null;

@@ -104,7 +104,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.Database
                 strBuilderHtmlPage.Append(htmlCreator.StartHtmlPage());
                 
                 // Add the page title
-                strBuilderHtmlPage.Append(htmlCreator.CreatePageTitle((string)this.DataReport.Name, this.DataReport.VEItem.DisplayIcon, this.DataReport.ItemLocationContainers));
+                strBuilderHtmlPage.Append(htmlCreator.CreatePageTitle(this.DataReport.Name, this.DataReport.VEItem.DisplayIcon, this.DataReport.ItemLocationContainers));
                 // Add clearfix
                 strBuilderHtmlPage.Append(htmlCreator.AddClearfix());
 

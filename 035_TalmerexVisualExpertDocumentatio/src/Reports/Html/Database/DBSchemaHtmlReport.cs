@@ -109,7 +109,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.Database
                 strBuilderHtmlPage.Append(htmlCreator.StartHtmlPage());
 
                 // Add the page title
-                strBuilderHtmlPage.Append(htmlCreator.CreatePageTitle((string)this.DataReport.Name, this.DataReport.VEItem.DisplayIcon));
+                strBuilderHtmlPage.Append(htmlCreator.CreatePageTitle(this.DataReport.Name, this.DataReport.VEItem.DisplayIcon));
 
                 //Add Clearfix
                 strBuilderHtmlPage.Append(htmlCreator.AddClearfix());
