@@ -663,21 +663,21 @@ namespace Talmerex.VisualExpert.UI.UserControls
         /// <summary>
         /// Set the flag, if hightlightning are show
         /// </summary>
-        /// <param name="myflag"></param>
-        private void SetHighlightingTaggerFlag(bool myflag)
+        /// <param name="isActive"></param>
+        private void SetHighlightingTaggerFlag(bool isActive)
         {
             // Set view property of Tagger with current flags value
             if (editor.Document.Properties.TryGetValue(typeof(HighlightWordTagger), out HighlightWordTagger highlightWordTagger))
             {
-                highlightWordTagger.flag = myflag;
+                highlightWordTagger.IsActive = isActive;
             }
         }
 
-        private void SetHighlightingLineTaggerFlag(bool myflag)
+        private void SetHighlightingLineTaggerFlag(bool isActive)
         {
             if (editor.Document.Properties.TryGetValue(typeof(HighlightLineTagger), out HighlightLineTagger highlightLineTagger))
             {
-                highlightLineTagger.flag = myflag;
+                highlightLineTagger.IsActive = isActive;
             }
         }
 

@@ -75,7 +75,7 @@ namespace Talmerex.VisualExpert.UI.SourceCodeView.HighlightWord
         /// <summary>
         /// While false, GetTags returns no tags at all, whichever mode is set.
         /// </summary>
-        public bool flag = false;
+        public bool IsActive = false;
 
         /// <summary>
         /// Gets the tags.
@@ -89,7 +89,7 @@ namespace Talmerex.VisualExpert.UI.SourceCodeView.HighlightWord
         public override System.Collections.Generic.IEnumerable<ActiproSoftware.Text.Tagging.TagSnapshotRange<HighlightWordTag>> GetTags(ActiproSoftware.Text.NormalizedTextSnapshotRangeCollection snapshotRanges, object parameter)
         {
             // GetTags is an iterator, so none of this runs until the editor enumerates the result.
-            if (this.flag)
+            if (this.IsActive)
             {
                 if (IsTextSearchInAction)
                 {
@@ -177,7 +177,7 @@ namespace Talmerex.VisualExpert.UI.SourceCodeView.HighlightWord
 
         /// <summary>
         /// Marks the whole current snapshot as changed, so the editor asks for tags again after the
-        /// flag, mode or inputs change.
+        /// IsActive flag, mode or inputs change.
         /// </summary>
         public void ApplyHighlighting()
         {

@@ -30,7 +30,7 @@ namespace Talmerex.VisualExpert.UI.SourceCodeView.PerformanceProfiling
 
         public void SetPerfProfileLineHighlight(List<VEItemUIPerf> performanceLines, VEItemUI container)
         {
-            // The list and container are replaced together. Nothing is tagged until flag is true.
+            // The list and container are replaced together. Nothing is tagged until IsActive is true.
             PerformanceLines = performanceLines;
             Container = container;
         }
@@ -38,10 +38,10 @@ namespace Talmerex.VisualExpert.UI.SourceCodeView.PerformanceProfiling
         /// Gates all tagging. While it is false, GetTags yields nothing whatever PerformanceLines
         /// holds.
         /// </summary>
-        public bool flag = false;
+        public bool IsActive = false;
         public override IEnumerable<TagSnapshotRange<HighlightLineTag>> GetTags(NormalizedTextSnapshotRangeCollection snapshotRanges, object parameter)
         {
-            if (flag == true)
+            if (IsActive == true)
             {
                 if (snapshotRanges != null && (0 < PerformanceLines.Count))
                 {
@@ -105,7 +105,7 @@ namespace Talmerex.VisualExpert.UI.SourceCodeView.PerformanceProfiling
         }
 
         /// <summary>
-        /// Invalidates the whole snapshot so the editor re-queries tags. Set flag and the lines
+        /// Invalidates the whole snapshot so the editor re-queries tags. Set IsActive and the lines
         /// before calling it.
         /// </summary>
         public void ApplyHighlighting()
