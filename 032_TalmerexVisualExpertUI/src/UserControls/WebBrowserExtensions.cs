@@ -14,16 +14,16 @@ namespace Talmerex.VisualExpert.UI.UserControls
             if (field == null)
                 return;
 
-            object obj = field.GetValue(webBrowser);
-            if (obj == null)
+            object axBrowser = field.GetValue(webBrowser);
+            if (axBrowser == null)
                 return;
 
             // Sets the COM Silent property late-bound, so the interop type never has to be
             // referenced.
-            obj.GetType().InvokeMember("Silent",
+            axBrowser.GetType().InvokeMember("Silent",
                                        BindingFlags.SetProperty,
                                        null,
-                                       obj,
+                                       axBrowser,
                                        new object[] { hide });
         }
     }

@@ -315,19 +315,19 @@ namespace Talmerex.VisualExpert.UI.Views
         private static void SendDataUsingWebClient(NameValueCollection param, string url)
         {
             WebClient client = new WebClient();
-            bool flag = false;
+            bool sendFailed = false;
             try
             {
                 byte[] rtn = client.UploadValues(url, param);
                 if (rtn == null)
-                    flag = true;
+                    sendFailed = true;
                 else
                 {
                     string outputstring = System.Text.Encoding.ASCII.GetString(rtn);
                     if (string.IsNullOrWhiteSpace(outputstring))
-                        flag = true;
+                        sendFailed = true;
                     else if (outputstring.ToUpperInvariant() == "KO")
-                        flag = true;
+                        sendFailed = true;
                 }
             }
             catch (WebException wex)
@@ -340,7 +340,7 @@ namespace Talmerex.VisualExpert.UI.Views
                     MessageBoxButton.OK, MessageBoxImage.Error);
                 return;
             }
-            if (flag)
+            if (sendFailed)
             {
                 System.Windows.MessageBox.Show(Talmerex.VisualExpert.UI.Globalization.TranslationManager.Instance.
                     Translate("VEU_SendInvitation_Error").ToString(),

@@ -117,10 +117,10 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
               ss.IsSourceCodeLocationUpdated = true;
                 {
                     this.Engine.CurrentProject.SaveSourceCodeLocation(ss);
-                    var obj = (WPFConsole.MainWindow)Application.Current.MainWindow;
-                    if (obj != null)
+                    var mainWindow = (WPFConsole.MainWindow)Application.Current.MainWindow;
+                    if (mainWindow != null)
                     {
-                        obj.CachingManager.CleanAll();
+                        mainWindow.CachingManager.CleanAll();
                     }
                 }
             }
