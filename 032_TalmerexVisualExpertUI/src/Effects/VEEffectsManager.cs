@@ -537,8 +537,7 @@ public class VEEffectsManager {
 		// smaller than its target is placed against. A negative spotlight X shifts the anchor
 		// right by that amount.
 		if (!referenceElementSize.IsEmpty) {
-			const int temp = 0;
-			if (spotLighterPosition.X < temp) {
+			if (spotLighterPosition.X < 0) {
 				topLeft.X = topLeft.X - spotLighterPosition.X;
 			}
 			if (referenceElementWidth > referenceElementSize.Width)

@@ -1976,8 +1976,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                         {
                             if (treeview != null)
                             {
-                                var tmp = X.GetAllMacroUI();
-                                treeview.RemoveItemsFromSearchCollection(tmp);
+                                treeview.RemoveItemsFromSearchCollection(X.GetAllMacroUI());
                             }
 
                             X.RemoveAllMacroUIs();

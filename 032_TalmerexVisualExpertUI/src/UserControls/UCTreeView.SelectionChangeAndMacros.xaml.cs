@@ -249,11 +249,10 @@ namespace Talmerex.VisualExpert.UI.UserControls
         public void ExecuteDefaultMacros()
         {
             List<VEItemUI> lstItems = VeItemsSeleted.ToList();
-            bool b = lstItems.All(X => X.Children.ToList().Exists(a => a is VEItemMacroUI) == false);
             // This acts as a toggle. When no selected item has macro children, the defaults run;
             // otherwise the existing results are unloaded. An empty selection counts as having no
             // macro children, so the defaults run.
-            if (b)
+            if (lstItems.All(X => X.Children.ToList().Exists(a => a is VEItemMacroUI) == false))
             {
                 this.ExecuteMacros();
             }

@@ -2066,7 +2066,7 @@ namespace Talmerex.VisualExpert.UI.Views
         public static string ToBase64_NoBreaks(Stream stream)
         {
             Byte[] inArray = new byte[stream.Length];
-            long num = stream.Read(inArray, 0, (int)stream.Length);
+            stream.Read(inArray, 0, (int)stream.Length);
             stream.Close();
             return Convert.ToBase64String(inArray, 0, inArray.Length, System.Base64FormattingOptions.None);
         }
