@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.UI.Views
         /// <summary>
         /// Holds a separate builder parsed from the same input string.
         /// </summary>
-        private SqlConnectionStringBuilder _tempstring;
+        private SqlConnectionStringBuilder _originalConnectionBuilder;
         private MainWindow _mainController = WPFConsole.MainWindow.Controller;
         #region Events
         /// <summary>
@@ -132,7 +132,7 @@ namespace Talmerex.VisualExpert.UI.Views
         {
             // Both builders parse the input string, so an invalid string throws here, before the
             // window is built.
-            _tempstring = new SqlConnectionStringBuilder(objSqlString);
+            _originalConnectionBuilder = new SqlConnectionStringBuilder(objSqlString);
             objSqlStrings = new SqlConnectionStringBuilder(objSqlString);
             // A timeout of 15 seconds or less is raised to 30. For example, 15 becomes 30, 20
             // stays 20, and 0 becomes 30.

@@ -20,7 +20,7 @@ namespace Talmerex.VisualExpert.UI.Views
         /// <summary>
         /// Holds a separate builder parsed from the same input string.
         /// </summary>
-        private SqlConnectionStringBuilder _tempstring;
+        private SqlConnectionStringBuilder _originalConnectionBuilder;
         private MainWindow _mainController = WPFConsole.MainWindow.Controller;
         #region Properties
         /// <summary>
@@ -80,7 +80,7 @@ namespace Talmerex.VisualExpert.UI.Views
         {
             // An invalid connection string throws here, before the window is built. Unlike the
             // project dialog, the timeout is not adjusted.
-            _tempstring = new SqlConnectionStringBuilder(objSqlString);
+            _originalConnectionBuilder = new SqlConnectionStringBuilder(objSqlString);
             objSqlStrings = new SqlConnectionStringBuilder(objSqlString);
             OriginalConnectionString = objSqlStrings.ConnectionString;
             InitializeComponent();

@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.UI.Views
         /// <summary>
         /// Holds a separate builder parsed from the same input string.
         /// </summary>
-        private SqlConnectionStringBuilder _tempstring;
+        private SqlConnectionStringBuilder _originalConnectionBuilder;
         private MainWindow _mainController = WPFConsole.MainWindow.Controller;
         #region Properties
         /// <summary>
@@ -93,7 +93,7 @@ namespace Talmerex.VisualExpert.UI.Views
         public EditSQLConnection(string objSqlString)
         {
             // An invalid connection string throws here. The timeout is left as given.
-            _tempstring = new SqlConnectionStringBuilder(objSqlString);
+            _originalConnectionBuilder = new SqlConnectionStringBuilder(objSqlString);
             objSqlStrings = new SqlConnectionStringBuilder(objSqlString);
             OriginalConnectionString = objSqlStrings.ConnectionString;
             InitializeComponent();
