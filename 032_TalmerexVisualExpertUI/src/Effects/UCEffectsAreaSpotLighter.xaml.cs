@@ -430,7 +430,7 @@ namespace Talmerex.VisualExpert.UI.Effects
 
             // Converts the target's top-left corner into the covered element's coordinates. These
             // are the same coordinates the overlay geometry is drawn in.
-            System.Windows.Point pEle1 = (Point)element.TranslatePoint(new Point(0, 0), ElementToBeCovered);
+            System.Windows.Point pEle1 = element.TranslatePoint(new Point(0, 0), ElementToBeCovered);
 
             double width = element.ActualWidth;
             double height = element.ActualHeight;

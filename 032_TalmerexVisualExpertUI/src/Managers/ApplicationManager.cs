@@ -320,7 +320,7 @@ namespace Talmerex.VisualExpert.UI.Managers
             // The bitmap is sized to the primary screen at 96 DPI. On a scaled display or a larger
             // window, the capture can be cropped or leave empty areas.
             var bitmap = new System.Windows.Media.Imaging.RenderTargetBitmap(
-                (int)System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width, (int)System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height,
+                System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height,
                 96,  // WPF's standard resolution is 96.
                 96,  // Ditto.
                 PixelFormats.Pbgra32);

@@ -599,9 +599,9 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 QualityIssuesTooltip = string.Format(TranslationManager.Instance.Translate("VEU_CodeInspection_KeyIndicatorToolTip").ToString(), QualityIssues, TranslationManager.Instance.Translate("VEU_CodeInspection_QualityIssues").ToString());
                 MaintainabilityBackgroundColor = maintainabilityBackgroundColor;
                 MaintainabilityToolTip = SetToolTip(MaintainabilityLetterIndicator);
-                // Cast to decimal before dividing so the percentage is scaled exactly, then
+                // The decimal percentage is divided so it is scaled exactly, then
                 // converted to double for the gauge. For example, 37 becomes 0.37.
-                Percent = Convert.ToDouble((decimal)codeRulesSummary.CalculateCommentPercentage() / 100);
+                Percent = Convert.ToDouble(codeRulesSummary.CalculateCommentPercentage() / 100);
 
                 #region Severity Collection
                 SeverityCollection = new List<DataPoint>();

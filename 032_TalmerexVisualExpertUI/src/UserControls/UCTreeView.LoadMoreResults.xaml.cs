@@ -70,7 +70,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     // click just scrolls.
                     if (item is VEItemMacroUI)
                     {
-                        VEItemMacroUI newItem = (VEItemMacroUI)item as VEItemMacroUI;
+                        VEItemMacroUI newItem = (VEItemMacroUI)item;
                         newItem.LoadAllResultCMD.Execute(null);
                         // The handler is removed before it is added, so repeated clicks on the same
                         // node keep a single subscription.

@@ -117,11 +117,11 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 {
                     // A root item is removed only when another root remains; the last root is
                     // never deleted.
-                    if (RootItems.Contains((VEItemUI)item))
+                    if (RootItems.Contains(item))
                         if (RootItems.Count > 1)
                         {
-                            int currentIndex = RootItems.IndexOf((VEItemUI)item);
-                            RootItems.Remove((VEItemUI)item);
+                            int currentIndex = RootItems.IndexOf(item);
+                            RootItems.Remove(item);
                             // Same clamp as for children: keep the removed root's index if it
                             // still exists, otherwise fall back to the new last root. Example: 3
                             // roots, removing index 2 leaves newindex 1, so root 1 is selected.
@@ -143,7 +143,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
 
                     return;
                 }
-                index = parentVE.Children.IndexOf((VEItemUI)item);
+                index = parentVE.Children.IndexOf(item);
 
                 // Looked up before the removal, because the parent may be detached once its last
                 // child goes, and then it can no longer be found from the roots.
@@ -155,7 +155,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 // When the only root holds a parent whose single child is this item, removal is
                 // refused if no group above the parent is found, or if that group is itself a root
                 // macro node. The tree is then left unchanged.
-                if (RootItems.Count == 1 && parentVE.Children.Count == 1 && parentVE.Children.Contains((VEItemUI)item))
+                if (RootItems.Count == 1 && parentVE.Children.Count == 1 && parentVE.Children.Contains(item))
                 {
                     if (parentVEHasChild == null)
                         return;
@@ -163,7 +163,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                         return;
                 }
 
-                parentVE.Children.Remove((VEItemUI)item);
+                parentVE.Children.Remove(item);
                 if (parentVE.Children.Count > 0 && parentVE is VEItemMacroUI)
                 {
                     // After removal, Children.Count - 1 is the last valid index; when the removed
@@ -287,7 +287,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 if (container.GetVEItems().Contains(parent))
                     return container;
 
-                if (container.Children.Contains((VETreeviewItem)parent))
+                if (container.Children.Contains(parent))
                     return container;
 
                 VETreeviewItem returnValue = this.GetUpperlevelParent(container, parent);

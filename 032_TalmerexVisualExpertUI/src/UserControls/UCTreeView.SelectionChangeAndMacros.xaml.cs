@@ -137,7 +137,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     {
                         // The parent is recorded only for nested nodes. A top-level item's
                         // container parent is the TreeView itself, which is not a TreeViewItem.
-                        ItemsControl parentItem = ItemsControl.ItemsControlFromItemContainer(tree) as ItemsControl;
+                        ItemsControl parentItem = ItemsControl.ItemsControlFromItemContainer(tree);
                         if (parentItem != null)
                             if (!(parentItem is TreeView))
                                 ParentItem = parentItem as TreeViewItem;
@@ -834,7 +834,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                     VETreeviewItem lastItemInTree = null;
                     // When the last child is itself a macro result, it is the target. Otherwise
                     // the search descends to the deepest last node.
-                    VETreeviewItem lastRootNode = impactAnalysisMacroUI.Children.LastOrDefault() as VETreeviewItem;
+                    VETreeviewItem lastRootNode = impactAnalysisMacroUI.Children.LastOrDefault();
                     if (lastRootNode is VEItemMacroUI)
                     {
                         lastItemInTree = lastRootNode;
@@ -866,7 +866,7 @@ namespace Talmerex.VisualExpert.UI.UserControls
                 // node throws inside the try, is logged, and gives null.
                 if (lastRootNode.Children.Count > 0 && lastRootNode.ItemNodeType != ItemNodeType.LimitedResult)
                 {
-                    lastItemInTreeView = GetLastItemInResult(lastRootNode.Children.LastOrDefault() as VETreeviewItem);
+                    lastItemInTreeView = GetLastItemInResult(lastRootNode.Children.LastOrDefault());
                 }
                 else
                 {

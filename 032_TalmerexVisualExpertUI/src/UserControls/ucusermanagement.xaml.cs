@@ -210,7 +210,7 @@ namespace Talmerex.VisualExpert.UI.UserControls {
                     // Rights is set on the row as well as sent to the engine, so the in-memory row
                     // keeps the same mask that was saved.
                     projectPermission.Rights = (int)permission;
-                    Controller.Engine.Users.UpdateVEProjectPermission((VEAPIPermission)permission, projectPermission.UserId, projectPermission.ProjectId);
+                    Controller.Engine.Users.UpdateVEProjectPermission(permission, projectPermission.UserId, projectPermission.ProjectId);
                 }
 
             } catch (Exception ex) {
@@ -240,7 +240,7 @@ namespace Talmerex.VisualExpert.UI.UserControls {
                             userPermission.CanCreateProject = userPermission.CanApproveUser = userPermission.CanRejectUser = userPermission.CanDeleteUser = userPermission.CanChangeRepoSettings = true;
                         }
                     }
-                    Controller.Engine.Users.UpdateUserPermission((VEUser)userPermission);
+                    Controller.Engine.Users.UpdateUserPermission(userPermission);
                 }
                 // Users is replaced by a fresh list after every save, so row objects held before
                 // this call no longer belong to the grid.

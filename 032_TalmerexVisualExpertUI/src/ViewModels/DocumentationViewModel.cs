@@ -242,7 +242,7 @@ namespace Talmerex.VisualExpert.UI.ViewModels
                 bool? result = objStyleWindow.ShowDialog();
                 if (result == false)
                 {
-                    StyleList = ((MainWindow)MainWindow.Controller).Engine.Documentation.GetAllReportStyleOptions();
+                    StyleList = MainWindow.Controller.Engine.Documentation.GetAllReportStyleOptions();
                     if(SelectedStyle == null && PrevSelectedStyle != null)
                     {
                         SelectedStyle = StyleList.FirstOrDefault(x => x.StyleName == PrevSelectedStyle.StyleName);
@@ -660,7 +660,7 @@ namespace Talmerex.VisualExpert.UI.ViewModels
                 DocumentationType = DocumentationTypes.FirstOrDefault(x => x == docSettings.Format.ToString()); ;
                 SelectedDocumentationContent = GetDocumentationContent(docSettings.Content);
 
-                StyleList = ((MainWindow)MainWindow.Controller).Engine.Documentation.GetAllReportStyleOptions();
+                StyleList = MainWindow.Controller.Engine.Documentation.GetAllReportStyleOptions();
                 // A saved style name that is no longer in the list falls back to the first style,
                 // or to null when the list is empty.
                 if (!string.IsNullOrWhiteSpace(docSettings.StyleName))
@@ -732,7 +732,7 @@ namespace Talmerex.VisualExpert.UI.ViewModels
                 SelectedDocumentationContent = GetDocumentationContent(docSettings.Content);
 
                 if (MainWindow.Controller != null)
-                    StyleList = ((MainWindow)MainWindow.Controller).Engine.Documentation.GetAllReportStyleOptions();
+                    StyleList = MainWindow.Controller.Engine.Documentation.GetAllReportStyleOptions();
                 if (!string.IsNullOrWhiteSpace(docSettings.StyleName))
                 {
                     var selectedStyle = StyleList.FirstOrDefault(x => x.StyleName == docSettings.StyleName);
@@ -1263,7 +1263,7 @@ namespace Talmerex.VisualExpert.UI.ViewModels
         /// </summary>
         public void UpdateSelectedStyleForTour(string styleName)
         {
-            StyleList = ((MainWindow)MainWindow.Controller).Engine.Documentation.GetAllReportStyleOptions();
+            StyleList = MainWindow.Controller.Engine.Documentation.GetAllReportStyleOptions();
 
             if (StyleList.Count == 0)
                 return;

@@ -134,7 +134,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 if (diagramManager.Controller != null)
                 {
                     diagramManager.Controller.SplashScreenViewModel.WaitIndicatorMessage = TranslationManager.Instance.Translate("VEU_DiagramEditorClose_WaitIndicator_Message").ToString();
-                    ((MainWindow)diagramManager.Controller).ShowWaitIndicator(true);
+                    diagramManager.Controller.ShowWaitIndicator(true);
                 }
 
                 this.Hide();

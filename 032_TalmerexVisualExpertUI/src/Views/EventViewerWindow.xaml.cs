@@ -403,7 +403,7 @@ namespace Talmerex.VisualExpert.UI.Views
 
                 using (var bitmap = new System.Drawing.Bitmap(stream))
                 {
-                    string image64 = UIHelper.BitmapClass.ToBase64String((System.Drawing.Bitmap)bitmap, System.Drawing.Imaging.ImageFormat.Png);
+                    string image64 = UIHelper.BitmapClass.ToBase64String(bitmap, System.Drawing.Imaging.ImageFormat.Png);
 
                     return "data:image/png;base64," + image64;
                 }

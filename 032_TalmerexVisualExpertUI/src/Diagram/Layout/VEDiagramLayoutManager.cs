@@ -601,7 +601,7 @@ public class VEDiagramLayoutManager
         DevExpress.Xpf.Diagram.DiagramItem itemSelect = GetDiagramItemToBeSelected(items);
         if (itemSelect != null)
         {
-            (diagramControl as VEDiagramControl).BringDiagramControlIntoView(itemSelect as DevExpress.Xpf.Diagram.DiagramItem);
+            (diagramControl as VEDiagramControl).BringDiagramControlIntoView(itemSelect);
             diagramControl.SelectItem(itemSelect);
             if (diagramManager.Controller != null)
                 diagramManager.Controller.Dispatcher.Invoke(() => System.Windows.Input.CommandManager.InvalidateRequerySuggested());

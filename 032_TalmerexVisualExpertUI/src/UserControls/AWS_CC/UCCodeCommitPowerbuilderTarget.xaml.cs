@@ -126,7 +126,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.AWS_CC
                 window.SelectedRepository = SelectedRepository;
                 window.SelectedBranch = SelectedBranch;
 
-                window.SourceCodeLocationCodeCommit = (VESourceCodeLocationCodeCommit)SourceCodeLocationCodeCommit;
+                window.SourceCodeLocationCodeCommit = SourceCodeLocationCodeCommit;
 
                 window.Owner = Window.GetWindow(this.Parent) as CreateProjectWizardV2;
 

@@ -673,7 +673,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.PowerBuilder
             #region Finding Node exists in e List OR Children..so return SubItems of current model
             if (veItem is WorkSpaceUI)
             {
-                var reSubItems = (veItem as WorkSpaceUI).Targets as ObservableCollection<TargetUI>;
+                var reSubItems = (veItem as WorkSpaceUI).Targets;
                 if (!(reSubItems.Count > 0))
                 {
                     // A workspace with no targets shows only its own row, which the increment
