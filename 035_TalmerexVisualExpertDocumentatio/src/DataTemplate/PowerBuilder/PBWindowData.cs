@@ -23,7 +23,7 @@ namespace Talmerex.VisualExpert.DocumentationV3.DataTemplate.PowerBuilder
         /// Other code matches templates by this id, so it must stay distinct from other templates'
         /// ids, such as the code review template's 75.
         /// </summary>
-        public static VEDataTemplateType GlobalId = (VEDataTemplateType)1;
+        public static VEDataTemplateType GlobalId = VEDataTemplateType.PBWindowData;
 
         public PBWindowData()
         {
