@@ -232,13 +232,13 @@ namespace Talmerex.VisualExpert.UI.UserControls.Project
             var content = TranslationManager.Instance.Translate("VEU_CompletedAnalysis").ToString();
             string image = packUrl + "/Images/Settings/Status_completed.png";
 
-            if (item.Severity == 1)
+            if (item.Severity == (int)TraceLevel.Error)
             {
                 image = packUrl + "/Images/Settings/Status_abort.png";
                 content = TranslationManager.Instance.Translate("VEU_AbortedAnalysis").ToString();
             }
 
-            if (item.Severity == 2)
+            if (item.Severity == (int)TraceLevel.Warning)
             {
                 image = packUrl + "/Images/Settings/Status_error.png";
                 content = TranslationManager.Instance.Translate("VEU_WarninginAnalysis").ToString();
