@@ -267,10 +267,10 @@ namespace Talmerex.VisualExpert.UI.Views
         {
             switch (CommandNeedToExeute)
             {
-                case 1:
+                case (int)DiagramEditorState.New:
                     this.diagramControlEditor.Commands.Execute(DevExpress.Diagram.Core.DiagramCommandsBase.NewFileCommand, null);
                     break;
-                case 2:
+                case (int)DiagramEditorState.Open:
                     this.diagramControlEditor.Commands.Execute(DevExpress.Diagram.Core.DiagramCommandsBase.OpenFileCommand, null);
                     break;
                 default:
