@@ -266,9 +266,9 @@ namespace Talmerex.VisualExpert.DocumentationV3
                 {
                     // Each macro is cloned so that the executor's copy and its cache reset stay
                     // apart from the instances the report hands out.
-                    var tmp = itemMacro.Clone();
-                    context.Executor.AddMacro(tmp);
-                    tmp.ResetCaching();
+                    var macroCopy = itemMacro.Clone();
+                    context.Executor.AddMacro(macroCopy);
+                    macroCopy.ResetCaching();
                 }
                 var projectName = context.Engine.CurrentProject.ProjectName;
 

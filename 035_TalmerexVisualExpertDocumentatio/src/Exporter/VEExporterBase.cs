@@ -88,10 +88,10 @@ public abstract class VEExporterBase
         var clone = result.Clone();
         if (clone is VEIReportSetting)
         {
-            var v = (VEIReportSetting)clone;
+            var reportSetting = (VEIReportSetting)clone;
             // Reports that carry a setting get the shared setting instance, not a copy, so a
             // setting must not be changed per page.
-            v.SetSetting(FindSettings(v.SettingId));
+            reportSetting.SetSetting(FindSettings(reportSetting.SettingId));
         }
         
         clone.Config = Config;

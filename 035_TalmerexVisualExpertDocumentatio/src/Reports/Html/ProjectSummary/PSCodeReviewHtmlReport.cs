@@ -390,10 +390,10 @@ namespace Talmerex.VisualExpert.DocumentationV3.Reports.Html.ProjectSummary
                     // Check for existing key or Add new
                     if (componentsPerProject.ContainsKey(schemaNode))
                     {
-                        int tmp = componentsPerProject[schemaNode];
-                        tmp += schemaNode.Children.Count;
+                        int componentCount = componentsPerProject[schemaNode];
+                        componentCount += schemaNode.Children.Count;
 
-                        componentsPerProject[schemaNode] = tmp;
+                        componentsPerProject[schemaNode] = componentCount;
                     }
                     else
                     {
