@@ -108,8 +108,7 @@ namespace Talmerex.VisualExpert.UI.Views
             List<VEItemUI> result = new List<VEItemUI>();
             foreach (VEItemUI ve in ves)
             {
-                VEItemUI temp = Clone(ve);
-                result.Add(temp);
+                result.Add(Clone(ve));
             }
             return result;
         }
