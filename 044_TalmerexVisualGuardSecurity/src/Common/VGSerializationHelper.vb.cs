@@ -191,7 +191,7 @@ namespace Talmerex.VisualGuard.Security.Common
 
 		internal static DateTime GetDateTime(SerializationInfo info, string attrName)
 		{
-			long ticks = (long)info.GetInt64(attrName);
+			long ticks = info.GetInt64(attrName);
 			if (ticks == 0)
 			{
 				return DateTime.MinValue;

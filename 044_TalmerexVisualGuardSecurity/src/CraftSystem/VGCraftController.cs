@@ -236,7 +236,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem {
 				// The cast with "as" gives null when the module manager returns another response
 				// type. Setting RequestId on it then throws, the catch traces it, and the null
 				// check below turns it into a Failure response.
-				result = this.IdentityModuleManager.Authenticate(credential, out module) as VGAuthentificationModuleResponse;
+				result = this.IdentityModuleManager.Authenticate(credential, out module);
 				result.RequestId = authRequest.RequestId;
 			}
 			catch (Exception ex) {
@@ -291,7 +291,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem {
 							VGMFAConfigurationInformation mfaGlobalConfig = this.MFAHelper.GetMFAModuleConfiguration();
 							VGMFAContext mfaContext = new VGMFAContext(authRequest, result, principal, this, mfaGlobalConfig);
 							//Evaluate rules for user.
-							result = this.AuthenticationHelper.EvaluateMFA(mfaContext) as VGAuthentificationModuleResponse;
+							result = this.AuthenticationHelper.EvaluateMFA(mfaContext);
 
 							// The request is stored only while MFA is still pending. A later
 							// VGMFACredentialRequest carrying this RequestId finds it again

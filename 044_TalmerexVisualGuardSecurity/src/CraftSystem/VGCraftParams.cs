@@ -72,7 +72,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
             int intKey = (int)key;
             if (_params.ContainsKey((int)key))
             {
-                _params[(int)intKey] = paramInStorage;
+                _params[intKey] = paramInStorage;
             }
             else
             {

@@ -488,7 +488,7 @@ namespace Talmerex.VisualGuard.Security.Group
 
             foreach (VGCommonProfileValue value in _profileValueCollection)
             {
-                info._profileValueCollection.Add((VGCommonProfileValue)value.Clone());
+                info._profileValueCollection.Add(value.Clone());
             }
             return info;
         }

@@ -33,7 +33,7 @@ namespace Talmerex.VisualGuard.Security.Group
         {
             // groupId is read after the base constructor has filled _serializationValues from the
             // stream.
-            GroupId = (Guid)_serializationValues.GetValue<Guid>( "groupId" );
+            GroupId = _serializationValues.GetValue<Guid>( "groupId" );
         }
         #endregion
         #region ISerializable Members

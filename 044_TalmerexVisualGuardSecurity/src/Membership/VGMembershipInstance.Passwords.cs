@@ -33,7 +33,7 @@ namespace Talmerex.VisualGuard.Security.Membership
             paramsCustomCredential.Set(VGCraftFinderSubParams.GetCredential(credential));
             VGCraftCustomAction<VGCraftCustomActionUser> action = new VGCraftCustomAction<VGCraftCustomActionUser>(VGCraftCustomActionUser.GetPasswordQuestion, paramsCustomCredential);
             VGICraftCustomAction<VGCraftCustomActionUser> actionOut = this.Runtime.CraftSystem.MakeCustomActionUser(action);
-            return (string)actionOut.ParamsReturn.Get<string>(VGCraftFinderParamType.String);
+            return actionOut.ParamsReturn.Get<string>(VGCraftFinderParamType.String);
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace Talmerex.VisualGuard.Security.Membership
             paramsCustomCredential.Set(VGCraftFinderSubParams.GetStringEncrypted(answer));
             VGCraftCustomAction<VGCraftCustomActionUser> actionGetPasswordQuestion = new VGCraftCustomAction<VGCraftCustomActionUser>(VGCraftCustomActionUser.ChangePasswordByAnswer, paramsCustomCredential);
             VGICraftCustomAction<VGCraftCustomActionUser> actionOut = this.Runtime.CraftSystem.MakeCustomActionUser(actionGetPasswordQuestion);
-            VGPasswordModificationStatus ret = (VGPasswordModificationStatus)actionOut.ParamsReturn.Get<VGPasswordModificationStatus>(VGCraftFinderParamType.VGPasswordModificationStatus);
+            VGPasswordModificationStatus ret = actionOut.ParamsReturn.Get<VGPasswordModificationStatus>(VGCraftFinderParamType.VGPasswordModificationStatus);
 
             return new VGPasswordModificationState(ret);
         }

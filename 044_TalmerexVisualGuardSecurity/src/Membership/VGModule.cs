@@ -196,7 +196,7 @@ namespace Talmerex.VisualGuard.Security.Membership
                 {
                     // Any failure, such as a module missing from the manager, is traced and
                     // reported as false rather than thrown.
-                    return ((VGModuleInstance)moduleInstance).IsModuleConfigurationSupported(Name);
+                    return moduleInstance.IsModuleConfigurationSupported(Name);
                 }
                 catch (Exception ex)
                 {

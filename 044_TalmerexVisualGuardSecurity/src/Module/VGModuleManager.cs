@@ -146,7 +146,7 @@ namespace Talmerex.VisualGuard.Security.Module
                 {
                     if (module.IsSupportedIdentity(identity))
                     {
-                        vgIdentity = (VGIIdentity) module.IdentityConvertor(identity);
+                        vgIdentity = module.IdentityConvertor(identity);
                         break;
                     }
                 }

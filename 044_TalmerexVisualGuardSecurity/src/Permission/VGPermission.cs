@@ -285,7 +285,7 @@ namespace Talmerex.VisualGuard.Security.Permission
 
             this.name = name;
             this.fullName = fullName;
-            this.attributes = (VGIPermissionAttribute[])attributes;
+            this.attributes = attributes;
             // The collection wraps the same array. The Attributes setter keeps the two in step.
             this.attributeCollection = new VGPermissionAttributeCollection(this.attributes);
             /* This will raise an exception with FxCop, but since we are doing this our self, it is not a problem.

@@ -1202,16 +1202,16 @@ namespace Talmerex.VisualGuard.Security.Role
                     // added before direct permissions, and the first entry for an id wins.
                     for (int i = 0; i < roles.Length; i++)
                     {
-                        if (0 < ((VGGrantedRole)roles[i]).PermissionSets.Count)
+                        if (0 < roles[i].PermissionSets.Count)
                         {
-                            foreach (VGIPermissionSet permSet in ((VGGrantedRole)roles[i]).PermissionSets)
+                            foreach (VGIPermissionSet permSet in roles[i].PermissionSets)
                             {
                                 GetAllPermissions(permSet, permissionsTmp);
                             }
                         }
-                        if (0 < ((VGGrantedRole)roles[i]).Permissions.Count)
+                        if (0 < roles[i].Permissions.Count)
                         {
-                            foreach (VGIGrantedPermission perm in ((VGGrantedRole)roles[i]).Permissions)
+                            foreach (VGIGrantedPermission perm in roles[i].Permissions)
                             {
                                 if (!permissionsTmp.ContainsKey(perm.Id))
                                     permissionsTmp.Add(perm.Id, new VGRuntimePermission(this, perm));

@@ -181,33 +181,33 @@ namespace Talmerex.VisualGuard.Security.Role
         {
             _serializationValues = new VGSerializationVersionning( info );
 
-            this.id = (Guid)_serializationValues.GetValue<Guid>( "id" );
+            this.id = _serializationValues.GetValue<Guid>( "id" );
 
             // Older streams hold one "permissionSet" Guid instead of an array; it is wrapped into
             // a one-element array.
             if( _serializationValues.ContainsKey( "permissionSets" ) == true )
             {
-                this.permissionSets = (Guid[])_serializationValues.GetValue<Guid[]>( "permissionSets" );
+                this.permissionSets = _serializationValues.GetValue<Guid[]>( "permissionSets" );
             }
             else
             {
-                Guid permSet = (Guid)_serializationValues.GetValue<Guid>( "permissionSet" );
+                Guid permSet = _serializationValues.GetValue<Guid>( "permissionSet" );
                 this.permissionSets = new Guid[1]{ permSet };
             }
             
-            this.name = (String)_serializationValues.GetValue<String>( "name" );
-            this.appId = (Guid)_serializationValues.GetValue<Guid>( "appId" );
+            this.name = _serializationValues.GetValue<String>( "name" );
+            this.appId = _serializationValues.GetValue<Guid>( "appId" );
 
-            this.description = (String)_serializationValues.GetValue<String>( "description" );
+            this.description = _serializationValues.GetValue<String>( "description" );
             // Streams may hold a null description; it is normalized to empty so Description is
             // never null after loading.
             if( description == null ) description = String.Empty;
 
-            this.isBuiltIn = (Boolean)_serializationValues.GetValue<Boolean>( "isBuiltIn" );
+            this.isBuiltIn = _serializationValues.GetValue<Boolean>( "isBuiltIn" );
 
             if( _serializationValues.ContainsKey( "originalId" ) == true )
             {
-                this.originalId = (Guid)_serializationValues.GetValue<Guid>( "originalId" );
+                this.originalId = _serializationValues.GetValue<Guid>( "originalId" );
             }
             else
             {
@@ -215,7 +215,7 @@ namespace Talmerex.VisualGuard.Security.Role
             }
             if( _serializationValues.ContainsKey( "copyOf" ) == true )
             {
-                this.copyOf = (Guid)_serializationValues.GetValue<Guid>( "copyOf" );
+                this.copyOf = _serializationValues.GetValue<Guid>( "copyOf" );
             }
             else
             {
@@ -225,11 +225,11 @@ namespace Talmerex.VisualGuard.Security.Role
             }
             if( _serializationValues.ContainsKey( "timeStamp" ) == true )
             {
-                this.timeStamp = (DateTime)_serializationValues.GetValue<DateTime>( "timeStamp" );
+                this.timeStamp = _serializationValues.GetValue<DateTime>( "timeStamp" );
             }
             if( _serializationValues.ContainsKey( "roleProfileValueCollection" ) )
             {
-                ProfileValueCollection = (VGCommonProfileValueCollection)_serializationValues.GetValue<VGCommonProfileValueCollection>( "roleProfileValueCollection" );
+                ProfileValueCollection = _serializationValues.GetValue<VGCommonProfileValueCollection>( "roleProfileValueCollection" );
             }
             else
             {
@@ -385,7 +385,7 @@ namespace Talmerex.VisualGuard.Security.Role
             }
             roleInfo.GrantedPermissions = new VGIGrantedPermission[permissions.Length];
             // The copy target is the array just assigned to the clone through GrantedPermissions.
-            permissions.CopyTo((VGIGrantedPermission[])roleInfo.GrantedPermissions, 0);
+            permissions.CopyTo(roleInfo.GrantedPermissions, 0);
             return roleInfo;
         }
 

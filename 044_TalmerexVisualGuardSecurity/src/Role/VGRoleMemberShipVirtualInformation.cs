@@ -36,7 +36,7 @@ namespace Talmerex.VisualGuard.Security.Role
             _serializationValues = new VGSerializationVersionning( info );
 
             // Only the application id is stored; all other values are constants rebuilt on read.
-            _appId = (Guid)_serializationValues.GetValue<Guid>( "ApplicationId" );
+            _appId = _serializationValues.GetValue<Guid>( "ApplicationId" );
         }
 
         #region ISerializable Members

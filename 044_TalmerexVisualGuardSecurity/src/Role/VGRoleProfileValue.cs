@@ -30,7 +30,7 @@ namespace Talmerex.VisualGuard.Security.Role
         {
             // roleId is read after the base constructor has filled _serializationValues from the
             // stream.
-            RoleId = (Guid)_serializationValues.GetValue<Guid>( "roleId" );
+            RoleId = _serializationValues.GetValue<Guid>( "roleId" );
         }
         #endregion
         #region ISerializable Members

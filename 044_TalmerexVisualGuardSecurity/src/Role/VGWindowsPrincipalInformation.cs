@@ -395,20 +395,20 @@ namespace Talmerex.VisualGuard.Security.Role
         private VGWindowsPrincipalInformation( SerializationInfo info, StreamingContext context )
             :base(info, context)
         {
-            sid = (VGSecurityIdentifier)_serializationValues.GetValue<VGSecurityIdentifier>( "sid" );
-            roles = (VGRoleId[])_serializationValues.GetValue<VGRoleId[]>( "roles" );
+            sid = _serializationValues.GetValue<VGSecurityIdentifier>( "sid" );
+            roles = _serializationValues.GetValue<VGRoleId[]>( "roles" );
             Int64 ticks = _serializationValues.GetValue<Int64>( "creationDate" );
             creationDate = new DateTime( ticks );
-            builtIn = (Boolean)_serializationValues.GetValue<Boolean>( "builtIn" );
-            id = (Guid)_serializationValues.GetValue<Guid>( "id" );
+            builtIn = _serializationValues.GetValue<Boolean>( "builtIn" );
+            id = _serializationValues.GetValue<Guid>( "id" );
             // Missing in older streams; stays null so LastAccountName triggers a name lookup.
             if( _serializationValues.ContainsKey( "lastAccountName" ) == true )
             {
-                lastAccountName = (String)_serializationValues.GetValue<String>( "lastAccountName" );
+                lastAccountName = _serializationValues.GetValue<String>( "lastAccountName" );
             }
             if (_serializationValues.ContainsKey("specialRoles") == true)
             {
-                specialRoles = (VGRoleId[])_serializationValues.GetValue<VGRoleId[]>("specialRoles");
+                specialRoles = _serializationValues.GetValue<VGRoleId[]>("specialRoles");
             }
             else
             {
@@ -417,7 +417,7 @@ namespace Talmerex.VisualGuard.Security.Role
 
             if (_serializationValues.ContainsKey("timeStamp") == true)
             {
-                TimeStamp = (DateTime)_serializationValues.GetValue<DateTime>("timeStamp");
+                TimeStamp = _serializationValues.GetValue<DateTime>("timeStamp");
             }
 
             // Claims are completed after the fields are loaded, because the id and user-name

@@ -94,7 +94,7 @@ namespace Talmerex.VisualGuard.Security.Scripting
 		private VGScript(SerializationInfo info, StreamingContext context)
 		{
             language = (VGLanguages)info.GetValue("language", typeof(VGLanguages));
-            source = (string)info.GetString("source");
+            source = info.GetString("source");
 		}
 	}
 }

@@ -240,7 +240,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                 {
                     if (contextGrantedGroupProfileValue.PropertyValueImageBytes != null)
                     {
-                        valueStr = Convert.ToBase64String((byte[])contextGrantedGroupProfileValue.PropertyValueImageBytes);
+                        valueStr = Convert.ToBase64String(contextGrantedGroupProfileValue.PropertyValueImageBytes);
                     }
                 }
 

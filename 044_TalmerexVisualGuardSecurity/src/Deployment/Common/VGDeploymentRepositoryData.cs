@@ -28,7 +28,7 @@ namespace Talmerex.VisualGuard.Security.Deployment.Common
         /// <value>The display information.</value>
         public override string DisplayInformation
         {
-            get { return (string)"DisplayInformation"; }
+            get { return "DisplayInformation"; }
         }
 
         /// <summary>
