@@ -30,8 +30,7 @@ namespace Talmerex.VisualGuard.Security.ADFS
                 // caught instead of leaving a null type.
                 Type adfsType = Type.GetType("Talmerex.VisualGuard.Security.ADFS.VGAdfsRequest,Talmerex.VisualGuard.Security.ADFS", true);
                 // Passing true also allows a non-public parameterless constructor.
-                object obj = Activator.CreateInstance(adfsType, true);
-                _adfService = (IVGAdfsService)obj;
+                _adfService = (IVGAdfsService)Activator.CreateInstance(adfsType, true);
                 _isSupported = true;
             }
             catch (Exception ex)

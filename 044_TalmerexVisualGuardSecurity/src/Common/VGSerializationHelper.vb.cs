@@ -303,8 +303,7 @@ namespace Talmerex.VisualGuard.Security.Common
 						if (!File.Exists(filePath))
 						{
 							VGTrace.WriteVerbose("Migration path could not be found: " + filePath, ClassName, "GetLegacyDeserializeMethod");
-							string text = string.Format(StringResource.LegacyMigrationNotFound, filePath);
-							throw new VGItemNotFoundException(text);
+							throw new VGItemNotFoundException(string.Format(StringResource.LegacyMigrationNotFound, filePath));
 						}
 						System.Reflection.Assembly assembly = System.Reflection.Assembly.LoadFrom(filePath);
 						Type type = assembly.GetType("Talmerex.VisualGuard.Security.Migration.VGLegacyMigrationHelper", true);

@@ -44,8 +44,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
         {
             // The direct cast throws InvalidCastException if the configured type does not derive
             // from VGRepositoryConnectionBase.
-            VGRepositoryConnectionBase obj = (VGRepositoryConnectionBase)Activator.CreateInstance(GetType(repositoryData.RepositoryConnectionTypeName), new object[] { runtime });
-            return obj;
+            return (VGRepositoryConnectionBase)Activator.CreateInstance(GetType(repositoryData.RepositoryConnectionTypeName), new object[] { runtime });
         }
 
 

@@ -99,8 +99,7 @@ namespace Talmerex.VisualGuard.Security.Common.DataContractSerialization
 				var serializer = _serializationManager.GetSerializer(typeof(object));
 				using (var sm = new MemoryStream(data))
 				{
-					object obj = serializer.ReadObject(sm);
-					return (T)obj;
+					return (T)serializer.ReadObject(sm);
 				}
 			}
 			catch (XmlException xmlEx)
@@ -187,8 +186,7 @@ namespace Talmerex.VisualGuard.Security.Common.DataContractSerialization
 				using (var sm = new MemoryStream(dataNoHeader))
 				{
 					var binDic = XmlDictionaryReader.CreateBinaryReader(sm, XmlDictionaryReaderQuotas.Max);
-					object obj = serializer.ReadObject(binDic);
-					return (T)obj;
+					return (T)serializer.ReadObject(binDic);
 				}
 			}
 			catch (XmlException xmlEx)

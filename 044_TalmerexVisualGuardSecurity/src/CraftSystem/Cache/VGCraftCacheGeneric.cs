@@ -371,8 +371,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Cache
 
             {
                 string spanDuration = _duration.ToString(@"d\.hh\:mm\:ss");
-                string text = string.Format("CleanUp() type: {0}\t Cleaningup of cache started...Items.Count = {1}, duration: {2}", typeof(T).FullName, Count.ToString(), spanDuration);
-                VGTrace.WriteVerbose(text, ClassName, "CleanUp");
+                VGTrace.WriteVerbose(string.Format("CleanUp() type: {0}\t Cleaningup of cache started...Items.Count = {1}, duration: {2}", typeof(T).FullName, Count.ToString(), spanDuration), ClassName, "CleanUp");
                 var duration = Duration;
                 if (duration == TimeSpan.MaxValue)
                 {
