@@ -170,12 +170,12 @@ namespace Talmerex.VisualGuard.Security
             {
                 return;
             }
-            string text2 = "==> " + DateTime.Now.ToString("u") + ": " + text;
+            string entry = "==> " + DateTime.Now.ToString("u") + ": " + text;
             if (text.IndexOf(Environment.NewLine) > 0)
             {
-                text2 = text2 + Environment.NewLine + "<==";
+                entry = entry + Environment.NewLine + "<==";
             }
-            VGTrace.WriteLineIf(true, text2);
+            VGTrace.WriteLineIf(true, entry);
         }
 
         [System.Diagnostics.ConditionalAttribute("TRACE")]
@@ -195,12 +195,12 @@ namespace Talmerex.VisualGuard.Security
             {
                 return;
             }
-            string text2 = "==> " + DateTime.Now.ToString("u") + ": " + text;
+            string entry = "==> " + DateTime.Now.ToString("u") + ": " + text;
             if (text.IndexOf(Environment.NewLine) > 0)
             {
-                text2 = text2 + Environment.NewLine + "<==";
+                entry = entry + Environment.NewLine + "<==";
             }
-            VGTrace.WriteLineIf(true, text2);
+            VGTrace.WriteLineIf(true, entry);
         }
 
         [System.Diagnostics.ConditionalAttribute("TRACE")]
@@ -250,12 +250,12 @@ namespace Talmerex.VisualGuard.Security
             {
                 return;
             }
-            string text2 = "==> " + DateTime.Now.ToString("u") + ": " + text;
+            string entry = "==> " + DateTime.Now.ToString("u") + ": " + text;
             if (text.IndexOf(Environment.NewLine) > 0)
             {
-                text2 = text2 + Environment.NewLine + "<==";
+                entry = entry + Environment.NewLine + "<==";
             }
-            VGTrace.WriteLineIf(true, text2);
+            VGTrace.WriteLineIf(true, entry);
         }
 
         [System.Diagnostics.ConditionalAttribute("TRACE")]
@@ -275,12 +275,12 @@ namespace Talmerex.VisualGuard.Security
             {
                 return;
             }
-            string text2 = "==> " + DateTime.Now.ToString("u") + ": " + text;
+            string entry = "==> " + DateTime.Now.ToString("u") + ": " + text;
             if (text.IndexOf(Environment.NewLine) > 0)
             {
-                text2 = text2 + Environment.NewLine + "<==";
+                entry = entry + Environment.NewLine + "<==";
             }
-            VGTrace.WriteLineIf(true, text2);
+            VGTrace.WriteLineIf(true, entry);
         }
 
         [System.Diagnostics.ConditionalAttribute("TRACE")]
@@ -305,12 +305,12 @@ namespace Talmerex.VisualGuard.Security
             {
                 return;
             }
-            string text2 = "==> " + DateTime.Now.ToString("u") + ": " + text;
+            string entry = "==> " + DateTime.Now.ToString("u") + ": " + text;
             if (text.IndexOf(Environment.NewLine) > 0)
             {
-                text2 = text2 + Environment.NewLine + "<==";
+                entry = entry + Environment.NewLine + "<==";
             }
-            VGTrace.WriteLineIf(true, text2);
+            VGTrace.WriteLineIf(true, entry);
         }
 
         public static Exception TraceException(Exception e)

@@ -22,15 +22,15 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
         {
             // The configured type must have a public constructor taking the runtime as its only
             // argument, or Activator throws.
-            object obj = Activator.CreateInstance(GetType(repositoryData.RepositoryConnectionTypeName), new object[] { runtime });
+            object instance = Activator.CreateInstance(GetType(repositoryData.RepositoryConnectionTypeName), new object[] { runtime });
             // The instance is created before its interface is checked, so a wrong type name still
             // runs that type's constructor.
-            if (!(obj is VGICraftConnectionClientProvider))
+            if (!(instance is VGICraftConnectionClientProvider))
             {
                 throw new Exception(string.Format("The object {0} not suppoted VGICraftConnectionClientProvider", repositoryData.RepositoryConnectionTypeName));
             }
 
-            VGICraftConnectionClientProvider providerInstance = (VGICraftConnectionClientProvider)obj;
+            VGICraftConnectionClientProvider providerInstance = (VGICraftConnectionClientProvider)instance;
             VGICraftConnection vgCraftConnection = providerInstance.GetCraftConnection();
             return vgCraftConnection;
         }

@@ -115,50 +115,50 @@ namespace Talmerex.VisualGuard.Security.IdentityServer
 			{
 				stopwatch.Reset();
 				stopwatch.Start();
-				object obj = VGSerializationHelper.Internal.Deserialize<object>(stream, false);
+				object deserialized = VGSerializationHelper.Internal.Deserialize<object>(stream, false);
 				stopwatch.Stop();
 				VGTrace.WriteVerbose("Time taken for deserializing bytes to object:" + stopwatch.Elapsed, ClassName, nameof(Deserialize));
 
-				if (isDecryptionRequired || obj is VGExtendedSerializeObject)
+				if (isDecryptionRequired || deserialized is VGExtendedSerializeObject)
 				{
 					stopwatch.Reset();
 					stopwatch.Start();
 
-					if (obj is VGCryptoCapsule)
+					if (deserialized is VGCryptoCapsule)
 					{
-						VGCryptoCapsule capsule = (VGCryptoCapsule)obj;
+						VGCryptoCapsule capsule = (VGCryptoCapsule)deserialized;
 						capsule.Decrypt(runtime.Cache.CryptoManager);
-						obj = capsule.Value;
+						deserialized = capsule.Value;
 					}
 
-						if (obj is VGExtendedSerializeObject)
+						if (deserialized is VGExtendedSerializeObject)
 						{
-							VGExtendedSerializeObject state = obj as VGExtendedSerializeObject;
+							VGExtendedSerializeObject state = deserialized as VGExtendedSerializeObject;
 							try
 							{
 								if (state != null)
 								{
 									VGExtendedSerializeManager extendedManager = new VGExtendedSerializeManager();
-									obj = extendedManager.Get(state);
+									deserialized = extendedManager.Get(state);
 
-									if (obj == null)
+									if (deserialized == null)
 									{
 										VGTrace.WriteVerbose("The Extended Serializer Get returns NULL in Deserialze method of Identity Server");
-										obj = state.Object;
+										deserialized = state.Object;
 									}
 
 								}
 							}
 							catch (Exception ex)
 							{
-								obj = state.Object;
+								deserialized = state.Object;
 								VGTrace.TraceException(ex);
 							}
 							
 						}
-					if (obj is Exception)
+					if (deserialized is Exception)
 					{
-						Exception exception = (Exception)obj;
+						Exception exception = (Exception)deserialized;
 						if (exception is VGAdministrationException)
 						{
 							throw exception;
@@ -171,7 +171,7 @@ namespace Talmerex.VisualGuard.Security.IdentityServer
 					VGTrace.WriteVerbose("Time taken for decrypting object with crypto:" + stopwatch.Elapsed, ClassName, nameof(Deserialize));
 				}
 
-				return (T)obj;
+				return (T)deserialized;
 			}
 		}
 	}

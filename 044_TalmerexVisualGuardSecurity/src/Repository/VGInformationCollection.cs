@@ -284,14 +284,14 @@ namespace Talmerex.VisualGuard.Security.Repository
                 PropertyInfo property = e.Item.GetType().GetProperty(propertyName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.IgnoreCase);
                 if (property == null)
                     continue;
-                string text = Convert.ToString(property.GetValue(e.Item, null));
-                if (text == null)
+                string propertyText = Convert.ToString(property.GetValue(e.Item, null));
+                if (propertyText == null)
                     continue;
                 foreach (string value in valuesToMatch)
                 {
                     bool match = useValueAsRegEx
-                        ? Regex.IsMatch(text, value, RegexOptions.IgnoreCase)
-                        : string.Equals(text, value, StringComparison.OrdinalIgnoreCase);
+                        ? Regex.IsMatch(propertyText, value, RegexOptions.IgnoreCase)
+                        : string.Equals(propertyText, value, StringComparison.OrdinalIgnoreCase);
                     if (match)
                     {
                         matches.Add(e.Item);

@@ -279,12 +279,12 @@ namespace Talmerex.VisualGuard.Security.Scripting
             // stop the C# batch from being cached.
             if ((vbcompilerResults != null && vbcompilerResults.Errors.HasErrors) || (cscompilerResults != null && cscompilerResults.Errors.HasErrors))
             {
-                string text = "";
+                string errorText = "";
                 if (vbcompilerResults != null && vbcompilerResults.Errors.HasErrors)
                 {
                     foreach (CompilerError err in vbcompilerResults.Errors)
                     {
-                        text = text + err.ErrorText + Environment.NewLine;
+                        errorText = errorText + err.ErrorText + Environment.NewLine;
                     }
                 }
 
@@ -292,11 +292,11 @@ namespace Talmerex.VisualGuard.Security.Scripting
                 {
                     foreach (CompilerError err in cscompilerResults.Errors)
                     {
-                        text = text + err.ErrorText + Environment.NewLine;
+                        errorText = errorText + err.ErrorText + Environment.NewLine;
                     }
                 }
 
-                throw VGTrace.TraceException(new VGCompilationErrorException (SR.ScriptCompilationError (text)));
+                throw VGTrace.TraceException(new VGCompilationErrorException (SR.ScriptCompilationError (errorText)));
             }
         }
 

@@ -161,20 +161,20 @@ namespace Talmerex.VisualGuard.Security.Permission.Execution
               #region Create Execution Engine
               
               //Instantiate type using Activator
-              object obj = Activator.CreateInstance( type, principal, errorEventHandler, useInterception, checkForAspNet );
+              object instance = Activator.CreateInstance( type, principal, errorEventHandler, useInterception, checkForAspNet );
 
-              if ( null != obj )
+              if ( null != instance )
               {
 
                   // A wrong type throws here, and the outer catch turns that into null too.
-                  if ( !( obj is VGIExecutionEngine ) )
+                  if ( !( instance is VGIExecutionEngine ) )
                   {
                       throw new  Exception ( string.Format ( "The object {0} does not support VGIExecutionEngine feature for ",
-                                                        Convert.ToString ( obj.GetType () ) ) );
+                                                        Convert.ToString ( instance.GetType () ) ) );
                   }
               
                   _init = true;
-                  return ( VGIExecutionEngine )obj;
+                  return ( VGIExecutionEngine )instance;
               }
 
               return null;
