@@ -13,7 +13,7 @@ namespace Talmerex.VisualGuard.Security.UserInterface
     [Serializable]
     [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
     [System.Diagnostics.DebuggerDisplay("{CompanyName} (id={Id})")]
-    public class VGWebUserInterfaceInformation : ICloneable, ISerializable, VGIInformation // #72355
+    public class VGWebUserInterfaceInformation : ICloneable, ISerializable, VGIInformation
     {
         #region [Fields Declaration]
         //variables.

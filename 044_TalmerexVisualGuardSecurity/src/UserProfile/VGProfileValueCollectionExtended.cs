@@ -254,7 +254,7 @@ namespace Talmerex.VisualGuard.Security.UserProfile
                 // group.
                 var propertyValue = this.ProfileValuesOriginal.GetDefaultValue(attribute.Id).PropertyValue;
                 //returns the attribute value
-                if (propertyValue == null)//fix VGA #72337
+                if (propertyValue == null)
                     propertyValue = attribute.GetDefaultValue();
 
                 return propertyValue;
@@ -568,7 +568,7 @@ namespace Talmerex.VisualGuard.Security.UserProfile
             {
                 var propertyValue = this.ProfileValuesOriginal.GetValue(groupId, attribute.Id).PropertyValue;
                 //returns the attribute value
-                if (propertyValue == null)//fix VGA #72337
+                if (propertyValue == null)
                     propertyValue = attribute.GetDefaultValue();
 
                 return propertyValue;
@@ -579,7 +579,7 @@ namespace Talmerex.VisualGuard.Security.UserProfile
                 //Search if the userProfile contains the value associated to the current attribute id
                 var propertyValue = this.ProfileValuesOriginal.GetDefaultValue(attribute.Id).PropertyValue;
 
-                if (propertyValue == null)//fix VGA #72337
+                if (propertyValue == null)
                     propertyValue = attribute.GetDefaultValue();
 
                 return propertyValue;
