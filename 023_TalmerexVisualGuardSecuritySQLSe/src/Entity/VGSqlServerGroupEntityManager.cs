@@ -1056,7 +1056,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
 
                 if (args.ContainsKey(VGGroupFinderParameterTypes.SortBy))
                 {
-                    sortByColumn = (VGGroupSortByColumnType)args.GetParam<VGGroupSortByColumnType>(VGGroupFinderParameterTypes.SortBy);
+                    sortByColumn = args.GetParam<VGGroupSortByColumnType>(VGGroupFinderParameterTypes.SortBy);
                 }
                 else
                 {
@@ -1068,7 +1068,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
 
                 if (args.ContainsKey(VGGroupFinderParameterTypes.SortOrder))
                 {
-                    sortOrder = (VGSortOrderType)args.GetParam<VGSortOrderType>(VGGroupFinderParameterTypes.SortOrder);
+                    sortOrder = args.GetParam<VGSortOrderType>(VGGroupFinderParameterTypes.SortOrder);
                 }
 
                 // The column name goes into the SQL text, while the direction is only ever "ASC"

@@ -205,7 +205,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                         VGIRepositoryInformation repository = this.Deserialize<VGIRepositoryInformation>(buffer);
                         repository.TimeStamp = timeStamp;
 
-                        return (VGIRepositoryInformation)repository;
+                        return repository;
                     }
 
                     throw VGTrace.TraceException(new VGItemNotFoundException(SR.ExceptionItemNotFound("repository", "RepositoryInformation", this.ConnectionString)));

@@ -732,7 +732,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                                             // positive ordinal confirms it was found.
                                             if (index > 0)
                                             {
-                                                list.TotalRecords = (int)reader.GetInt32(index);
+                                                list.TotalRecords = reader.GetInt32(index);
                                             }
                                         }
                                         catch (Exception ex)
