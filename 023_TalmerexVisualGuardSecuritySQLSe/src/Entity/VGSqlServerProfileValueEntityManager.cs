@@ -70,7 +70,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
         {
             var vgProfileValueCollection = new VGProfileValueCollection();
             VGProfileValue vgProfileValue = null;
-            object o;
+            object columnValue;
             // An empty result gives an empty collection, not null, so callers can check Count or
             // iterate without a null check.
             if (reader.HasRows)
@@ -94,22 +94,22 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                     vgProfileValue.GroupId = new Guid(groupIdObject.ToString());
                     vgProfileValue.PropertyAttributeId = new Guid(reader["AttributeId"].ToString());
 
-                    o = reader["DataType"];
+                    columnValue = reader["DataType"];
                     // DataType must be the name or number of a VGProfileDataType member; any other
                     // text makes Enum.Parse throw and stops reading the whole result.
-                    var propertyDataType = (VGProfileDataType)Enum.Parse(typeof(VGProfileDataType), o.ToString());
+                    var propertyDataType = (VGProfileDataType)Enum.Parse(typeof(VGProfileDataType), columnValue.ToString());
                     vgProfileValue.PropertyDataType = propertyDataType;
 
                     // The typed value is decoded from AttributeValue according to the attribute's
                     // data type, which is why DataType has to be read first.
                     vgProfileValue.PropertyValueOtherThanImage = VGIProfileValueEntityManagerExtend.Cast(this, reader["AttributeValue"], propertyDataType);
 
-                    o = reader["AttributeValueImage"];
+                    columnValue = reader["AttributeValueImage"];
                     // The image column is optional; when it is NULL, PropertyValueImageBytes is
                     // left unset.
-                    if (o != DBNull.Value)
+                    if (columnValue != DBNull.Value)
                     {
-                        vgProfileValue.PropertyValueImageBytes = (byte[])(o);
+                        vgProfileValue.PropertyValueImageBytes = (byte[])(columnValue);
                     }
 
                     // GetDateTime(7) reads by ordinal, so LastModification must stay the eighth
