@@ -693,7 +693,7 @@ where vg_Group_Users.GroupId in
         /// <returns>a VGCraftList of principals</returns>
         /// <remarks>only for the craft system (nohit)</remarks>
         [SuppressMessage("Microsoft.Reliability", "CA2000:DisposeObjectsBeforeLosingScope", Justification = "NoHit object, Must be split in several classes - #R1396")]
-        [SuppressMessage("Microsoft.Globalization", "CA1303:DoNotPassLiteralsAsLocalizedParameters", MessageId = "System.Security.SecurityException.#ctor(System.String)", Justification = "Exception message not displayed by client applications. Was already the case before code analysis fixes. - #76194")]
+        [SuppressMessage("Microsoft.Globalization", "CA1303:DoNotPassLiteralsAsLocalizedParameters", MessageId = "System.Security.SecurityException.#ctor(System.String)", Justification = "Exception message not displayed by client applications. Was already the case before code analysis fixes.")]
         public VGCraftList<VGIPrincipalInformation> FindPrincipals(VGPrincipalFinderArgs principalArgs)
         {
             try
