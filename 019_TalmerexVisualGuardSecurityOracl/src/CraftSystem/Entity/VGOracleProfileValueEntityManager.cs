@@ -61,10 +61,10 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
 
 					// The image column is set only when it is not NULL, so PropertyValueImageBytes
 					// keeps its default for rows without an image.
-					object obj = reader["AttributeValueImage"];
-					if (obj != DBNull.Value)
+					object valueImage = reader["AttributeValueImage"];
+					if (valueImage != DBNull.Value)
 					{
-						vgProfileValue.PropertyValueImageBytes = (byte[])obj;
+						vgProfileValue.PropertyValueImageBytes = (byte[])valueImage;
 					}
 
 					// Reads the timestamp by position, so it relies on LastModification staying
