@@ -328,7 +328,7 @@ namespace Talmerex.VisualGuard.Security.Files.Common
 			foreach (T item in this.GetAllItems())
 			{
 				VGIInformation info = (VGIInformation)item;
-				if (String.Compare((string)value, (string)pi.GetValue(info, null), ignoreCase) == 0)
+				if (String.Compare(value, (string)pi.GetValue(info, null), ignoreCase) == 0)
 				{
 					return false;
 				}
