@@ -151,7 +151,7 @@ namespace Talmerex.VisualGuard.Security.NetFramework.ExecutionEngine
                 {
 
                     // Create the message using remoting runtime
-                    MarshalByRefObject obj = (MarshalByRefObject)VGNetFrameworkInterceptionManager.GetObject(call.Uri);
+                    MarshalByRefObject obj = VGNetFrameworkInterceptionManager.GetObject(call.Uri);
                     if (obj == null)
                         throw VGTrace.TraceException(new InvalidOperationException("Object for uri '" + call.Uri + "' not found"));
 
