@@ -151,11 +151,11 @@ namespace Talmerex.VisualGuard.Security.NetFramework.ExecutionEngine
                 {
 
                     // Create the message using remoting runtime
-                    MarshalByRefObject obj = VGNetFrameworkInterceptionManager.GetObject(call.Uri);
-                    if (obj == null)
+                    MarshalByRefObject target = VGNetFrameworkInterceptionManager.GetObject(call.Uri);
+                    if (target == null)
                         throw VGTrace.TraceException(new InvalidOperationException("Object for uri '" + call.Uri + "' not found"));
 
-                    return RemotingServices.ExecuteMessage(obj, call);
+                    return RemotingServices.ExecuteMessage(target, call);
                 }
             }
             catch (Exception e)
