@@ -230,7 +230,7 @@ namespace Talmerex.VisualGuard.Security.WinForm
         {
             if (args.AuthenticationResponse != null && args.AuthenticationResponse.Identity != null && args.AuthenticationResponse.Identity is VGWindowsIdentity)
             {
-                return (IIdentity)args.AuthenticationResponse.Identity;
+                return args.AuthenticationResponse.Identity;
             }
 
             return null;
