@@ -179,7 +179,7 @@ namespace Talmerex.VisualGuard.Common.UI.Nodes
                         this.editHandleParentNode = VGTreeView.SendMessage(this.Handle, 0x110F, System.IntPtr.Zero, 0);
                         // The display name is kept here because the tree applies e.Label to the
                         // node only after this handler returns.
-                        this.NameValue = (uiNode.Node as Node).DisplayName;
+                        this.NameValue = uiNode.Node.DisplayName;
 
                         // Start the timer to refresh
                         this.timer.Start();
