@@ -550,10 +550,10 @@ namespace Talmerex.VisualGuard.Common.UI.ADPicker
                         // takes 24 bytes, with pointers 4 bytes apart: name at +8, ADsPath at +12,
                         // class at +16, UPN at +20. Example: the second item's ADsPath pointer is
                         // at 12 + 24 = 36.
-                        int num = Marshal.ReadInt32(addr);
+                        int itemCount = Marshal.ReadInt32(addr);
                         // A count of 0 gives an empty array, and RunDialog then returns false.
-                        m_dsObject = new object[num];
-                        for (int i = 0; i < num; i++)
+                        m_dsObject = new object[itemCount];
+                        for (int i = 0; i < itemCount; i++)
                         {
                             switch (m_ReturnFormat)
                             {
