@@ -755,8 +755,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
 					{
 						// A clone is stored so that the module's default claim set is never shared
 						// with, or changed through, a user's claims.
-						VGIdentityClaim tmp = claim.Clone();
-						currentClaimSet.SetClaim(tmp);
+						currentClaimSet.SetClaim(claim.Clone());
 					}
 				}
 			}

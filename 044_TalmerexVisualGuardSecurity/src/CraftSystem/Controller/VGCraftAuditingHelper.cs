@@ -181,9 +181,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 						var userIds = new List<string>();
 						if (action.ParamsEntry.HasParam(VGCraftFinderParamType.UserIds))
 						{
-							List<string> tmp = action.ParamsEntry.Get<List<string>>(VGCraftFinderParamType.UserIds);
-
-							userIds.AddRange(tmp);
+							userIds.AddRange(action.ParamsEntry.Get<List<string>>(VGCraftFinderParamType.UserIds));
 						}
 
 						// UserIds is optional. The required UserId is added to it only if it is
