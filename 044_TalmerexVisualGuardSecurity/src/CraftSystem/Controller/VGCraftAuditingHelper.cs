@@ -1304,14 +1304,14 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
 			resultItems = new Dictionary<string, VGAuditHierarchyItem>();
 
-			var temp = lstItems.FindAll(delegate(VGAuditHierarchyItem x)
+			var auditedItems = lstItems.FindAll(delegate(VGAuditHierarchyItem x)
 			{
 				return x.Id.Equals(permissionAudit.Permission.Id.ToString(), StringComparison.InvariantCultureIgnoreCase) &&
 				       x.Type == VGAuditHierarchyItemType.Permission;
 			});
 
 
-			foreach (VGAuditHierarchyItem item in temp)
+			foreach (VGAuditHierarchyItem item in auditedItems)
 			{
 				AddIntoList(item, resultItems);
 				GetParentItemsForHierarchy(lstItems, item, resultItems);
@@ -1329,18 +1329,18 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 		/// in all of its parent chains. The recursion stops at items whose parent id matches no
 		/// item's Id, which is how root items built with Guid.Empty as parent end it.
 		/// </summary>
-		private void GetParentItemsForHierarchy(List<VGAuditHierarchyItem> tempList, VGAuditHierarchyItem Item,
+		private void GetParentItemsForHierarchy(List<VGAuditHierarchyItem> allItems, VGAuditHierarchyItem Item,
 			Dictionary<string, VGAuditHierarchyItem> resultItems)
 		{
-			List<VGAuditHierarchyItem> temp = tempList.FindAll(delegate(VGAuditHierarchyItem x)
+			List<VGAuditHierarchyItem> parents = allItems.FindAll(delegate(VGAuditHierarchyItem x)
 			{
 				return x.Id == Item.ParentId;
 			});
 
-			foreach (VGAuditHierarchyItem item in temp)
+			foreach (VGAuditHierarchyItem item in parents)
 			{
 				AddIntoList(item, resultItems);
-				GetParentItemsForHierarchy(tempList, item, resultItems);
+				GetParentItemsForHierarchy(allItems, item, resultItems);
 			}
 		}
 
@@ -1417,9 +1417,9 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
 			foreach (VGCraftAuditRoleInformation craftRole in extendedRoles.Values)
 			{
-				foreach (VGGroupInformation temp in lstGroup)
+				foreach (VGGroupInformation groupInfo in lstGroup)
 				{
-					VGAuditHierarchyItem groupItem = CreateHierarchyItem(temp.Id.ToString(), temp.Name, temp.Description,
+					VGAuditHierarchyItem groupItem = CreateHierarchyItem(groupInfo.Id.ToString(), groupInfo.Name, groupInfo.Description,
 						VGAuditHierarchyItemType.Group, Guid.Empty.ToString());
 
 					AddIntoList(groupItem, resultItems);
@@ -1446,13 +1446,13 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
 			resultItems = new Dictionary<string, VGAuditHierarchyItem>();
 
-			List<VGAuditHierarchyItem> temp1 = lstItems.FindAll(delegate(VGAuditHierarchyItem x)
+			List<VGAuditHierarchyItem> auditedItems = lstItems.FindAll(delegate(VGAuditHierarchyItem x)
 			{
 				return x.Id.Equals(permissionAudit.Permission.Id.ToString(), StringComparison.InvariantCultureIgnoreCase) &&
 				       x.Type == VGAuditHierarchyItemType.Permission;
 			});
 
-			foreach (VGAuditHierarchyItem item in temp1)
+			foreach (VGAuditHierarchyItem item in auditedItems)
 			{
 				AddIntoList(item, resultItems);
 				GetParentItemsForHierarchy(lstItems, item, resultItems);
@@ -1554,14 +1554,14 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
 			resultItems = new Dictionary<string, VGAuditHierarchyItem>();
 
-			var temp = result.FindAll(delegate(VGAuditHierarchyItem x)
+			var auditedItems = result.FindAll(delegate(VGAuditHierarchyItem x)
 			{
 				return x.Id.Equals(permissionAudit.Permission.Id.ToString(), StringComparison.InvariantCultureIgnoreCase) &&
 				       x.Type == VGAuditHierarchyItemType.Permission;
 			});
 
 
-			foreach (VGAuditHierarchyItem item in temp)
+			foreach (VGAuditHierarchyItem item in auditedItems)
 			{
 				AddIntoList(item, resultItems);
 				GetParentItemsForHierarchy(result, item, resultItems);
@@ -1605,16 +1605,16 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
 
 			resultItems = new Dictionary<string, VGAuditHierarchyItem>();
 
-			var temp = lstItems.FindAll(delegate(VGAuditHierarchyItem x)
+			var auditedItems = lstItems.FindAll(delegate(VGAuditHierarchyItem x)
 			{
 				return x.Id.Equals(permissionAudit.Permission.Id.ToString(), StringComparison.InvariantCultureIgnoreCase) &&
 				       x.Type == VGAuditHierarchyItemType.Permission;
 			});
 
-			foreach (VGAuditHierarchyItem tempItem in temp)
+			foreach (VGAuditHierarchyItem auditedItem in auditedItems)
 			{
-				AddIntoList(tempItem, resultItems);
-				GetParentItemsForHierarchy(lstItems, tempItem, resultItems);
+				AddIntoList(auditedItem, resultItems);
+				GetParentItemsForHierarchy(lstItems, auditedItem, resultItems);
 			}
 
 

@@ -52,20 +52,20 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                     // give short or empty pages.
                     var list = Connection.GetAllPermissionSetByApp(appId, 0, int.MaxValue);
 
-                    foreach (VGPermissionSet tmp in list)
+                    foreach (VGPermissionSet permissionSet in list)
                     {
-                        if (tmp.Application == appId)
+                        if (permissionSet.Application == appId)
                         {
                             if (hasFilterName)
                             {
-                                if (permSetRegexInstance.IsMatch(tmp.Name))
+                                if (permSetRegexInstance.IsMatch(permissionSet.Name))
                                 {
-                                    returnedArray.Add(tmp);
+                                    returnedArray.Add(permissionSet);
                                 }
                             }
                             else
                             {
-                                returnedArray.Add(tmp);
+                                returnedArray.Add(permissionSet);
                             }
                         }
                     }
@@ -247,9 +247,9 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
             // it can create a inconsistency
             foreach (VGPermissionSet permSet in permSets)
             {
-                var tmp = allPermissionSetList.Find(X => X.Id == permSet.Id);
+                var storedPermissionSet = allPermissionSetList.Find(X => X.Id == permSet.Id);
 
-                if (tmp == null)
+                if (storedPermissionSet == null)
                 {
                     continue;
                 }
@@ -257,12 +257,12 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Controller
                 // A stale timestamp is replaced by the stored one only when name, description and
                 // permission count are unchanged, so such an edit is not rejected as a concurrency
                 // conflict. A set whose id is not stored is left as is.
-                if (!permSet.TimeStamp.Equals(tmp.TimeStamp)
-                    && permSet.Name == tmp.Name
-                    && permSet.Description == tmp.Description
-                    && permSet.PermissionSets.Length == tmp.PermissionSets.Length)
+                if (!permSet.TimeStamp.Equals(storedPermissionSet.TimeStamp)
+                    && permSet.Name == storedPermissionSet.Name
+                    && permSet.Description == storedPermissionSet.Description
+                    && permSet.PermissionSets.Length == storedPermissionSet.PermissionSets.Length)
                 {
-                    permSet.TimeStamp = tmp.TimeStamp;
+                    permSet.TimeStamp = storedPermissionSet.TimeStamp;
                 }
             }
 
