@@ -86,8 +86,7 @@ namespace Talmerex.VisualGuard.Security.Oracle.CraftSystem.Entity
 							data_byte_array != null)
 						{
 							byte[] data = (byte[])data_byte_array;
-							VGAuthenticationRequestData tmp = Deserialize<VGAuthenticationRequestData>(data);
-							item.RequestData = tmp;
+							item.RequestData = Deserialize<VGAuthenticationRequestData>(data);
 						}
 						item.Status = dr.GetInt32(4);
 						item.LastModification = dr.GetDateTime(5);
