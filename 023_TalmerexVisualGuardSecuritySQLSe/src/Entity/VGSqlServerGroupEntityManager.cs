@@ -113,8 +113,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 // bytes 01 00 and the segment "0100", and 256 gives "0001". Every segment is four
                 // hex characters long.
                 byte[] oit = BitConverter.GetBytes(i);
-                byte[] tmp = new[] { oit[0], oit[1] };
-                hierarchyCode = Convertor(tmp);
+                hierarchyCode = Convertor(new[] { oit[0], oit[1] });
                 if (parent != null)
                 {
                     // Codes get four characters longer per level. A child of a group coded "0100"
