@@ -815,7 +815,7 @@ namespace Talmerex.VisualGuard.Security
             {
                 var data = new byte[length];
                 var chArray = new char[length];
-                var num = 0;
+                var punctuationCount = 0;
                 // Cryptographic random bytes are used, so the password cannot be reproduced from a
                 // seed.
                 using (var rng = new System.Security.Cryptography.RNGCryptoServiceProvider())
@@ -828,39 +828,39 @@ namespace Talmerex.VisualGuard.Security
                     // marks. A byte of 200 gives 26, which lies in the upper-case band and becomes
                     // 'A' + 16 = 'Q'. A byte of 70 gives 70, which is punctuation index 70 - 62 =
                     // 8, '('.
-                    var num3 = data[i] % 87;
+                    var charIndex = data[i] % 87;
 
-                    if (num3 < 10)
+                    if (charIndex < 10)
                     {
-                        chArray[i] = (char)(0x30 + num3);
+                        chArray[i] = (char)(0x30 + charIndex);
                     }
 
-                    else if (num3 < 0x24)
+                    else if (charIndex < 0x24)
                     {
-                        chArray[i] = (char)(0x41 + (num3 - 10));
+                        chArray[i] = (char)(0x41 + (charIndex - 10));
                     }
 
-                    else if (num3 < 0x3e)
+                    else if (charIndex < 0x3e)
                     {
-                        chArray[i] = (char)(0x61 + (num3 - 0x24));
+                        chArray[i] = (char)(0x61 + (charIndex - 0x24));
                     }
 
                     else
                     {
-                        chArray[i] = punctuations[num3 - 0x3e];
-                        num++;
+                        chArray[i] = punctuations[charIndex - 0x3e];
+                        punctuationCount++;
                     }
                 }
 
                 // The first pass produces a random number of punctuation marks, and this pass
                 // raises it to the requested minimum. It never lowers the count, so a password can
                 // hold more punctuation than requested.
-                if (num < numberOfNonAlphanumericCharacters)
+                if (punctuationCount < numberOfNonAlphanumericCharacters)
                 {
                     using (var random = new System.Security.Cryptography.RNGCryptoServiceProvider())
-                    for (var j = 0; j < (numberOfNonAlphanumericCharacters - num); j++)
+                    for (var j = 0; j < (numberOfNonAlphanumericCharacters - punctuationCount); j++)
                     {
-                        int num5;
+                        int position;
                         // Only letter or digit positions are picked for replacement, so each
                         // replacement adds exactly one punctuation mark. Enough such positions
                         // always exist because the requested count is at most the length. With
@@ -868,13 +868,13 @@ namespace Talmerex.VisualGuard.Security
                         // positions remain for 2 replacements.
                         do
                         {
-                            num5 = NextRandom(random, length);
+                            position = NextRandom(random, length);
                         }
-                        while (!char.IsLetterOrDigit(chArray[num5]));
+                        while (!char.IsLetterOrDigit(chArray[position]));
 
                         // The mark is drawn from the whole punctuation set, so the same mark can
                         // appear more than once.
-                        chArray[num5] = punctuations[NextRandom(random, punctuations.Length)];
+                        chArray[position] = punctuations[NextRandom(random, punctuations.Length)];
                     }
                 }
 

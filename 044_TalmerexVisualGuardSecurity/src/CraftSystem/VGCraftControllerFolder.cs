@@ -156,8 +156,8 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
             List<Guid> listAppManagement = this.Administration.GetAllApplicationIdCanRead();
             foreach (Guid appId in listAppManagement)
             {
-                bool b = this.Administration.CanReadPermissionFolderForAppId(appId);
-                appIdManagement.Add(appId, b);
+                bool canRead = this.Administration.CanReadPermissionFolderForAppId(appId);
+                appIdManagement.Add(appId, canRead);
             }
 
             VGCraftList<VGFolderInformation> allFolder = this._connection.GetAllFolder(0, int.MaxValue);

@@ -513,8 +513,8 @@ namespace Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOption
         public void SetUserName(string username) {
             // Throws when the claim is absent, or when it is only the read-only user-name type,
             // because Get's cast fails.
-            var obj = GetUserNameClaim();
-            obj.Username = username;
+            var userNameClaim = GetUserNameClaim();
+            userNameClaim.Username = username;
         }
 
         internal VGIdentityUserNameClaim GetUserNameClaim() {
