@@ -88,14 +88,14 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
             // present in both lists gets a single link row. Roles keeps its own duplicates,
             // because it is copied without checks.
             List<VGRoleId> rolesForUser = new List<VGRoleId>();
-            foreach (var item1 in item.Roles)
+            foreach (var roleId in item.Roles)
             {
-                rolesForUser.Add(item1);
+                rolesForUser.Add(roleId);
             }
-            foreach (var item1 in item.SpecialRoles)
+            foreach (var roleId in item.SpecialRoles)
             {
-                if (!rolesForUser.Contains(item1))
-                    rolesForUser.Add(item1);
+                if (!rolesForUser.Contains(roleId))
+                    rolesForUser.Add(roleId);
             }
             if (rolesForUser.Count > 0)
             {
@@ -110,11 +110,11 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                         cmd1.Parameters.Add(CreateInputParam("@ApplicationId", SqlDbType.NVarChar, ""));
                         // One command is reused for every link. Only the parameter values change
                         // per role, and each row gets a fresh GUID as its Id.
-                        foreach (var item1 in rolesForUser)
+                        foreach (var roleId in rolesForUser)
                         {
                             cmd1.Parameters["@Id"].SqlValue = Guid.NewGuid().ToString();
-                            cmd1.Parameters["@RoleId"].SqlValue = item1.RepositoryId;
-                            cmd1.Parameters["@ApplicationId"].SqlValue = item1.AppId.ToString();
+                            cmd1.Parameters["@RoleId"].SqlValue = roleId.RepositoryId;
+                            cmd1.Parameters["@ApplicationId"].SqlValue = roleId.AppId.ToString();
                             cmd1.ExecuteNonQuery();
                         }
                     }
@@ -256,14 +256,14 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
             // This uses the same merge as Create: Roles first, then SpecialRoles not already
             // present.
             List<VGRoleId> rolesForUser = new List<VGRoleId>();
-            foreach (var item1 in item.Roles)
+            foreach (var roleId in item.Roles)
             {
-                rolesForUser.Add(item1);
+                rolesForUser.Add(roleId);
             }
-            foreach (var item1 in item.SpecialRoles)
+            foreach (var roleId in item.SpecialRoles)
             {
-                if (!rolesForUser.Contains(item1))
-                    rolesForUser.Add(item1);
+                if (!rolesForUser.Contains(roleId))
+                    rolesForUser.Add(roleId);
             }
             if (rolesForUser.Count > 0)
             {
@@ -273,11 +273,11 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                     cmd1.Parameters.Add(CreateInputParam("@RoleId", SqlDbType.NVarChar, ""));
                     cmd1.Parameters.Add(CreateInputParam("@Id", SqlDbType.NVarChar, ""));
                     cmd1.Parameters.Add(CreateInputParam("@ApplicationId", SqlDbType.NVarChar, ""));
-                    foreach (var item1 in rolesForUser)
+                    foreach (var roleId in rolesForUser)
                     {
                         cmd1.Parameters["@Id"].SqlValue = Guid.NewGuid().ToString();
-                        cmd1.Parameters["@RoleId"].SqlValue = item1.RepositoryId;
-                        cmd1.Parameters["@ApplicationId"].SqlValue = item1.AppId.ToString();
+                        cmd1.Parameters["@RoleId"].SqlValue = roleId.RepositoryId;
+                        cmd1.Parameters["@ApplicationId"].SqlValue = roleId.AppId.ToString();
                         cmd1.CommandType = CommandType.Text;
                         cmd1.CommandText = @"INSERT INTO [dbo].[vg_Users_Roles] ([Id],[UserId],[RoleId],[ApplicationId]) VALUES (@Id,@UserId ,@RoleId,@ApplicationId)";
                         cmd1.ExecuteNonQuery();

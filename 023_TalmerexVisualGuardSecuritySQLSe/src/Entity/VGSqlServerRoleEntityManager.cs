@@ -587,8 +587,8 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.Entity
                 string sortDirection = (sortOrder == VGSortOrderType.Ascending) ? "Asc" : "Desc";
                 
                 // For example, it produces " Order By <column> DESC".
-                String str2 = String.Format(" Order By {0} {1}", sortColumn, sortDirection.ToUpper());
-                sortDirectionQuery.Append(str2);
+                String orderByClause = String.Format(" Order By {0} {1}", sortColumn, sortDirection.ToUpper());
+                sortDirectionQuery.Append(orderByClause);
                 //-- Query construction
                 if (args.ContainsKey(VGRoleFinderParameterTypes.Name))
                 {
