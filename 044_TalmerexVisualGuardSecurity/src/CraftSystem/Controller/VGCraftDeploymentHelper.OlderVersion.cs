@@ -45,13 +45,13 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 
             if (action.ParamsEntry.HasParam(VGCraftFinderParamType.VGDeploymentOptions))
             {
-                options = (VGDeploymentOptions)action.ParamsEntry.Get<VGDeploymentOptions>(VGCraftFinderParamType.VGDeploymentOptions);
+                options = action.ParamsEntry.Get<VGDeploymentOptions>(VGCraftFinderParamType.VGDeploymentOptions);
             }
             // A null reporter is passed as-is to the executor when the request carries none.
             VGIProgressReporter progressReporter = null;
             if (action.ParamsEntry.HasParam(VGCraftFinderParamType.VGProgressReporterForDeployment))
             {
-                progressReporter = (VGIProgressReporter)action.ParamsEntry.Get<VGIProgressReporter>(VGCraftFinderParamType.VGProgressReporterForDeployment);
+                progressReporter = action.ParamsEntry.Get<VGIProgressReporter>(VGCraftFinderParamType.VGProgressReporterForDeployment);
             }
 
             List<VGIDeploymentAction> actionsList = (List<VGIDeploymentAction>)action.ParamsEntry.Get<List<VGIDeploymentAction>>(VGCraftFinderParamType.VGIDeploymentActionList);
@@ -94,7 +94,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
             {
                 throw new System.InvalidOperationException("Does not found " + VGCraftFinderParamType.VGIDeploymentActionList + " in the request");
             }
-            byte[] datafile = (byte[])action.ParamsEntry.Get<byte[]>(VGCraftFinderParamType.DeploymentFileData);
+            byte[] datafile = action.ParamsEntry.Get<byte[]>(VGCraftFinderParamType.DeploymentFileData);
             string tmpFile = Path.GetTempFileName();
             File.WriteAllBytes(tmpFile, datafile);
             // The path is traced; the file is deleted once the actions have run.

@@ -73,7 +73,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
         {
             // The permission check follows the null check and comes before the description check.
             // An empty description therefore still reaches the permission check.
-            VGEventId eventId = (VGEventId)customAction.ParamsEntry.Get<VGEventId>(VGCraftFinderParamType.VGEventId);
+            VGEventId eventId = customAction.ParamsEntry.Get<VGEventId>(VGCraftFinderParamType.VGEventId);
             VGArgumentValidation.CheckForNullReference(eventId, "eventId");
             _controller.Administration.CheckEditEventLogCategory();
             VGArgumentValidation.CheckForEmptyString(eventId.Description, "eventId.Description");
@@ -170,7 +170,7 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.controller
 
         private VGICraftCustomAction<VGCraftCustomEventLog> DeleteCustomVGEventId(VGICraftCustomAction<VGCraftCustomEventLog> customAction)
         {
-            VGEventId eventId = (VGEventId)customAction.ParamsEntry.Get<VGEventId>(VGCraftFinderParamType.VGEventId);
+            VGEventId eventId = customAction.ParamsEntry.Get<VGEventId>(VGCraftFinderParamType.VGEventId);
             VGArgumentValidation.CheckForNullReference(eventId, "eventId");
             _controller.Administration.CheckEditEventLogCategory();
             // Predefined identifiers cannot be deleted, only reset.
