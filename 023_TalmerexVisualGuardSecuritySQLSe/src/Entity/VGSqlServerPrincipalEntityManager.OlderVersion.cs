@@ -738,17 +738,17 @@ where vg_Group_Users.GroupId in
                     // get the query arguments
                     if (principalArgs.ContainsKey(VGPrincipalParametersType.PageIndex))
                     {
-                        _pageIndex = (int)principalArgs.GetParam<int>(VGPrincipalParametersType.PageIndex);
+                        _pageIndex = principalArgs.GetParam<int>(VGPrincipalParametersType.PageIndex);
                     }
 
                     if (principalArgs.ContainsKey(VGPrincipalParametersType.PageSize))
                     {
-                        _pageSize = (int)principalArgs.GetParam<int>(VGPrincipalParametersType.PageSize);
+                        _pageSize = principalArgs.GetParam<int>(VGPrincipalParametersType.PageSize);
                     }
 
                     if (principalArgs.ContainsKey(VGPrincipalParametersType.SortBy))
                     {
-                        _sortBy = (VGPrincipalSortByColumnType)principalArgs.GetParam<VGPrincipalSortByColumnType>(VGPrincipalParametersType.SortBy);
+                        _sortBy = principalArgs.GetParam<VGPrincipalSortByColumnType>(VGPrincipalParametersType.SortBy);
                     }
                     else
                     {
@@ -790,7 +790,7 @@ where vg_Group_Users.GroupId in
                     // define filter column pattern
                     if (principalArgs.ContainsKey(VGPrincipalParametersType.UserId))
                     {
-                        _userId = (string)principalArgs.GetParam<string>(VGPrincipalParametersType.UserId);
+                        _userId = principalArgs.GetParam<string>(VGPrincipalParametersType.UserId);
                         // Callers write ".*" as a wildcard, which becomes the SQL LIKE "%". For
                         // example, "jo.*" matches "john". Other LIKE characters such as "_" pass
                         // through with their SQL meaning.
@@ -801,7 +801,7 @@ where vg_Group_Users.GroupId in
 
                     if (principalArgs.ContainsKey(VGPrincipalParametersType.UserName))
                     {
-                        _userName = (string)principalArgs.GetParam<string>(VGPrincipalParametersType.UserName);
+                        _userName = principalArgs.GetParam<string>(VGPrincipalParametersType.UserName);
                         _userName = _userName.Replace(".*", "%");
                         wherePattern.Append(" And [Name] Like @NamePattern ");
                         cmd.Parameters.Add(VGSQLServerRepositoryConnection.CreateInputParam("@NamePattern", SqlDbType.NVarChar, _userName));
@@ -809,7 +809,7 @@ where vg_Group_Users.GroupId in
 
                     if (principalArgs.ContainsKey(VGPrincipalParametersType.Email))
                     {
-                        _email = (string)principalArgs.GetParam<string>(VGPrincipalParametersType.Email);
+                        _email = principalArgs.GetParam<string>(VGPrincipalParametersType.Email);
                         _email = _email.Replace(".*", "%");
                         wherePattern.Append(" And [Email] Like @EmailPattern ");
                         cmd.Parameters.Add(VGSQLServerRepositoryConnection.CreateInputParam("@EmailPattern", SqlDbType.NVarChar, _email));
@@ -817,11 +817,11 @@ where vg_Group_Users.GroupId in
 
                     if (principalArgs.ContainsKey(VGPrincipalParametersType.FilterArgLastActivityDate))
                     {
-                        DateTime FilterArgLastActivityDate = (DateTime)principalArgs.GetParam<DateTime>(VGPrincipalParametersType.FilterArgLastActivityDate);
+                        DateTime FilterArgLastActivityDate = principalArgs.GetParam<DateTime>(VGPrincipalParametersType.FilterArgLastActivityDate);
                         cmd.Parameters.Add(VGSQLServerRepositoryConnection.CreateInputParam("@LastActivityDate", SqlDbType.DateTime, FilterArgLastActivityDate));
                         // FilterArgCountCreationDate is read whenever a last activity date is
                         // given, so both arguments must be supplied together.
-                        bool FilterArgCountCreationDate = (bool)principalArgs.GetParam<bool>(VGPrincipalParametersType.FilterArgCountCreationDate);
+                        bool FilterArgCountCreationDate = principalArgs.GetParam<bool>(VGPrincipalParametersType.FilterArgCountCreationDate);
                         // This keeps users with no login or modification event since the date.
                         // When the flag is set, users created since the date are also excluded
                         // through the UNION inside the same NOT IN list.
@@ -838,28 +838,28 @@ where vg_Group_Users.GroupId in
                                         
                     if (principalArgs.ContainsKey(VGPrincipalParametersType.ModuleName))
                     {
-                        _moduleName = (string)principalArgs.GetParam<string>(VGPrincipalParametersType.ModuleName);
+                        _moduleName = principalArgs.GetParam<string>(VGPrincipalParametersType.ModuleName);
                         wherePattern.Append(" And [ModuleName] = @ModuleName ");
                         cmd.Parameters.Add(VGSQLServerRepositoryConnection.CreateInputParam("@ModuleName", SqlDbType.NVarChar, _moduleName));
                     }
 
                     if (principalArgs.ContainsKey(VGPrincipalParametersType.IsApproved))
                     {
-                        bool _isApproved = (bool)principalArgs.GetParam<bool>(VGPrincipalParametersType.IsApproved);
+                        bool _isApproved = principalArgs.GetParam<bool>(VGPrincipalParametersType.IsApproved);
                         wherePattern.Append(" And [IsApproved] = @IsApproved ");
                         cmd.Parameters.Add(VGSQLServerRepositoryConnection.CreateInputParam("@IsApproved", SqlDbType.Bit, _isApproved));
                     }
 
                     if (principalArgs.ContainsKey(VGPrincipalParametersType.IsLock))
                     {
-                        bool _isLocked = (bool)principalArgs.GetParam<bool>(VGPrincipalParametersType.IsLock);
+                        bool _isLocked = principalArgs.GetParam<bool>(VGPrincipalParametersType.IsLock);
                         wherePattern.Append(" And [IsLocked] = @IsLocked ");
                         cmd.Parameters.Add(VGSQLServerRepositoryConnection.CreateInputParam("@IsLocked", SqlDbType.Bit, _isLocked));
                     }
 
                     if (principalArgs.ContainsKey(VGPrincipalParametersType.RoleId))
                     {
-                        _roleInformation = (VGIRoleInformation)principalArgs.GetParam<VGIRoleInformation>(VGPrincipalParametersType.RoleId);
+                        _roleInformation = principalArgs.GetParam<VGIRoleInformation>(VGPrincipalParametersType.RoleId);
 
                         // The role filter needs both role id and application id, since a link row
                         // is identified by the pair.
@@ -870,7 +870,7 @@ where vg_Group_Users.GroupId in
 
                     if (principalArgs.ContainsKey(VGPrincipalParametersType.GroupId))
                     {
-                        _groupId = (Guid)principalArgs.GetParam<Guid>(VGPrincipalParametersType.GroupId);
+                        _groupId = principalArgs.GetParam<Guid>(VGPrincipalParametersType.GroupId);
 
                         cmd.Parameters.Add(VGSQLServerRepositoryConnection.CreateInputParam("@GroupId", SqlDbType.NVarChar, _groupId.ToString()));
                         wherePattern.Append(" And [Id] IN (SELECT [UserId] FROM [dbo].[vg_Group_Users] WHERE [GroupId] = @GroupId ) ");
@@ -912,7 +912,7 @@ where vg_Group_Users.GroupId in
 
                     if (principalArgs.ContainsKey(VGPrincipalParametersType.ProfileAttributeInformation))
                     {
-                        _profileAttributeInformation = (VGProfileAttributeInformation)principalArgs.GetParam<VGProfileAttributeInformation>(VGPrincipalParametersType.ProfileAttributeInformation);
+                        _profileAttributeInformation = principalArgs.GetParam<VGProfileAttributeInformation>(VGPrincipalParametersType.ProfileAttributeInformation);
                     }
 
                     // with custom profile criteria

@@ -493,7 +493,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
                 }
                 if (args.ContainsKey(VGRoleFinderParameterTypes.SortByColumn))
                 {
-                    sortByColumn = (VGRoleSortByColumnType)args.GetParam<VGRoleSortByColumnType>(VGRoleFinderParameterTypes.SortByColumn);
+                    sortByColumn = args.GetParam<VGRoleSortByColumnType>(VGRoleFinderParameterTypes.SortByColumn);
                 }
                 else
                 {
@@ -505,7 +505,7 @@ namespace Talmerex.VisualGuard.Security.SQLServer.CraftSystem.entity
 
                 if (args.ContainsKey(VGRoleFinderParameterTypes.SortOrder))
                 {
-                    sortOrder = (VGSortOrderType)args.GetParam<VGSortOrderType>(VGRoleFinderParameterTypes.SortOrder);
+                    sortOrder = args.GetParam<VGSortOrderType>(VGRoleFinderParameterTypes.SortOrder);
                 }
 
 
