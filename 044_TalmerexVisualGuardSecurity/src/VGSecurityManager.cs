@@ -814,7 +814,7 @@ namespace Talmerex.VisualGuard.Security
             do
             {
                 var data = new byte[length];
-                var chArray = new char[length];
+                var passwordChars = new char[length];
                 var punctuationCount = 0;
                 // Cryptographic random bytes are used, so the password cannot be reproduced from a
                 // seed.
@@ -832,22 +832,22 @@ namespace Talmerex.VisualGuard.Security
 
                     if (charIndex < 10)
                     {
-                        chArray[i] = (char)(0x30 + charIndex);
+                        passwordChars[i] = (char)(0x30 + charIndex);
                     }
 
                     else if (charIndex < 0x24)
                     {
-                        chArray[i] = (char)(0x41 + (charIndex - 10));
+                        passwordChars[i] = (char)(0x41 + (charIndex - 10));
                     }
 
                     else if (charIndex < 0x3e)
                     {
-                        chArray[i] = (char)(0x61 + (charIndex - 0x24));
+                        passwordChars[i] = (char)(0x61 + (charIndex - 0x24));
                     }
 
                     else
                     {
-                        chArray[i] = punctuations[charIndex - 0x3e];
+                        passwordChars[i] = punctuations[charIndex - 0x3e];
                         punctuationCount++;
                     }
                 }
@@ -870,15 +870,15 @@ namespace Talmerex.VisualGuard.Security
                         {
                             position = NextRandom(random, length);
                         }
-                        while (!char.IsLetterOrDigit(chArray[position]));
+                        while (!char.IsLetterOrDigit(passwordChars[position]));
 
                         // The mark is drawn from the whole punctuation set, so the same mark can
                         // appear more than once.
-                        chArray[position] = punctuations[NextRandom(random, punctuations.Length)];
+                        passwordChars[position] = punctuations[NextRandom(random, punctuations.Length)];
                     }
                 }
 
-                return new string(chArray);
+                return new string(passwordChars);
             }
             while (true);
         }
