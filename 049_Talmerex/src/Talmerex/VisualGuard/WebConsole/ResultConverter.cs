@@ -79,14 +79,14 @@ namespace Talmerex.VisualGuard.WebConsole
             if (activateObject is VGWorkFlowNode)
             {
                 VGWorkFlowNode vgworkflownode = (activateObject as VGWorkFlowNode);
-                PropertyInfo propertyInfo = ((object)vgworkflownode).GetType().GetProperty("Id");
+                PropertyInfo propertyInfo = vgworkflownode.GetType().GetProperty("Id");
                 SetProperty(propertyInfo, nodeObject, vgworkflownode, "Id", typeof(Guid));
 
                 JObject jObject = null;
 
                 foreach (VGWorkFlowSequence sequence in vgworkflownode.Children)
                 {
-                    propertyInfo = ((object)sequence).GetType().GetProperty("Id");
+                    propertyInfo = sequence.GetType().GetProperty("Id");
                     // Child sequences are matched to the posted ones by Name; the filter is built
                     // by string formatting, so a quote in a name changes the query.
                     JToken subObj = nodeObject["Children"].SelectToken(string.Format("$.[?(@.Name=='{0}')]", sequence.Name));
@@ -198,7 +198,7 @@ namespace Talmerex.VisualGuard.WebConsole
                     // The new sequence is attached before its Id is set, so its Id is only correct
                     // once SetProperty has run.
                     processNode.Children.Add(jsonSequence);
-                    PropertyInfo propertyInfo2 = ((object)jsonSequence).GetType().GetProperty("Id");
+                    PropertyInfo propertyInfo2 = jsonSequence.GetType().GetProperty("Id");
                     SetProperty(propertyInfo2, sequence, jsonSequence, "Id", typeof(Guid));
                 }
 
@@ -260,7 +260,7 @@ namespace Talmerex.VisualGuard.WebConsole
             PropertyInfo[] properties = objToSet.GetType().GetProperties();
             // Copies the JSON into a case-insensitive dictionary; a property absent from the JSON
             // makes the indexer throw KeyNotFoundException.
-            Dictionary<string, JToken> jDataDictionary = new Dictionary<string, JToken>(((JToken)(object)node).ToObject<IDictionary<string, JToken>>(), StringComparer.OrdinalIgnoreCase); // to manage json with Id or id
+            Dictionary<string, JToken> jDataDictionary = new Dictionary<string, JToken>(node.ToObject<IDictionary<string, JToken>>(), StringComparer.OrdinalIgnoreCase); // to manage json with Id or id
             string propertyName = string.Empty;
             Type propertType = null;
             JArray jArray = null;
@@ -334,7 +334,7 @@ namespace Talmerex.VisualGuard.WebConsole
             try
             {
                 PropertyInfo[] properties = objToSet.GetType().GetProperties();
-                Dictionary<string, JToken> jDataDictionary = new Dictionary<string, JToken>(((JToken)(object)jData).ToObject<IDictionary<string, JToken>>(), StringComparer.CurrentCultureIgnoreCase);
+                Dictionary<string, JToken> jDataDictionary = new Dictionary<string, JToken>(jData.ToObject<IDictionary<string, JToken>>(), StringComparer.CurrentCultureIgnoreCase);
 
                 foreach (PropertyInfo info2 in properties)
                 {
@@ -377,7 +377,7 @@ namespace Talmerex.VisualGuard.WebConsole
                                         jArray = new JArray();
                                         foreach (JToken jdata in (IEnumerable<JToken>)jDataDictionary[propertyName])
                                         {
-                                            tmp.Add((JObject)(object)jdata);
+                                            tmp.Add((JObject)jdata);
                                             jArray.Add(jdata["Nodes"]);
                                         }
                                     }
@@ -471,7 +471,7 @@ namespace Talmerex.VisualGuard.WebConsole
             // A missing or null "Id" makes processId.Value throw InvalidOperationException.
             Guid? processId = (Guid?)jData["Id"];
 
-            VGWorkFlowProcess vgWorkFlowProcess = VGWebConsoleManager.Runtime.WorkFlow.GetProcess(processId.Value) as VGWorkFlowProcess;
+            VGWorkFlowProcess vgWorkFlowProcess = VGWebConsoleManager.Runtime.WorkFlow.GetProcess(processId.Value);
 
             // Changes are applied to the stored process itself, so the returned object is that
             // same instance; nothing new is built.

@@ -337,7 +337,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGGroup.EndPoints
                 {
                     throw new VGInvalidOperationException("Could not find Entity by Id to load the grid.");
                 }
-                Talmerex.VisualGuard.Security.Membership.VGGroup group =(Talmerex.VisualGuard.Security.Membership.VGGroup) vgGroupModel.VGGroup;
+                Talmerex.VisualGuard.Security.Membership.VGGroup group = vgGroupModel.VGGroup;
                 // The group id is also passed as a string alongside the group itself.
                 lstPermissions = VGWebConsoleManager.Runtime.Permission.GetAllPermissions(group, groupIdVal.ToString());
                 return new OkObjectResult(new LoadResult
