@@ -131,7 +131,7 @@ namespace Talmerex.VisualGuard.WebConsole.Models.Setting
             }
 
             // Copies the nullable value as it is. Null stays null.
-            this.GraceLogin = mfaPolicy.GraceLogin.HasValue ? (int?) mfaPolicy.GraceLogin.Value : mfaPolicy.GraceLogin;
+            this.GraceLogin = mfaPolicy.GraceLogin.HasValue ? mfaPolicy.GraceLogin.Value : mfaPolicy.GraceLogin;
 
             this.CanSkipIfUserIsNotMFAEnabled = mfaPolicy.CanSkipIfUserIsNotMFAEnabled;
             this.SessionDuration = mfaPolicy.SessionDuration;
