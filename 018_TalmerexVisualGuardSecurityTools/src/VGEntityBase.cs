@@ -143,7 +143,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
             {
                 throw new InvalidOperationException("Entity object to generate documentation is invalid.");
             }
-            AddAttributes<T>((T)entity, section, runtime);
+            AddAttributes<T>(entity, section, runtime);
         }
 
         public virtual void GenerateDocumentation<T>(List<T> lstEntities, NodeSection section, VGSecurityRuntime runtime)

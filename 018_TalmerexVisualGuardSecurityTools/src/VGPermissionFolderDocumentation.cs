@@ -31,7 +31,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
             // display options as the folder.
             VGIBaseDocumentationEntity permissionDocumentation = new VGPermissionDocumentation(_settings);
 
-            ((VGIEntityManager)permissionFolderEngine).GenerateDocumentation(section, permissionFolder, runtime, permissionDocumentation);
+            permissionFolderEngine.GenerateDocumentation(section, permissionFolder, runtime, permissionDocumentation);
         }
     }
 }

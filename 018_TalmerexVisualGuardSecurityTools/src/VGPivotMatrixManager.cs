@@ -798,7 +798,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                 {
                     // The application part comes from the permission's own application, so it must
                     // print the same as application.Id for the match to work.
-                    VGMatrixItemContainer matrixitem = new VGMatrixItemContainer(GetColumnName(perms.Permission.Permission.Application.ToString(), ((VGIPermission)perms.Permission).Id.ToString()),
+                    VGMatrixItemContainer matrixitem = new VGMatrixItemContainer(GetColumnName(perms.Permission.Permission.Application.ToString(), perms.Permission.Id.ToString()),
                         perms.PermissionName, VGMatrixItemType.Permission);
                     lstAllItems.Add(matrixitem);
                 }

@@ -43,7 +43,7 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
         {
             // Property is a dictionary-style collection, so each key is added once per call.
             // Calling GetProperties twice on the same instance could fail on duplicate keys.
-            this.Property.Add("Description", runtime.RepositoryDescription as string);
+            this.Property.Add("Description", runtime.RepositoryDescription);
             this.Property.Add("Repository Id", repository.Id.ToString());
             this.Property.Add("License Key", runtime.Licence.SerialNumber);
 
