@@ -44,10 +44,10 @@ namespace Talmerex.VisualGuard.WebConsole
                 // Build Scheduled Jobs list
                 foreach (var schedulerType in vgSchedulerTypes)
                 {
-                    var obj = Activator.CreateInstance(schedulerType);
-                    if (obj is VGSchedulerBase)
+                    var instance = Activator.CreateInstance(schedulerType);
+                    if (instance is VGSchedulerBase)
                     {
-                        var moduleObj = obj as VGSchedulerBase;
+                        var moduleObj = instance as VGSchedulerBase;
                         // Job object
                         IJobDetail scheduledJob = JobBuilder.Create(schedulerType).Build();
                         var trigger = moduleObj.CreateTrigger();

@@ -262,17 +262,17 @@ namespace Talmerex.VisualGuard.WebConsole
             // makes the indexer throw KeyNotFoundException.
             Dictionary<string, JToken> jDataDictionary = new Dictionary<string, JToken>(node.ToObject<IDictionary<string, JToken>>(), StringComparer.OrdinalIgnoreCase); // to manage json with Id or id
             string propertyName = string.Empty;
-            Type propertType = null;
+            Type propertyType = null;
             JArray jArray = null;
 
-            foreach (PropertyInfo info2 in properties)
+            foreach (PropertyInfo property in properties)
             {
                 // Only writable properties whose single attribute is DataMember are copied; a
                 // property with more than one attribute makes SingleOrDefault throw.
-                if (info2.GetCustomAttributes(typeof(Attribute), true).SingleOrDefault<object>() is DataMemberAttribute && info2.CanWrite)
+                if (property.GetCustomAttributes(typeof(Attribute), true).SingleOrDefault<object>() is DataMemberAttribute && property.CanWrite)
                 {
-                    propertyName = info2.Name;
-                    propertType = info2.PropertyType;
+                    propertyName = property.Name;
+                    propertyType = property.PropertyType;
 
                     if (jDataDictionary[propertyName] is JArray)
                     {
@@ -290,7 +290,7 @@ namespace Talmerex.VisualGuard.WebConsole
                     }
                     else
                     {
-                        SetProperty(info2, node, objToSet, propertyName, propertType);
+                        SetProperty(property, node, objToSet, propertyName, propertyType);
                     }
                 }
             }//end for each
@@ -336,12 +336,12 @@ namespace Talmerex.VisualGuard.WebConsole
                 PropertyInfo[] properties = objToSet.GetType().GetProperties();
                 Dictionary<string, JToken> jDataDictionary = new Dictionary<string, JToken>(jData.ToObject<IDictionary<string, JToken>>(), StringComparer.CurrentCultureIgnoreCase);
 
-                foreach (PropertyInfo info2 in properties)
+                foreach (PropertyInfo property in properties)
                 {
-                    if (info2.GetCustomAttributes(typeof(Attribute), true).SingleOrDefault<object>() is DataMemberAttribute && info2.CanWrite) // only update the properties with DataMember annotation
+                    if (property.GetCustomAttributes(typeof(Attribute), true).SingleOrDefault<object>() is DataMemberAttribute && property.CanWrite) // only update the properties with DataMember annotation
                     {
-                        string propertyName = info2.Name;
-                        Type propertyType = info2.PropertyType;
+                        string propertyName = property.Name;
+                        Type propertyType = property.PropertyType;
 
                         if (jDataDictionary[propertyName] is JObject)
                         {
@@ -433,14 +433,14 @@ namespace Talmerex.VisualGuard.WebConsole
                             }
 
                             // At the end set properties
-                            object obj2 = GetJValue(jData, propertyName);
-                            if (obj2 != null && obj2.GetType() != propertyType)
+                            object propertyValue = GetJValue(jData, propertyName);
+                            if (propertyValue != null && propertyValue.GetType() != propertyType)
                             {
-                                obj2 = TypeDescriptor.GetConverter(propertyType).ConvertFrom(obj2);
+                                propertyValue = TypeDescriptor.GetConverter(propertyType).ConvertFrom(propertyValue);
                             }
                             try
                             {
-                                info2.SetValue(objToSet, Convert.ChangeType(obj2, info2.PropertyType), null);
+                                property.SetValue(objToSet, Convert.ChangeType(propertyValue, property.PropertyType), null);
                             }
                             catch (Exception)
                             {

@@ -162,10 +162,10 @@ namespace Talmerex.VisualGuard.WebConsole
             {
                 return null;
             }
-            var obj = Activator.CreateInstance(nodeType);
-            if (obj is VGWorkFlowNode)
+            var instance = Activator.CreateInstance(nodeType);
+            if (instance is VGWorkFlowNode)
             {
-                var nodeObj = obj as VGWorkFlowNode;
+                var nodeObj = instance as VGWorkFlowNode;
                 PropertyInfo nodePropInfo = nodeObj.GetType().GetProperty("Id");
                 SetProperty(nodePropInfo, nodeObject, nodeObj, "Id", typeof(Guid));
                 JObject childNodeObj = null;

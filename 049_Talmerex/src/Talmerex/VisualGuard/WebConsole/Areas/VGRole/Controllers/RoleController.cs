@@ -232,70 +232,70 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGRole.Controllers
                         case Security.CommonProfileAttribute.VGCommonProfileDataType.Integer:
                             // Empty bounds default to 0 and int.MaxValue, so a missing upper value
                             // gives an open "between", for example 5 to 2147483647.
-                            object val1 = 0;
-                            object val2 = int.MaxValue;
+                            object integerValue1 = 0;
+                            object integerValue2 = int.MaxValue;
 
                             if (!string.IsNullOrEmpty(selectedSearchValue))
                             {
-                                if (!CommonShared.ParseObject<int>(selectedSearchValue, out val1)) throw new VGInvalidOperationException("Invalid Integer value.");
+                                if (!CommonShared.ParseObject<int>(selectedSearchValue, out integerValue1)) throw new VGInvalidOperationException("Invalid Integer value.");
                             }
 
                             if (!string.IsNullOrEmpty(selectedSearchValue2))
                             {
-                                if (!CommonShared.ParseObject<int>(selectedSearchValue2, out val2)) throw new VGInvalidOperationException("Invalid Integer value2.");
+                                if (!CommonShared.ParseObject<int>(selectedSearchValue2, out integerValue2)) throw new VGInvalidOperationException("Invalid Integer value2.");
                             }
 
-                            searchCriteria = GetSearchFilter(RoleSearchListEnum.ProfileAttribute, FormatAttributeFilter(oProfileAttribute.Id, val1.ToString(), searchType.ToString(), val2.ToString()));
+                            searchCriteria = GetSearchFilter(RoleSearchListEnum.ProfileAttribute, FormatAttributeFilter(oProfileAttribute.Id, integerValue1.ToString(), searchType.ToString(), integerValue2.ToString()));
                             break;
 
                         case Security.CommonProfileAttribute.VGCommonProfileDataType.Double:
-                            object val3 = 0.0;
-                            object val4 = double.MaxValue;
+                            object doubleValue1 = 0.0;
+                            object doubleValue2 = double.MaxValue;
 
                             if (!string.IsNullOrEmpty(selectedSearchValue))
                             {
-                                if (!CommonShared.ParseObject<double>(selectedSearchValue, out val3)) throw new VGInvalidOperationException("Invalid double value.");
+                                if (!CommonShared.ParseObject<double>(selectedSearchValue, out doubleValue1)) throw new VGInvalidOperationException("Invalid double value.");
                             }
 
                             if (!string.IsNullOrEmpty(selectedSearchValue2))
                             {
-                                if (!CommonShared.ParseObject<double>(selectedSearchValue2, out val4)) throw new VGInvalidOperationException("Invalid double value2.");
+                                if (!CommonShared.ParseObject<double>(selectedSearchValue2, out doubleValue2)) throw new VGInvalidOperationException("Invalid double value2.");
                             }
 
                             // Invariant culture keeps the decimal point as '.' whatever the server
                             // culture, for example 1.5 and not 1,5.
-                            searchCriteria = GetSearchFilter(RoleSearchListEnum.ProfileAttribute, FormatAttributeFilter(oProfileAttribute.Id, Convert.ToString(val3, System.Globalization.CultureInfo.InvariantCulture), searchType.ToString(), Convert.ToString(val4, System.Globalization.CultureInfo.InvariantCulture)));
+                            searchCriteria = GetSearchFilter(RoleSearchListEnum.ProfileAttribute, FormatAttributeFilter(oProfileAttribute.Id, Convert.ToString(doubleValue1, System.Globalization.CultureInfo.InvariantCulture), searchType.ToString(), Convert.ToString(doubleValue2, System.Globalization.CultureInfo.InvariantCulture)));
                             break;
 
                         case Security.CommonProfileAttribute.VGCommonProfileDataType.DateTime:
                             // Empty dates default to DateTime.MinValue and DateTime.MaxValue,
                             // making the range open on the missing side.
-                            object val5 = DateTime.MinValue;
-                            object val6 = DateTime.MaxValue;
+                            object dateTimeValue1 = DateTime.MinValue;
+                            object dateTimeValue2 = DateTime.MaxValue;
 
                             if (!string.IsNullOrEmpty(selectedSearchValue))
                             {
-                                if (!CommonShared.ParseObject<DateTime>(selectedSearchValue, out val5)) throw new VGInvalidOperationException("Invalid Datetime value1.");
+                                if (!CommonShared.ParseObject<DateTime>(selectedSearchValue, out dateTimeValue1)) throw new VGInvalidOperationException("Invalid Datetime value1.");
                             }
 
                             if (!string.IsNullOrEmpty(selectedSearchValue2))
                             {
-                                if (!CommonShared.ParseObject<DateTime>(selectedSearchValue2, out val6)) throw new VGInvalidOperationException("Invalid Datetime value2.");
+                                if (!CommonShared.ParseObject<DateTime>(selectedSearchValue2, out dateTimeValue2)) throw new VGInvalidOperationException("Invalid Datetime value2.");
                             }
 
-                            searchCriteria = GetSearchFilter(RoleSearchListEnum.ProfileAttribute, FormatAttributeFilter(oProfileAttribute.Id, CommonShared.ConvertDateTimeToString((DateTime)val5), searchType.ToString(), CommonShared.ConvertDateTimeToString((DateTime)val6)));
+                            searchCriteria = GetSearchFilter(RoleSearchListEnum.ProfileAttribute, FormatAttributeFilter(oProfileAttribute.Id, CommonShared.ConvertDateTimeToString((DateTime)dateTimeValue1), searchType.ToString(), CommonShared.ConvertDateTimeToString((DateTime)dateTimeValue2)));
                             break;
 
                         case Security.CommonProfileAttribute.VGCommonProfileDataType.Boolean:
                             // An empty boolean search value searches for false.
-                            object val7 = false;
+                            object boolValue1 = false;
 
                             if (!string.IsNullOrEmpty(selectedSearchValue))
                             {
-                                if (!CommonShared.ParseObject<bool>(selectedSearchValue, out val7)) throw new VGInvalidOperationException("Invalid bool value1.");
+                                if (!CommonShared.ParseObject<bool>(selectedSearchValue, out boolValue1)) throw new VGInvalidOperationException("Invalid bool value1.");
                             }
 
-                            searchCriteria = GetSearchFilter(RoleSearchListEnum.ProfileAttribute, FormatAttributeFilter(oProfileAttribute.Id, val7.ToString(), searchType.ToString(), null));
+                            searchCriteria = GetSearchFilter(RoleSearchListEnum.ProfileAttribute, FormatAttributeFilter(oProfileAttribute.Id, boolValue1.ToString(), searchType.ToString(), null));
                             break;
 
                         case Security.CommonProfileAttribute.VGCommonProfileDataType.List:

@@ -133,13 +133,13 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGWorkflow.Controllers
                 }
                 else
                 {
-                    var arr = this.Request.Form;
+                    var postedForm = this.Request.Form;
 
-                    if (arr != null)
+                    if (postedForm != null)
                     {
                         // The posted form holds the whole list, so the result replaces the stored
                         // variables rather than merging with them.
-                        VGWorkFlowVariables returnVariables = GetRows(arr, vgWorkFlowData.Variables);
+                        VGWorkFlowVariables returnVariables = GetRows(postedForm, vgWorkFlowData.Variables);
                         vgWorkFlowData.Variables = returnVariables;
                     }
                 }

@@ -297,9 +297,9 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGEventLog.Controllers.API
                 return EventFilterType.None;
             }
 
-            var temp = filter.Substring(0, filter.IndexOf("="));
+            var filterTypeName = filter.Substring(0, filter.IndexOf("="));
 
-            return (EventFilterType)Enum.Parse(typeof(EventFilterType), temp);
+            return (EventFilterType)Enum.Parse(typeof(EventFilterType), filterTypeName);
         }
 
         /// <summary>

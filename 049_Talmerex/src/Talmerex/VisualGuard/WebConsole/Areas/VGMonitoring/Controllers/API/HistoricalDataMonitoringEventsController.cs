@@ -67,27 +67,27 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.Controllers.API
             // Start Date
             // Input Value From Datebox
             string userId = null;
-            string value = null;
+            string chartTypeText = null;
             // StartDate, EndDate, TimeSpanValue, ApplicationId, ChartLegendValue, ChartLegend,
             // DateTimeValue and DateTimeValueString must all be present; the control type, user id
             // and chart type are optional.
-            string value1 = queryParams["model.MonitoringType.StartDate"];
-            string value2 = queryParams["model.MonitoringType.EndDate"];
-            string value3 = queryParams["model.MonitoringChart.TimeSpanValue"];
-            string value4 = queryParams["model.MonitoringType.ApplicationId"];
-            string value5 = queryParams["model.MonitoringChart.ChartLegendValue"];
-            string value6 = queryParams["model.MonitoringChart.ChartLegend"];
+            string startDateText = queryParams["model.MonitoringType.StartDate"];
+            string endDateText = queryParams["model.MonitoringType.EndDate"];
+            string timeSpanText = queryParams["model.MonitoringChart.TimeSpanValue"];
+            string applicationIdText = queryParams["model.MonitoringType.ApplicationId"];
+            string legendValueText = queryParams["model.MonitoringChart.ChartLegendValue"];
+            string legendText = queryParams["model.MonitoringChart.ChartLegend"];
 
-            if (!TimeSpan.TryParse(value3, out TimeSpan timeSpan))
+            if (!TimeSpan.TryParse(timeSpanText, out TimeSpan timeSpan))
             {
                 // An unparsable time span falls back to TimeSpan.Zero, whose Hours component
                 // is used for Year-mode bars below.
                 timeSpan = TimeSpan.Zero;
             }
-            string value7 = null;
+            string controlTypeText = null;
             if (queryParams.ContainsKey("model.MonitoringType.MonitoringControlType"))
             {
-                value7 = queryParams["model.MonitoringType.MonitoringControlType"];
+                controlTypeText = queryParams["model.MonitoringType.MonitoringControlType"];
             }
             if (queryParams.ContainsKey("model.MonitoringType.UserId"))
             {
@@ -95,17 +95,17 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.Controllers.API
             }
             if (queryParams.ContainsKey("model.MonitoringType.MonitoringChartType"))
             {
-                value = queryParams["model.MonitoringType.MonitoringChartType"];
+                chartTypeText = queryParams["model.MonitoringType.MonitoringChartType"];
             }
             string key = queryParams["model.MonitoringChart.DateTimeValue"];
-            string value8 = queryParams["model.MonitoringChart.DateTimeValueString"];
+            string dateTimeValueText = queryParams["model.MonitoringChart.DateTimeValueString"];
             DateTime firstDayOfDateTimeValue;
             
             try
             {
                 // The clicked bar's date is cut to midnight and drives the StartTime/EndTime
                 // window below.
-                DateTime dateTimeValue = VGCommonShared.GetDateTime(value8);
+                DateTime dateTimeValue = VGCommonShared.GetDateTime(dateTimeValueText);
                 firstDayOfDateTimeValue = new DateTime(dateTimeValue.Year, dateTimeValue.Month, dateTimeValue.Day, 0, 0, 0);
             }
             catch (Exception)
@@ -113,20 +113,20 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.Controllers.API
                 throw;
             }
 
-            if (!Guid.TryParse(value4, out applicationId))
+            if (!Guid.TryParse(applicationIdText, out applicationId))
             {
                 applicationId = Guid.Empty;
             }
 
             // The legend value must be a whole number; it becomes the bar's Y count on the point.
-            if (!long.TryParse(value5, out long result))
+            if (!long.TryParse(legendValueText, out long result))
             {
                 throw new InvalidOperationException("Could not parse legend value.");
             }
 
             // The legend names a VGPredefinedMessageId by name, or by number since Enum.TryParse
             // takes integers too.
-            if (!Enum.TryParse(value6, out VGPredefinedMessageId eventID))
+            if (!Enum.TryParse(legendText, out VGPredefinedMessageId eventID))
             {
                 throw new InvalidOperationException("Could not parse legend.");
             }
@@ -134,10 +134,10 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.Controllers.API
             try
             {
                 // A blank start or end date keeps the one-month UTC default rather than failing.
-                if (!string.IsNullOrWhiteSpace(value1))
+                if (!string.IsNullOrWhiteSpace(startDateText))
                 {
                     // Must call VGCommonShared.GetDateTime to fix month,date etc.
-                    DateTime dateTime = VGCommonShared.GetDateTime(value1);
+                    DateTime dateTime = VGCommonShared.GetDateTime(startDateText);
                     startDate = new DateTime(dateTime.Year, dateTime.Month, dateTime.Day, 0, 0, 0);
                 }
             }
@@ -148,10 +148,10 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.Controllers.API
 
             try
             {
-                if (!string.IsNullOrWhiteSpace(value2))
+                if (!string.IsNullOrWhiteSpace(endDateText))
                 {
                     // Must call VGCommonShared.GetDateTime to fix month,date etc.
-                    DateTime dateTime = VGCommonShared.GetDateTime(value2);
+                    DateTime dateTime = VGCommonShared.GetDateTime(endDateText);
                     endDate = new DateTime(dateTime.Year, dateTime.Month, dateTime.Day, 23, 59, 59);
                 }
             }
@@ -161,13 +161,13 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGMonitoring.Controllers.API
             }
 
             // 1:Day, 2:Month, 0:Year
-            if (!Enum.TryParse(value, out mchtype))
+            if (!Enum.TryParse(chartTypeText, out mchtype))
             {
                 mchtype = VGGraphDurationTypes.Day;
             }
 
             // 0:Global, 1:User, 2:Application
-            if (!Enum.TryParse(value7, out monitoringControlType))
+            if (!Enum.TryParse(controlTypeText, out monitoringControlType))
             {
                 monitoringControlType = MonitoringControlType.Global;
             }

@@ -69,9 +69,9 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Controllers.API
                         // text before the first '=' is the parameter name, so a value may itself
                         // contain '='. An element with no '=' makes IndexOf return -1 and
                         // Substring throw.
-                        var s = ((JValue)value).Value.ToString();
-                        string paramName = s.Substring(0, s.IndexOf("="));
-                        string paramValue = s.Substring(s.IndexOf("=") + 1);
+                        var filterElement = ((JValue)value).Value.ToString();
+                        string paramName = filterElement.Substring(0, filterElement.IndexOf("="));
+                        string paramValue = filterElement.Substring(filterElement.IndexOf("=") + 1);
 
                         // Parameter names are matched case-insensitively; unknown names are
                         // skipped, and a repeated name keeps the last value seen.
