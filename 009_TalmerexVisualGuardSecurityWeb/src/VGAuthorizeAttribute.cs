@@ -226,8 +226,8 @@ namespace Talmerex.VisualGuard.Security.Web
                 requiredPermissions += string.Format("PermissionIds: [{0}]. ", PermissionIds);
             }
 
-            string str = string.Format("The user might not have the necessary permissions for a resource. Required permissions are: {0}", requiredPermissions);
-            return str.Trim();
+            string message = string.Format("The user might not have the necessary permissions for a resource. Required permissions are: {0}", requiredPermissions);
+            return message.Trim();
         }
 
         #endregion

@@ -225,10 +225,10 @@ namespace Talmerex.VisualGuard.Security.Web
                 requiredPermissions += string.Format("PermissionIds: [{0}]. ", PermissionIds);
             }
 
-            string str = string.Format("The user might not have the necessary permissions for a resource. Required permissions are: {0}", requiredPermissions);
-            str = str.Trim();
+            string message = string.Format("The user might not have the necessary permissions for a resource. Required permissions are: {0}", requiredPermissions);
+            message = message.Trim();
 
-            return new HttpStatusCodeResult((int)HttpStatusCode.Forbidden, str);
+            return new HttpStatusCodeResult((int)HttpStatusCode.Forbidden, message);
         }
         #endregion
     }
