@@ -1001,12 +1001,12 @@ namespace VGWebSetupAction
             // AddDirectorySecurity then reports failure.
             string ASPNETUser = string.Empty;
             var osInfo = Environment.OSVersion;
-            var v = osInfo.Version;
+            var version = osInfo.Version;
             if (osInfo.Platform == PlatformID.Win32NT)
             {
-                if (v.Major == 5)
+                if (version.Major == 5)
                 {
-                    if (v.Minor == 0)
+                    if (version.Minor == 0)
                     {
                         ASPNETUser = "ASPNET";
                     }
@@ -1015,9 +1015,9 @@ namespace VGWebSetupAction
                         ASPNETUser = "ASPNET";
                     }
                 }
-                else if (v.Major == 6)
+                else if (version.Major == 6)
                 {
-                    if (v.Minor == 0)
+                    if (version.Minor == 0)
                     {
                         ASPNETUser = @"IIS_IUSRS";
                     }
@@ -1028,7 +1028,7 @@ namespace VGWebSetupAction
                 }
                 else
                 {
-                    ASPNETUser = v.Major > 6 ? @"IIS_IUSRS" : "ASPNET";
+                    ASPNETUser = version.Major > 6 ? @"IIS_IUSRS" : "ASPNET";
                 }
             }
 
