@@ -228,8 +228,8 @@ namespace Talmerex.VisualGuard.WebConsole.Models.User
                     ProfileValue.Save(ms, ImageFormat.Png);
                     byteArray = ms.ToArray();
                 }
-                string x = Convert.ToBase64String(byteArray, 0, byteArray.Length);
-                return "data:image/png;base64," + x;
+                string imageBase64 = Convert.ToBase64String(byteArray, 0, byteArray.Length);
+                return "data:image/png;base64," + imageBase64;
             }
 
             return "data:image/gif;base64,R0lGODlhAQABAIAAAAAAAP///ywAAAAAAQABAAACAUwAOw==";
