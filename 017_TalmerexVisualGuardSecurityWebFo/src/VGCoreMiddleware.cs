@@ -770,9 +770,9 @@ namespace Talmerex.VisualGuard.Security.WebForm.Core
                 }
                 if ((null != senderUrl)  && (null != refererURLB))
                 {
-                    var xx = senderUrl.Uri;
-                    var xy = refererURLB.Uri;
-                    if ((!xx.Host.Equals(xy.Host)) || (!xx.Port.Equals(xy.Port)))
+                    var senderUri = senderUrl.Uri;
+                    var refererUri = refererURLB.Uri;
+                    if ((!senderUri.Host.Equals(refererUri.Host)) || (!senderUri.Port.Equals(refererUri.Port)))
                         runtime.Cache.AuthorizationCache.Remove(token.Data);
                 }
             }
