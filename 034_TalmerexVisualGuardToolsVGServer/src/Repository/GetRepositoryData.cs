@@ -256,9 +256,9 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.Repository
             catch (Exception ex)
             {
                 // Unexpected errors are logged with their stack trace before being shown.
-                string s = string.Format("{0} \n StackTrace={1}", ex.Message, ex.StackTrace);
-                Utils.Logger.WriteEntry(s, EventLogEntryType.Error);
-                MessageBox.Show(s, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                string message = string.Format("{0} \n StackTrace={1}", ex.Message, ex.StackTrace);
+                Utils.Logger.WriteEntry(message, EventLogEntryType.Error);
+                MessageBox.Show(message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

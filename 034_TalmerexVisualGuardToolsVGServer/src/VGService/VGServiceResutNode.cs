@@ -251,14 +251,14 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.VGService
                             PathImage = "No define";
                         }
 
-                        var t = _obj.GetPropertyValue("startmode") as string;
+                        var startModeText = _obj.GetPropertyValue("startmode") as string;
 
                         try
                         {
                             // A null startmode throws on ToUpper and leaves _startMode unchanged;
                             // values outside the three known ones are tried as ServiceStartMode
                             // names, and anything unparsable is ignored.
-                            switch (t.ToUpper())
+                            switch (startModeText.ToUpper())
                             {
                                 case "AUTO":
                                     _startMode = ServiceStartMode.Automatic;
@@ -270,7 +270,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.VGService
                                     _startMode = ServiceStartMode.Disabled;
                                     break;
                                 default:
-                                    var result = Enum.Parse(typeof(ServiceStartMode), t, true);
+                                    var result = Enum.Parse(typeof(ServiceStartMode), startModeText, true);
                                     _startMode = (ServiceStartMode)result;
                                     break;
                             }
@@ -424,12 +424,12 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.VGService
             // configuration errors.
             if (servicesSection.Services.Count == 1)
             {
-                var temp = servicesSection.Services[0];
-                _vgServerType = temp.Name;
+                var serviceElement = servicesSection.Services[0];
+                _vgServerType = serviceElement.Name;
 
                 //Bindings
                 _bindings.Clear();
-                foreach (ServiceEndpointElement item in temp.Endpoints)
+                foreach (ServiceEndpointElement item in serviceElement.Endpoints)
                 {
                     if (!_bindings.Contains(item.Binding))
                     {
@@ -439,7 +439,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.VGService
 
                 //BaseAddresses
                 _baseAddresses.Clear();
-                foreach (BaseAddressElement item in temp.Host.BaseAddresses)
+                foreach (BaseAddressElement item in serviceElement.Host.BaseAddresses)
                 {
                     if (!_baseAddresses.Contains(item.BaseAddress))
                     {
