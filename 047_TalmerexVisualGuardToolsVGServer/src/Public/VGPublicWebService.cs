@@ -1699,11 +1699,11 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Public
             catch
             {
                 string typesString = "";
-                string tmp = "";
+                string separator = "";
                 foreach (TraceEventType item in Enum.GetValues(typeof(TraceEventType)))
                 {
-                    typesString = typesString + tmp + item.ToString() + "=" + ((int)item).ToString();
-                    tmp = ",";
+                    typesString = typesString + separator + item.ToString() + "=" + ((int)item).ToString();
+                    separator = ",";
                 }
                 throw new VGWebFaultException(HttpStatusCode.BadRequest, string.Format("Severity arguments is not correct ->{0}", typesString));
             }
