@@ -202,7 +202,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.VGService
 				{
 					// Reading any property forces the runtime to initialize and open the
 					// repository; the value itself is unused.
-					bool b = VGSecurityManager.Runtime.RequiresUniqueEmail;
+					bool requiresUniqueEmail = VGSecurityManager.Runtime.RequiresUniqueEmail;
 				}
 				catch (Exception ex)
 				{
