@@ -316,12 +316,12 @@ namespace Talmerex.VisualGuard.VGAzureWebAppSetup.Controls
             {
                 return null;
             }
-            object o = this.ParentForm;
-            if (o == null)
+            object parentForm = this.ParentForm;
+            if (parentForm == null)
             {
                 return null;
             }
-            return (Form)o;
+            return (Form)parentForm;
         }
 
         private void UpdateRepositoryIdInVGConfig(VGSecurityRuntime runtime)
