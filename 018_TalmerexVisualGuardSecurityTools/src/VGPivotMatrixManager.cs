@@ -673,14 +673,14 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                     style.Border.RightBorderColor = XLColor.Black;
                     break;
                 case VGMatrixCellStyle.MatrixItemRoleStyle:
-                    XLColor cl2 = XLColor.FromArgb(141, 180, 226);
+                    XLColor roleFillColor = XLColor.FromArgb(141, 180, 226);
                     style.Alignment.Horizontal = XLAlignmentHorizontalValues.Center;
                     style.Alignment.Vertical = XLAlignmentVerticalValues.Bottom;
                     style.Alignment.SetTextRotation(90);
                     style.Font.Bold = false;
                     style.Font.FontSize = 12;
                     style.Font.FontColor = XLColor.FromArgb(24, 44, 78);
-                    style.Fill.BackgroundColor = cl2;
+                    style.Fill.BackgroundColor = roleFillColor;
                     style.Font.FontName = "Calibri";
                     style.Border.BottomBorder = XLBorderStyleValues.Thin;
                     style.Border.TopBorder = XLBorderStyleValues.Thin;
@@ -761,14 +761,14 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                     style.Border.RightBorderColor = XLColor.Black;
                     break;
                 case VGMatrixCellStyle.MatrixItemGroupStyle:
-                    XLColor cl3 = XLColor.FromArgb(22, 54, 92);
+                    XLColor groupFillColor = XLColor.FromArgb(22, 54, 92);
                     style.Alignment.Horizontal = XLAlignmentHorizontalValues.Center;
                     style.Alignment.Vertical = XLAlignmentVerticalValues.Bottom;
                     style.Alignment.SetTextRotation(90);
                     style.Font.Bold = false;
                     style.Font.FontSize = 12;
                     style.Font.FontColor = XLColor.FromArgb(255, 255, 255);
-                    style.Fill.BackgroundColor = cl3;
+                    style.Fill.BackgroundColor = groupFillColor;
                     style.Font.FontName = "Calibri";
                     style.Border.BottomBorder = XLBorderStyleValues.Thin;
                     style.Border.TopBorder = XLBorderStyleValues.Thin;
