@@ -210,33 +210,33 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.Repository
                             dialog2.ConnectionString = GetConnectionString(VGRepositoryType.SqlServer);
 
                             //Decrypt credentials
-                            IDictionary prms = VGDatabaseHelper.ParseConnectionString(dialog2.ConnectionString);
-                            if (!VGDatabaseHelper.GetIntegratedSecurityValue(prms))
+                            IDictionary savedParameters = VGDatabaseHelper.ParseConnectionString(dialog2.ConnectionString);
+                            if (!VGDatabaseHelper.GetIntegratedSecurityValue(savedParameters))
                             {
                                 string userid;
                                 string pwd;
-                                VGDatabaseHelper.GetCredentials(prms, out userid, out pwd);
+                                VGDatabaseHelper.GetCredentials(savedParameters, out userid, out pwd);
                                 userid = VGDatabaseHelper.DecryptValue(userid);
                                 pwd = VGDatabaseHelper.DecryptValue(pwd);
-                                VGDatabaseHelper.ChangeCredentials(prms, userid, pwd, false);
+                                VGDatabaseHelper.ChangeCredentials(savedParameters, userid, pwd, false);
                             }
-                            dialog2.ConnectionString = VGDatabaseHelper.BuildConnectionString(prms);
+                            dialog2.ConnectionString = VGDatabaseHelper.BuildConnectionString(savedParameters);
 
                             // On Cancel nothing is saved, so the encrypted string stays as it was.
                             if (dialog2.ShowDialog(this) == DialogResult.OK)
                             {
                                 //Encrypt credentials
-                                IDictionary prms2 = VGDatabaseHelper.ParseConnectionString(dialog2.ConnectionString);
-                                if (!VGDatabaseHelper.GetIntegratedSecurityValue(prms2))
+                                IDictionary editedParameters = VGDatabaseHelper.ParseConnectionString(dialog2.ConnectionString);
+                                if (!VGDatabaseHelper.GetIntegratedSecurityValue(editedParameters))
                                 {
                                     string userid;
                                     string pwd;
-                                    VGDatabaseHelper.GetCredentials(prms2, out userid, out pwd);
+                                    VGDatabaseHelper.GetCredentials(editedParameters, out userid, out pwd);
                                     userid = VGDatabaseHelper.EncryptValue(userid);
                                     pwd = VGDatabaseHelper.EncryptValue(pwd);
-                                    VGDatabaseHelper.ChangeCredentials(prms2, userid, pwd, false);
+                                    VGDatabaseHelper.ChangeCredentials(editedParameters, userid, pwd, false);
                                 }
-                                string cs = VGDatabaseHelper.BuildConnectionString(prms2);
+                                string cs = VGDatabaseHelper.BuildConnectionString(editedParameters);
 
                                 SaveConnectionString(VGRepositoryType.SqlServer, cs);
                             }
