@@ -2476,16 +2476,16 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Public
                     while (permSetsStack.Count > 0)
                     {
 
-                        VGIPermissionSet pset2 = permSetsStack.Pop();
-                        if (!visitedPermSetIds.Add(pset2.Id))
+                        VGIPermissionSet permissionSet = permSetsStack.Pop();
+                        if (!visitedPermSetIds.Add(permissionSet.Id))
                         {
                             continue;
                         }
-                        if (!tmpPermSet.ContainsKey(pset2.Id))
+                        if (!tmpPermSet.ContainsKey(permissionSet.Id))
                         {
-                            tmpPermSet.Add(pset2.Id, pset2);
+                            tmpPermSet.Add(permissionSet.Id, permissionSet);
                         }
-                        List<VGIPermissionSet> listPermissonSet = new List<VGIPermissionSet>(pset2.PermissionSets);
+                        List<VGIPermissionSet> listPermissonSet = new List<VGIPermissionSet>(permissionSet.PermissionSets);
                         listPermissonSet.ForEach((VGIPermissionSet permSetTmp) => permSetsStack.Push(permSetTmp));
                     }
 
