@@ -242,13 +242,13 @@ namespace Talmerex.VisualGuard.WebConsole
                 // A new node is inserted at its posted index; with earlier nodes already inserted
                 // in order, positions agree, for example a new third node goes to index 2.
                 index = FindIndexFromJArray(sequenceNodes, node);
-                VGWorkFlowSequence sequence2 = process.RootSequence.FindSequenceBySequenceId(sequenceId);
+                VGWorkFlowSequence parentSequence = process.RootSequence.FindSequenceBySequenceId(sequenceId);
                 sequenceNode = GetWorkFlowNodeByTypeV2(type, node);
                 if (sequenceNode == null)
                 {
                     throw new JsonSerializationException("Unknown workflow node type: " + type);
                 }
-                sequence2.Nodes.Insert(index, sequenceNode);
+                parentSequence.Nodes.Insert(index, sequenceNode);
             }
 
             // Set properties
