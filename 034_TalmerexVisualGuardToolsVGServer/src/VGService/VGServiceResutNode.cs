@@ -191,13 +191,13 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.VGService
                 {
                     // The name filter matches at most one service; if none matches, every field
                     // keeps its previous value.
-                    foreach (ManagementObject _obj in results)
+                    foreach (ManagementObject serviceObject in results)
                     {
-                        _startname = _obj.GetPropertyValue("startname") as string;
+                        _startname = serviceObject.GetPropertyValue("startname") as string;
 
                         try
                         {
-                            var tempExitCode = _obj.GetPropertyValue("ExitCode");
+                            var tempExitCode = serviceObject.GetPropertyValue("ExitCode");
                             // Int16.Parse throws for codes above 32767 or for a null value; both
                             // fall through to the marker 10000, which is shown as the exit code.
                             _exitCode = Int16.Parse(tempExitCode.ToString());
@@ -209,7 +209,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.VGService
 
                         try
                         {
-                            var processId = _obj.GetPropertyValue("ProcessID");
+                            var processId = serviceObject.GetPropertyValue("ProcessID");
                             _processId = processId.ToString();
                         }
                         catch
@@ -236,7 +236,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.VGService
                             // gives {"", "C:\\dir\\x.exe", " args"}, so index 1 is the executable.
                             // An unquoted path yields fewer than three parts and leaves PathImage
                             // empty, which Refresh then flags as a path failure.
-                            var pathName = _obj.GetPropertyValue("PathName").ToString().Trim('\\').Split('"');
+                            var pathName = serviceObject.GetPropertyValue("PathName").ToString().Trim('\\').Split('"');
                             if (pathName.Length >= 3)
                             {
                                 PathImage = pathName[1];
@@ -251,7 +251,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.VGService
                             PathImage = "No define";
                         }
 
-                        var startModeText = _obj.GetPropertyValue("startmode") as string;
+                        var startModeText = serviceObject.GetPropertyValue("startmode") as string;
 
                         try
                         {
