@@ -20,7 +20,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers
         [HttpGet("GetPowerbuilderPrincipalV1")]
         public string GetPowerbuilderPrincipalV1()
         {
-            var p = RequestPipe.Runtime.Principal;
+            var principal = RequestPipe.Runtime.Principal;
             return VGPBHelper.Export(RequestPipe.Runtime);
         }
 
@@ -28,7 +28,7 @@ namespace Talmerex.VisualGuard.Tools.VGIdentityServer.Api.Controllers
         [HttpGet("GetPowerbuilderPrincipalV2020")]
         public string GetPowerbuilderPrincipalV2020()
         {
-            var p = RequestPipe.Runtime.Principal;
+            var principal = RequestPipe.Runtime.Principal;
             return VGPBHelper.ExportV2020(RequestPipe.Runtime);
         }
     }
