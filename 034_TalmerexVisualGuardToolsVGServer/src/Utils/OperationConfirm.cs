@@ -20,14 +20,14 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.Utils
             InitializeComponent();
 
             // Seeded from the clock, so each dialog normally shows a new code.
-            var rn = new Random();
+            var random = new Random();
 
             string confirmationCode = string.Empty;
             // Three characters, each a digit from 0 to 9. For example draws 3, 0 and 7 give
             // "307".
             for (int i = 0; i < 3; i++)
             {
-                confirmationCode += rn.Next(10);
+                confirmationCode += random.Next(10);
             }
 
             // The user must type this code back to enable Confirm.

@@ -194,12 +194,12 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.VGService.VGService
                 catch (Exception e)
                 {
                     VGSnapIn.WriteLog(e);
-                    string m = string.Format("Error on {0} \n Message: {1} \n StackTrace: {2}"
+                    string message = string.Format("Error on {0} \n Message: {1} \n StackTrace: {2}"
                             ,action.DisplayName
                             ,e.Message
                             , e.StackTrace);
-                    Trace.TraceError(m);
-                    aux.Logger.WriteEntry(m, EventLogEntryType.Error);
+                    Trace.TraceError(message);
+                    aux.Logger.WriteEntry(message, EventLogEntryType.Error);
                     ShowException("Error on " + action.DisplayName, e);
                 }
             }
@@ -210,12 +210,12 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin.VGService.VGService
             catch (Exception e)
             {
                 VGSnapIn.WriteLog(e);
-                string m = string.Format("Error on {0} \n Message: {1} \n StackTrace: {2}"
+                string message = string.Format("Error on {0} \n Message: {1} \n StackTrace: {2}"
                         , action.DisplayName
                         , e.Message
                         , e.StackTrace);
-                Trace.TraceError(m);
-                aux.Logger.WriteEntry(m, EventLogEntryType.Error);
+                Trace.TraceError(message);
+                aux.Logger.WriteEntry(message, EventLogEntryType.Error);
                 ShowException("Error on " + action.DisplayName, e);
             }
 }
