@@ -147,9 +147,9 @@ namespace Talmerex.VisualGuard.WebConsole
         {
             foreach (JObject sq in sequences)
             {
-                var nj = sq["Nodes"].SelectToken(string.Format("$.[?(@.Id=='{0}')]", nodeId.ToString()));
+                var matchingNode = sq["Nodes"].SelectToken(string.Format("$.[?(@.Id=='{0}')]", nodeId.ToString()));
 
-                if(nj != null)
+                if(matchingNode != null)
                 {
                     return new Guid(sq["Id"].ToString());
                 }

@@ -54,9 +54,9 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Endpoints
             //do not remove 
             var criteria = filter.Substring(0, filter.IndexOf("="));
             //parse
-            UserSearchListEnum f = (UserSearchListEnum)Enum.Parse(typeof(UserSearchListEnum), criteria);
+            UserSearchListEnum searchCriteria = (UserSearchListEnum)Enum.Parse(typeof(UserSearchListEnum), criteria);
             //return
-            return f;
+            return searchCriteria;
         }
         private string GetUserSearchValue(string filter)
         {
@@ -66,9 +66,9 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Endpoints
                 return String.Empty;
             }
             //do not remove 
-            var f = filter.Substring(filter.IndexOf("=") + 1);
+            var searchValue = filter.Substring(filter.IndexOf("=") + 1);
             //return
-            return f;
+            return searchValue;
 
         }
         #endregion
@@ -85,17 +85,17 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Endpoints
         {
             try
             {
-                var q = Request.Query.ToDictionary(x => x.Key, x => x.Value);
-                if (!(q.ContainsKey("baseFilter")))
+                var query = Request.Query.ToDictionary(x => x.Key, x => x.Value);
+                if (!(query.ContainsKey("baseFilter")))
                 {
                     throw new VGInvalidOperationException("Could not find user as base filter is not available.");
                 }
                 // The application id stays Guid.Empty when the query has no applicationId. A
                 // present but malformed one is rejected.
                 Guid AppId = Guid.Empty;
-                if (q.ContainsKey("applicationId"))
+                if (query.ContainsKey("applicationId"))
                 {
-                    var appIdstr = q["applicationId"].ToString();
+                    var appIdstr = query["applicationId"].ToString();
                     if (!(Guid.TryParse(appIdstr, out AppId)))
                     {
                         throw new VGInvalidOperationException($"could not parse appid: {appIdstr}");
@@ -108,7 +108,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Endpoints
 
                     //Default values to avoid library error
                 }
-                string baseFilter = q["baseFilter"].ToString();
+                string baseFilter = query["baseFilter"].ToString();
                 // An empty baseFilter is allowed and leaves the client's own filters in place.
                 // Only a missing key is rejected.
                 if (!(string.IsNullOrEmpty(baseFilter)))
@@ -220,22 +220,22 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Endpoints
         {
             // end::documentation[]
             totalRecords = 0;
-            string f = null;
+            string firstFilter = null;
 
             // Only the first filter entry selects the search. With none, or an empty first entry,
             // all users are paged.
             if (lstFilter.Count > 0)
             {
-                f = lstFilter[0].ToString();
+                firstFilter = lstFilter[0].ToString();
             }
-            Engine.Runtime.VGMembershipInstance m = new Engine.Runtime.VGMembershipInstance(this._env);
+            Engine.Runtime.VGMembershipInstance membershipInstance = new Engine.Runtime.VGMembershipInstance(this._env);
             //check filter
-            if (String.IsNullOrEmpty(f))
+            if (String.IsNullOrEmpty(firstFilter))
             {
-                return m.GetAll(pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
+                return membershipInstance.GetAll(pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
             }
-            UserSearchListEnum searchCriteria = this.GetUserSearchCriteria(f);
-            string valueToFind = this.GetUserSearchValue(f);
+            UserSearchListEnum searchCriteria = this.GetUserSearchCriteria(firstFilter);
+            string valueToFind = this.GetUserSearchValue(firstFilter);
 
             //get app id
             Guid appId = Guid.Empty;
@@ -260,13 +260,13 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Endpoints
             switch (searchCriteria)
             {
                 case UserSearchListEnum.UserName:
-                    return m.GetUserByUserName(valueToFind, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
+                    return membershipInstance.GetUserByUserName(valueToFind, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
                 case UserSearchListEnum.FirstName:
-                    return m.GetUserByFirstName(valueToFind, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
+                    return membershipInstance.GetUserByFirstName(valueToFind, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
                 case UserSearchListEnum.LastName:
-                    return m.GetUserByLastName(valueToFind, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
+                    return membershipInstance.GetUserByLastName(valueToFind, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
                 case UserSearchListEnum.EmailAddress:
-                    return m.GetUserByEmail(valueToFind, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
+                    return membershipInstance.GetUserByEmail(valueToFind, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
                 case UserSearchListEnum.AuthenticationTypes:
                     VGAuthenticationMode auth = VGAuthenticationMode.Windows;
                     if ((VGAuthenticationMode.TryParse(valueToFind, out auth) != true))
@@ -276,7 +276,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Endpoints
                         auth = VGAuthenticationMode.None;
                     }
 
-                    return m.GetUserByAuthenticationMode(auth, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
+                    return membershipInstance.GetUserByAuthenticationMode(auth, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
                 case UserSearchListEnum.LockedUnLocked:
                 case UserSearchListEnum.ApprovedPending:
                     VGMemberShipUserState cs = VGMemberShipUserState.IsApprouved;
@@ -286,7 +286,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Endpoints
                         // requests with a bad value list approved users.
                         cs = VGMemberShipUserState.IsApprouved;
                     }
-                    return m.GetUserByState(cs, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
+                    return membershipInstance.GetUserByState(cs, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
                 case UserSearchListEnum.Group:
                     Guid groupId = Guid.Empty;
                     if ((Guid.TryParse(valueToFind, out groupId) != true))
@@ -334,7 +334,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Endpoints
                     }
                     // The boolean is inverted before it is passed, so "true" in the request is
                     // sent as false.
-                    return m.FindInactiveUsersByLastActivityDate(lastDate, !isNeverAuth, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
+                    return membershipInstance.FindInactiveUsersByLastActivityDate(lastDate, !isNeverAuth, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
                 case UserSearchListEnum.ProfileAttribute:
                     // The value is "<attributeId>|<value>|<searchType>", with a fourth part for
                     // the upper bound when the search type is Between. new Guid throws on a
@@ -357,9 +357,9 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Endpoints
                         string lastBetween = lstProfile[3];
                         bool errorValue2 = false;
                         object betweenvalue = CommonShared.GetUserValue(profileAttribute, lastBetween, out errorValue2);
-                        return m.GetUsersByProfileAttributeValue(profileAttribute, Equalvalue, betweenvalue, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
+                        return membershipInstance.GetUsersByProfileAttributeValue(profileAttribute, Equalvalue, betweenvalue, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
                     }
-                    return m.GetUsersByProfileAttributeValue(profileAttribute, Equalvalue, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
+                    return membershipInstance.GetUsersByProfileAttributeValue(profileAttribute, Equalvalue, pageIndex, pageSize, principalSortBy, principalSortOrder, out totalRecords);
                 case UserSearchListEnum.Roles:
                     List<MembershipUser> ListUsers = new List<MembershipUser>();
                     // Ids are comma separated. Guid.Parse throws on any malformed id, and the
@@ -390,7 +390,7 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Endpoints
                 case UserSearchListEnum.Role:
                     List<Guid> roleId = new List<Guid>();
                     roleId.Add(new Guid(valueToFind));
-                    return m.GetUserByRole(roleId[0], appId, pageIndex, pageSize, principalSortBy, principalSortOrder,
+                    return membershipInstance.GetUserByRole(roleId[0], appId, pageIndex, pageSize, principalSortBy, principalSortOrder,
                            out totalRecords);
                 // AllUsers is reached only with a non-empty filter naming it, and it returns an
                 // empty list, not GetAll.
@@ -415,13 +415,13 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Endpoints
             try
             {
                 //get base filters filteroption=|userId;0or applicationId
-                var q = Request.Query.ToDictionary(x => x.Key, x => x.Value);
+                var query = Request.Query.ToDictionary(x => x.Key, x => x.Value);
                 //check userid in query
-                if (!(q.ContainsKey("userId")))
+                if (!(query.ContainsKey("userId")))
                 {
                     throw new VGInvalidOperationException("Could not find user ID to load grid.");
                 }
-                var userId = q["userId"];
+                var userId = query["userId"];
 
                 // The raw query value is passed on without being parsed as a Guid.
                 return Ok(DataSourceLoader.Load(VGWebConsoleManager.Runtime.Role.GetUserAllRoles(userId), loadOptions));
@@ -442,13 +442,13 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Endpoints
             try
             {
                 //get base filters filteroption=|userId;0or applicationId
-                var q = Request.Query.ToDictionary(x => x.Key, x => x.Value);
+                var query = Request.Query.ToDictionary(x => x.Key, x => x.Value);
                 //check userid in query
-                if (!(q.ContainsKey("entityId")))
+                if (!(query.ContainsKey("entityId")))
                 {
                     throw new VGInvalidOperationException("Could not find Entity ID to load grid.");
                 }
-                var userId = q["entityId"];
+                var userId = query["entityId"];
                 // The same entityId value is used both to load the user and as the second argument
                 // to GetAllPermissions.
                 VGMembershipUser user = VGWebConsoleManager.Runtime.Membership.GetUserById(userId).VGUser;
@@ -471,13 +471,13 @@ namespace Talmerex.VisualGuard.WebConsole.Areas.VGUser.Endpoints
             try
             {
                 //get base filters filteroption=|userId;0or applicationId
-                var q = Request.Query.ToDictionary(x => x.Key, x => x.Value);
+                var query = Request.Query.ToDictionary(x => x.Key, x => x.Value);
                 //check userid in query
-                if (!(q.ContainsKey("userId")))
+                if (!(query.ContainsKey("userId")))
                 {
                     throw new VGInvalidOperationException("Could not find user ID to load grid.");
                 }
-                var userId = q["userId"];
+                var userId = query["userId"];
                 return Ok(DataSourceLoader.Load(VGWebConsoleManager.Runtime.Group.GetUserAllGroups(userId), loadOptions));
             }
             catch (Exception ex)
