@@ -43,9 +43,9 @@ namespace Talmerex.VisualGuard.Security.Web
             return RenderSectionIf(obj, name, isInRole);
         }
 
-        private static HelperResult RenderSectionIf(System.Web.WebPages.WebPageBase obj, string name, bool condition)
+        private static HelperResult RenderSectionIf(System.Web.WebPages.WebPageBase page, string name, bool condition)
         {
-            HelperResult section = obj.RenderSection(name, false);
+            HelperResult section = page.RenderSection(name, false);
             if (condition || section == null)
             {
                 return section;
