@@ -357,13 +357,13 @@ namespace Talmerex.VisualGuard.Security.WebForm
         /// <summary>
         /// Converts the forms authentication ticket to byte array.
         /// </summary>
-        /// <param name="obj">The forms authentication ticket.</param>
+        /// <param name="ticket">The forms authentication ticket.</param>
         /// <returns>The byte array.</returns>
-        private static byte[] ConvertFormsAuthenticationTicketToByteArray(FormsAuthenticationTicket obj)
+        private static byte[] ConvertFormsAuthenticationTicketToByteArray(FormsAuthenticationTicket ticket)
         {
             using (MemoryStream ms = new MemoryStream())
             {
-                VGSerializationHelper.Internal.Serialize(ms, obj, false);
+                VGSerializationHelper.Internal.Serialize(ms, ticket, false);
 
                 return ms.ToArray();
             }
