@@ -594,7 +594,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
                         Parent.ExpandAllSelectedNodes(Parent);
                         Parent.IsCircularProgVisible = false;
 
-                        // Workaround for Bug #26224: '*Comparison*' in the Models Macro is Visible during Analyze Process
+                        // Workaround: '*Comparison*' in the Models Macro is Visible during Analyze Process
                         if (Macro is VEICompareSourcesExecution)
                         {
                             Parent.Name = "Comparing " + Macro.Name;
@@ -889,7 +889,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
 
                     Parent.ExpandAllSelectedNodes(Parent);
 
-                    // Workaround for Bug #26224: '*Comparison*' in the Models Macro is Visible during Analyze Process
+                    // Workaround: '*Comparison*' in the Models Macro is Visible during Analyze Process
                     if (Macro is VEICompareSourcesExecution)
                     {
                         Parent.Name = "Comparing " + Macro.Name;
@@ -1551,7 +1551,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
                             //Last idedx => B
                             //Is the last item A? if not
                             //Seek the item in the root collection.
-                            // Bug 24196: analysis>instance>instance in an infinite loop - when expanding a specific node on the 3rd level.
+                            // Avoids an infinite loop in analysis>instance>instance when expanding a specific node on the 3rd level.
                             VETreeviewItem parentTreeViewItem = GetParentItem(TempDisplayResult, parentItem);
                             // Attaching to the copy of the parent already staged keeps one parent
                             // from being staged twice.
@@ -2099,7 +2099,7 @@ namespace Talmerex.VisualExpert.Engine.API.Common
                         }
                         else
                         {
-                            //Bug 24265: Analysis > BOM > Find Reference and some Impact Analysis are clearing existing results
+                            // Keeps Analysis > BOM > Find Reference and some Impact Analysis from clearing existing results
                             if (!children.Contains(item))
                             {
                                 children.Add(item);

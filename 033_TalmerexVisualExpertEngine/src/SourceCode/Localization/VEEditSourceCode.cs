@@ -80,7 +80,6 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization {
                 ) == false) {
                 sourceCode = ReadFile(filePath, fileEncoding);
                 if (sourceCode == null) {
-                    // 3.0 fix bug 26468
                     editSourceCode.IsSuccess = false;
                     editSourceCode.ErrorMessage = string.Format(VEResourceManagerHelper.GetResourceValue("VEM_EditSourceCode_Failed_To_Read_File"), filePath);
                     return null;
@@ -95,7 +94,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization {
             if (EditSourceCode.EditSourceCode.CompareSource(editSourceCode, sourceCode)) {
                 if (editSourceCode.ContainerItem != null) {                    
                     editSourceCode.AllSourceCode = sourceCode;
-                    //266 04/05/2026 bug 125361 ajout du +1 pour avoir la dernière ligne
+                    // ajout du +1 pour avoir la dernière ligne
                     int length = editSourceCode.ContainerItem.EndIndex - editSourceCode.ContainerItem.StartIndex + 1;
                     if (editSourceCode.ContainerItem.StartIndex + length <= sourceCode.Length)
                         sourceCode = sourceCode.Substring(editSourceCode.ContainerItem.StartIndex, length);
@@ -150,15 +149,14 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization {
                 try {
                     string newSourceCode;
                     
-                    //266 06/04/2026 bug 126212 merge du code source modifié et du code source non modifié
+                    // merge du code source modifié et du code source non modifié
                     if (String.IsNullOrEmpty(editSourceCode.AllSourceCode)) {
                         newSourceCode = editSourceCode.EditedSourceCode;
                     } else {
-                        //266 04/05/2026 bug 125361 ajout du +1 pour avoir la dernière ligne
+                        // ajout du +1 pour avoir la dernière ligne
                         int iEndIndex = editSourceCode.ContainerItem.EndIndex + 1;
                         if (editSourceCode.ContainerItem.StartIndex > editSourceCode.AllSourceCode.Length || iEndIndex > editSourceCode.AllSourceCode.Length)
                         {
-                            // 3.0 fix bug 26468
                             editSourceCode.IsSuccess = false;
                             editSourceCode.ErrorMessage = string.Format(VEResourceManagerHelper.GetResourceValue("VEM_EditSourceCode_File_Modified"), filePath);
                             return;
@@ -172,7 +170,6 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization {
                     editSourceCode.IsSuccess = true;
                 }
                 catch (Exception ex) {
-                    // 3.0 fix bug 26468
                     editSourceCode.IsSuccess = false;
                     editSourceCode.ErrorMessage = string.Format(VEResourceManagerHelper.GetResourceValue("VEM_EditSourceCode_Failed_To_Write_File"), filePath);
                     VETraceHelper.WriteException(new Exception(editSourceCode.ErrorMessage, ex));
@@ -193,7 +190,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization {
             try {
                 byte[] _data = File.ReadAllBytes(filePath);
                 string str = encoding.GetString(_data);
-                //266 16/02/2026 bug 123815 on remplace \r\n par \n sinon les lignes edité sont décalés dans l'éditeur de source code selon le nombre de retour charriot
+                // on remplace \r\n par \n sinon les lignes edité sont décalés dans l'éditeur de source code selon le nombre de retour charriot
                 return str.Replace("\r\n", "\n");
             }
             catch (Exception ex) {

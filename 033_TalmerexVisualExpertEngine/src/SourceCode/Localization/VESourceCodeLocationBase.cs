@@ -588,7 +588,6 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization
 
         /// <summary>
         /// Throw if cancellation requested
-        /// Create in order to fix issue 1039727
         /// </summary>
         public void ThrowIfCancellationRequested()
         {
