@@ -54,7 +54,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder
                 result.ForEach(X => X.Name = VEUserFriendlynessHelper.GetUserFriendlyDisplayIconTypeName(X.DisplayIcon));
                 this.Progress.SetIncrease();
 
-                // FIX #1584 : The Orca parser presently misses a lot of DatawindowControl.
+                // The Orca parser presently misses a lot of DatawindowControl.
                 // By merging the items sharing the same name, we are able to fix the problem for the Tab and its TabPages.
                 List<NumberRefVEItemType> listTabToFix = result.FindAll(X => result.FindAll(Y => Y.Name.Equals(X.Name)).Count > 1);
                 // Sorting by display icon makes the lowest icon survive as the merged entry.

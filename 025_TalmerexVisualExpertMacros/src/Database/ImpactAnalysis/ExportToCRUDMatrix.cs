@@ -787,7 +787,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
             foreach (VEItemUI item in impact)
             {
                 // Switch 'Update' procedure instead of procedures with Insert/Update/Delete methods
-                if (item.Type == VEItemType.DB_Procedure && item.Name.Equals(CRUD_Matrix_Update, StringComparison.InvariantCultureIgnoreCase)) // #36067
+                if (item.Type == VEItemType.DB_Procedure && item.Name.Equals(CRUD_Matrix_Update, StringComparison.InvariantCultureIgnoreCase))
                 {
                     result.Add(item);
                 }
@@ -889,7 +889,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
         }
 
         /// <summary>
-        /// Get CRUD matrix used for C.R.U.D #36067
+        /// Get CRUD matrix used for C.R.U.D
         /// </summary>
         /// <param name="icon"></param>
         /// <returns></returns>
@@ -1109,7 +1109,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
             [LocalizedCategory("Options"),
                 LocalizedDisplayName("ShowImpactAnalysis"),
                 LocalizedDescription("ShowImpactAnalysis")]
-            public bool ShowImpactAnalysis // #23342
+            public bool ShowImpactAnalysis
             {
                 get;
                 set;
@@ -1118,7 +1118,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
             [LocalizedCategory("Options"),
                 LocalizedDisplayName("ShowTableFullName"),
                 LocalizedDescription("ShowTableFullName")]
-            public bool ShowTableFullName // #34706
+            public bool ShowTableFullName
             {
                 get;
                 set;

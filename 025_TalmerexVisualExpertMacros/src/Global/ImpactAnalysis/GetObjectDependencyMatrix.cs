@@ -159,7 +159,6 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
                                             //// the fullname of the child elements, This changes the format of items.
                                             //// Below logic would add the fullname onl once.
 
-                                            // condition added for tracking helpdesk issue 90834//
                                             parentcolumn = pitem.FullName + "." + veref.Name;
                                         }
                                         else
