@@ -346,8 +346,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 {
                     using (StreamReader reader = new StreamReader(VEFileSystemHelper.GetMacroExecutionCountFile()))
                     {
-                        string str = reader.ReadLine();
-                        macroExecutionCount = int.Parse(str);
+                        macroExecutionCount = int.Parse(reader.ReadLine());
                     }
                 }
             }

@@ -571,8 +571,7 @@ namespace Talmerex.VisualExpert.Engine.API
             try
             {
                 string schedule = this.GetSchedulingName(isAnalysis);
-                string str = VECommonSerializeHelper.XmlSerialize(info);
-                this.Engine.CurrentProject.SetRepositoryInfo(schedule, str);
+                this.Engine.CurrentProject.SetRepositoryInfo(schedule, VECommonSerializeHelper.XmlSerialize(info));
 
                 if (isAnalysis)
                 {
@@ -635,15 +634,14 @@ namespace Talmerex.VisualExpert.Engine.API
 
             try
             {
-                var str = string.Empty;
                 string schedule = this.GetSchedulingName(isAnalysis);
-                string str2 = this.Engine.CurrentProject.GetRepositoryData(schedule);
-                if (string.IsNullOrEmpty(str2))
+                string serializedInfo = this.Engine.CurrentProject.GetRepositoryData(schedule);
+                if (string.IsNullOrEmpty(serializedInfo))
                 {
                     return new SchedulingInfo(isAnalysis);
                 }
 
-                SchedulingInfo info = VECommonSerializeHelper.XmlDeserialize<SchedulingInfo>(str2);
+                SchedulingInfo info = VECommonSerializeHelper.XmlDeserialize<SchedulingInfo>(serializedInfo);
                 return info;
             }
             catch (Exception ex)

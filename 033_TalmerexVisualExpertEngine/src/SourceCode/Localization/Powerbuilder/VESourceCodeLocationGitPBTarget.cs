@@ -643,8 +643,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Powerbuilder
                             GitProvider.DownloadItem(sourceControlFile, localPath);
                             using (var reader = new Extractor.PowerBuilderExtractor.PblReader(localPath, false, AddInfoProgress))
                             {
-                                int num = reader.Entries.ToList().FindAll((PblEntry X) => X.IsSource).Count;
-                                nbcomponents += num;
+                                nbcomponents += reader.Entries.ToList().FindAll((PblEntry X) => X.IsSource).Count;
                             }
                         }
                     }
