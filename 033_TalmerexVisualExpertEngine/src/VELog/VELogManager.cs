@@ -419,10 +419,10 @@ namespace Talmerex.VisualExpert.Engine.VELog
                     builder.Append(Environment.NewLine);
                 }
             }
-            string text = builder.ToString();
+            string content = builder.ToString();
 
-            if (!string.IsNullOrEmpty(text))
-                File.WriteAllText(path, text);
+            if (!string.IsNullOrEmpty(content))
+                File.WriteAllText(path, content);
         }
 
         private void ExportSourceCodeExtracted()

@@ -213,9 +213,9 @@ namespace Talmerex.VisualExpert.Engine.Analysis.V2
             var ct = Setup.CancelToken;
             try
             {
-                bool flag = true;
+                bool keepRunning = true;
                 IsRunning = true;
-                while (flag)
+                while (keepRunning)
                 {
                     Thread.Sleep(200);
                     // While parsing, batches are flushed only once any buffer reaches
@@ -372,7 +372,7 @@ namespace Talmerex.VisualExpert.Engine.Analysis.V2
                     // still busy, and also while file tasks are pending, so batches still being
                     // queued are not abandoned. It stops only once parsing has ended and both
                     // schedulers are idle.
-                    flag = !(!InParsingStep && !RecorderScheduler.IsRunning) || FileScheduler.IsRunning;
+                    keepRunning = !(!InParsingStep && !RecorderScheduler.IsRunning) || FileScheduler.IsRunning;
                 }
             }
             catch (AggregateException e)

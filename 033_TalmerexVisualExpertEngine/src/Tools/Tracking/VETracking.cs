@@ -54,7 +54,7 @@ namespace Talmerex.VisualExpert.Engine.Tools.Tracking
         private string trackingFileHistory = string.Empty;
 
         private System.Version buildNumber;
-        private object obj = new object();
+        private object trackingLock = new object();
         private VETrackingEventId prevEventId = VETrackingEventId.Undefine;
         private int prevProjectId = 0;
         private int eventCount = 0;
@@ -160,7 +160,7 @@ namespace Talmerex.VisualExpert.Engine.Tools.Tracking
                 TrackingEvent trackingEvent = new TrackingEvent(eventId, applicationName);
                 if (!string.IsNullOrEmpty(data))
                     trackingEvent.Data = data;
-                lock (obj)
+                lock (trackingLock)
                 {
                     if (isVEWeb)
                         _observer.AddEvent(trackingEvent, false);

@@ -887,10 +887,10 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.Database
                     return;
                 }
 
-                var str1 = editSourceCode.AllSourceCode.Substring(0, editSourceCode.ContainerItem.StartIndex);
-                var str2 = editSourceCode.AllSourceCode.Substring(endIndex);
+                var partBeforeEdition = editSourceCode.AllSourceCode.Substring(0, editSourceCode.ContainerItem.StartIndex);
+                var partAfterEdition = editSourceCode.AllSourceCode.Substring(endIndex);
 
-                sourceCode = str1 + editSourceCode.EditedSourceCode + str2;
+                sourceCode = partBeforeEdition + editSourceCode.EditedSourceCode + partAfterEdition;
             }
 
             // For languages not listed here queryList stays null and is still handed to

@@ -187,11 +187,11 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.EditSourceCode
             // not fire.
             var databaseObjectType = DatabaseObjectType.Nothing;
 
-            object obj = null;
+            object objectType = null;
 
-            if (editSourceCode.Metadata.TryGetValue(VEAttributeType.BDDObjectType, out obj))
+            if (editSourceCode.Metadata.TryGetValue(VEAttributeType.BDDObjectType, out objectType))
             {
-                databaseObjectType = (DatabaseObjectType)obj;
+                databaseObjectType = (DatabaseObjectType)objectType;
             }
 
             if (databaseObjectType == DatabaseObjectType.Table)
