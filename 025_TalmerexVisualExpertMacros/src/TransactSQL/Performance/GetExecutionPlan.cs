@@ -39,27 +39,27 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {
             List<VEItemUI> result = new List<VEItemUI>();
-            VESourceCodeLocation vESourceCodeLocation = base.Engine.CurrentProject.GetSourceCodeLocation(veitem);
+            VESourceCodeLocation sourceCodeLocation = base.Engine.CurrentProject.GetSourceCodeLocation(veitem);
             // A missing location is only traced here. The check below then returns the same
             // message row as for an unsupported location.
-            if (vESourceCodeLocation == null)
+            if (sourceCodeLocation == null)
             {
                 VETraceHelper.Write("Appropriate source code location not found");
             }
 
-            VESourceCodeLocationBase sourceLocation = vESourceCodeLocation?.SourceLocation;
+            VESourceCodeLocationBase sourceLocation = sourceCodeLocation?.SourceLocation;
             // Only locations that can request plans from a server can give a plan. Other locations
             // get one explanatory row instead of an exception.
             if (sourceLocation == null || !(sourceLocation is IVEExecutionPlanProvider))
             {
-                string text = "VE cannot find the execution plan. Please extract the source code by connecting to an SQL server database";
-                VETraceHelper.Write(text);
+                string notFoundMessage = "VE cannot find the execution plan. Please extract the source code by connecting to an SQL server database";
+                VETraceHelper.Write(notFoundMessage);
                 VEItemUI item = new VEItemUI
                 {
-                    Name = text,
+                    Name = notFoundMessage,
                     Description = string.Empty,
                     DisplayIcon = VEDisplayIconType.vediString,
-                    ToolTip = text,
+                    ToolTip = notFoundMessage,
                     Type = VEItemType.veitUnknown
                 };
                 result.Add(item);
@@ -73,10 +73,10 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                 List<VEItemUI> allParents = this.GetAllParents(sqlConnection, veitem);
                 // When the top parent is a T-SQL name item, its code is used rather than the
                 // selected fragment, so the plan covers the whole statement.
-                VEItemUI vEItemUI = allParents.LastOrDefault();
-                if (vEItemUI != null && vEItemUI.Type == VEItemType.veitTsName)
+                VEItemUI topParent = allParents.LastOrDefault();
+                if (topParent != null && topParent.Type == VEItemType.veitTsName)
                 {
-                    sourceCode = this.GetSourceCode(sqlConnection, vEItemUI, true);
+                    sourceCode = this.GetSourceCode(sqlConnection, topParent, true);
                 }
                 else
                 {
@@ -85,12 +85,12 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
 
                 if (string.IsNullOrEmpty(sourceCode))
                 {
-                    string text2 = "No Source code for the selected item";
-                    VETraceHelper.Write(text2);
+                    string noSourceMessage = "No Source code for the selected item";
+                    VETraceHelper.Write(noSourceMessage);
                     VEItemUI item2 = new VEItemUI
                     {
                         Name = "Warning",
-                        Description = text2,
+                        Description = noSourceMessage,
                         DisplayIcon = VEDisplayIconType.vediString,
                         Type = VEItemType.veitUnknown
                     };
@@ -102,52 +102,52 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                 // sent, because the statement must compile on its own on the server.
                 sourceCode = AddDeclarations(sqlConnection, sourceCode, veitem, allParents);
                 string databaseFromVeitem = GetDatabaseFromVeitem(sqlConnection, veitem);
-                string text3 = string.Empty;
+                string planText = string.Empty;
                 if (sourceLocation is IVEExecutionPlanProvider)
                 {
-                    IVEExecutionPlanProvider iVEExecutionPlanProvider = (IVEExecutionPlanProvider)sourceLocation;
+                    IVEExecutionPlanProvider planProvider = (IVEExecutionPlanProvider)sourceLocation;
                     // The provider's result is either plan XML or text marked "Warning:" or
                     // "Error:". The markers are checked before any XML parsing is attempted.
-                    text3 = Convert.ToString(iVEExecutionPlanProvider.GetExecutionPlan(sourceCode, databaseFromVeitem));
+                    planText = Convert.ToString(planProvider.GetExecutionPlan(sourceCode, databaseFromVeitem));
                 }
                 else
                 {
-                    text3 = "Error: Selected node does not support Execution Plan";
+                    planText = "Error: Selected node does not support Execution Plan";
                 }
 
                 // A warning is checked before an error, so text holding both markers is shown as a
                 // warning. Line breaks are removed from the description, and the full text stays
                 // in the tooltip.
-                if (text3.Contains("Warning:"))
+                if (planText.Contains("Warning:"))
                 {
                     VEItemUI item3 = new VEItemUI
                     {
                         Name = "Warning",
-                        Description = text3.Replace("\r", "").Replace("\n", ""),
+                        Description = planText.Replace("\r", "").Replace("\n", ""),
                         DisplayIcon = VEDisplayIconType.vediString,
                         Type = VEItemType.veitUnknown,
-                        ToolTip = text3
+                        ToolTip = planText
                     };
                     result.Add(item3);
                     return result;
                 }
 
-                if (text3.Contains("Error:"))
+                if (planText.Contains("Error:"))
                 {
                     VEItemUI item4 = new VEItemUI
                     {
                         Name = "Error",
-                        Description = text3.Replace("\r", "").Replace("\n", ""),
+                        Description = planText.Replace("\r", "").Replace("\n", ""),
                         DisplayIcon = VEDisplayIconType.vediErrorMessage,
                         Type = VEItemType.veitUnknown,
-                        ToolTip = text3
+                        ToolTip = planText
                     };
                     result.Add(item4);
                     return result;
                 }
 
                 XmlDocument xmlDocument = new XmlDocument();
-                xmlDocument.LoadXml(text3);
+                xmlDocument.LoadXml(planText);
                 // A throwaway root that only collects the top-level plan nodes. The result is its
                 // children, not the root itself.
                 VEItemUI treeviewItem = new VEItemUI();
@@ -188,14 +188,14 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                 // HierarchyId is a slash path. The item three levels down is taken as the
                 // database, so "/a/b/c/d/" looks up "/a/b/c/". Paths with three or fewer parts
                 // give an empty name.
-                string[] array = veitem.HierarchyId.Split(new char[1] { '/' }, StringSplitOptions.RemoveEmptyEntries);
-                if (array.Count() > 3)
+                string[] hierarchyParts = veitem.HierarchyId.Split(new char[1] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+                if (hierarchyParts.Count() > 3)
                 {
-                    string text = "/" + string.Join("/", array.Take(3)) + "/";
-                    VEItemUI vEItemUI = GetVeItemById(conn, text);
-                    if (vEItemUI != null)
+                    string databaseHierarchyId = "/" + string.Join("/", hierarchyParts.Take(3)) + "/";
+                    VEItemUI databaseItem = GetVeItemById(conn, databaseHierarchyId);
+                    if (databaseItem != null)
                     {
-                        result = vEItemUI.Name;
+                        result = databaseItem.Name;
                     }
                 }
 
@@ -210,9 +210,9 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
 
         private string AddDeclarations(SqlConnection conn, string veitemSourceCode, VEItemUI veitem, List<VEItemUI> parents)
         {
-            List<VEItemUI> list = FindIdentifiers(conn, veitem, parents);
+            List<VEItemUI> identifiers = FindIdentifiers(conn, veitem, parents);
             StringBuilder stringBuilder = new StringBuilder();
-            foreach (VEItemUI item in list)
+            foreach (VEItemUI item in identifiers)
             {
                 stringBuilder.Append($"DECLARE {item.Name} {item.GetAttribute(VEAttributeType.variable_type)} ");
                 // Table variables also need their column list. Other types are declared with the
@@ -228,23 +228,23 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
             // and all of them share one line.
             veitemSourceCode = stringBuilder.ToString() + veitemSourceCode;
             // Only the first trigger found among the parents is used to pick the target table.
-            VEItemUI vEItemUI = parents.Find((VEItemUI X) => X.Type == VEItemType.veitTsTriggerName);
-            if (vEItemUI != null)
+            VEItemUI triggerItem = parents.Find((VEItemUI X) => X.Type == VEItemType.veitTsTriggerName);
+            if (triggerItem != null)
             {
-                VEItemUI vEItemUI2 = FindTableForTrigger(conn, vEItemUI);
-                if (vEItemUI2 != null)
+                VEItemUI targetTable = FindTableForTrigger(conn, triggerItem);
+                if (targetTable != null)
                 {
-                    string text = vEItemUI2.Name;
-                    string text2 = vEItemUI2.Name + " as ";
-                    if (!string.IsNullOrEmpty(vEItemUI2.FullName))
+                    string tableName = targetTable.Name;
+                    string aliasedTable = targetTable.Name + " as ";
+                    if (!string.IsNullOrEmpty(targetTable.FullName))
                     {
                         // FullName holds the parent item's name from the query in
                         // FindTableForTrigger, so a table "Orders" under "dbo" becomes
                         // "[dbo].[orders]".
-                        text = $"[{vEItemUI2.FullName}].[{vEItemUI2.Name}]".ToLower();
+                        tableName = $"[{targetTable.FullName}].[{targetTable.Name}]".ToLower();
                         // With a parent name the qualified table is used. Otherwise the bare
                         // table name is used with the same alias form.
-                        text2 = text + " as ";
+                        aliasedTable = tableName + " as ";
                     }
 
                     // The whole statement is lowercased before the alias rewrites, so the search
@@ -255,12 +255,12 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                     // target table put in front of it. With a schema-qualified target, "from
                     // inserted" becomes "from [dbo].[orders] as inserted", so the server can
                     // compile the statement outside the trigger.
-                    veitemSourceCode = veitemSourceCode.Replace("from inserted", "from " + text2 + "inserted");
-                    veitemSourceCode = veitemSourceCode.Replace("join inserted", "join " + text2 + "inserted");
-                    veitemSourceCode = veitemSourceCode.Replace("from deleted", "from " + text2 + "deleted");
-                    veitemSourceCode = veitemSourceCode.Replace("join deleted", "join " + text2 + "deleted");
-                    veitemSourceCode = veitemSourceCode.Replace("from updated", "from " + text2 + "updated");
-                    veitemSourceCode = veitemSourceCode.Replace("join updated", "join " + text2 + "updated");
+                    veitemSourceCode = veitemSourceCode.Replace("from inserted", "from " + aliasedTable + "inserted");
+                    veitemSourceCode = veitemSourceCode.Replace("join inserted", "join " + aliasedTable + "inserted");
+                    veitemSourceCode = veitemSourceCode.Replace("from deleted", "from " + aliasedTable + "deleted");
+                    veitemSourceCode = veitemSourceCode.Replace("join deleted", "join " + aliasedTable + "deleted");
+                    veitemSourceCode = veitemSourceCode.Replace("from updated", "from " + aliasedTable + "updated");
+                    veitemSourceCode = veitemSourceCode.Replace("join updated", "join " + aliasedTable + "updated");
                 }
             }
 
@@ -277,42 +277,42 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                 // after the variable name.
                 sourceCode = sourceCode.Substring(ident.EndIndex);
                 sourceCode = sourceCode.Substring(sourceCode.IndexOf("("));
-                char[] array = sourceCode.ToCharArray();
-                int num = 0;
-                int flag = 0;
+                char[] chars = sourceCode.ToCharArray();
+                int closeIndex = 0;
+                int depth = 0;
                 // Scans the text from the opening parenthesis for the parenthesis that closes the
                 // column list. The first character is that opening parenthesis, so the scan starts
                 // at 1. Open parentheses inside the list, such as varchar(10), are skipped
-                // through their matching close. If nothing closes before the last character, num
+                // through their matching close. If nothing closes before the last character, closeIndex
                 // stays 0 and only "(" is returned.
-                for (int i = 1; i < array.Length - 1; i++)
+                for (int i = 1; i < chars.Length - 1; i++)
                 {
-                    if (array[i] != ')' && !(array[i] == '('))
+                    if (chars[i] != ')' && !(chars[i] == '('))
                     {
                         continue;
                     }
 
-                    if (array[i] == ')' && flag > 0)
+                    if (chars[i] == ')' && depth > 0)
                     {
-                        flag--;
+                        depth--;
                         continue;
                     }
 
-                    if (array[i] == ')')
+                    if (chars[i] == ')')
                     {
-                        num = i;
+                        closeIndex = i;
                         break;
                     }
 
-                    if (array[i] == '(')
+                    if (chars[i] == '(')
                     {
-                        flag++;
+                        depth++;
                     }
                 }
 
                 // Keeps the text from "(" through the closing ")". For "(id int, name varchar(10))
                 // ..." it returns "(id int, name varchar(10))".
-                sourceCode = sourceCode.Substring(0, num + 1);
+                sourceCode = sourceCode.Substring(0, closeIndex + 1);
                 return sourceCode;
             }
             catch (Exception ex)
@@ -345,7 +345,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
         /// </summary>
         private List<VEItemUI> FindIdentifiers(SqlConnection conn, VEItemUI veitem, List<VEItemUI> parents)
         {
-            List<VEItemUI> list = new List<VEItemUI>();
+            List<VEItemUI> identifiers = new List<VEItemUI>();
             // Parents are walked in the order GetAllParents returns them, and each parent's
             // variables in source order. That order decides which duplicate is kept.
             foreach (VEItemUI parent in parents)
@@ -355,25 +355,25 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                 List<VEItemUI> children = this.GetChildren(conn, parent, new VEItemType[2] { VEItemType.veitTsDeclareVariableName, VEItemType.veitTsTableVariableName }, new VEAttributeType[1] { VEAttributeType.variable_type }, VEItemOrderByStrategy.ByStartIndex);
                 foreach (VEItemUI child in children)
                 {
-                    int num = -1;
+                    int existingIndex = -1;
                     // A variable declared again with the same name, compared without regard to
                     // case, and the same type replaces the earlier entry and moves to the end.
                     // Later declarations therefore win, and the order follows the last
                     // declaration.
-                    num = list.FindIndex((VEItemUI X) => X.Name.Equals(child.Name, StringComparison.InvariantCultureIgnoreCase) && X.GetAttribute(VEAttributeType.variable_type).Equals(child.GetAttribute(VEAttributeType.variable_type)));
-                    if (-1 < num)
+                    existingIndex = identifiers.FindIndex((VEItemUI X) => X.Name.Equals(child.Name, StringComparison.InvariantCultureIgnoreCase) && X.GetAttribute(VEAttributeType.variable_type).Equals(child.GetAttribute(VEAttributeType.variable_type)));
+                    if (-1 < existingIndex)
                     {
-                        list.RemoveAt(num);
-                        list.Add(child);
+                        identifiers.RemoveAt(existingIndex);
+                        identifiers.Add(child);
                     }
                     else
                     {
-                        list.Add(child);
+                        identifiers.Add(child);
                     }
                 }
             }
 
-            return list;
+            return identifiers;
         }
 
         /// <summary>
@@ -386,10 +386,10 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
         {
             try
             {
-                VEItemUI vEItemUI = parent;
+                VEItemUI planItem = parent;
                 if (node.Name.Equals("RelOp", StringComparison.CurrentCultureIgnoreCase))
                 {
-                    vEItemUI = new VEItemUI();
+                    planItem = new VEItemUI();
                     if (node.Attributes["PhysicalOp"] == null)
                     {
                         // A RelOp without PhysicalOp, LogicalOp or EstimatedTotalSubtreeCost
@@ -399,32 +399,32 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                         throw new InvalidOperationException("PhysicalOp attribute not found");
                     }
 
-                    string value = node.Attributes["PhysicalOp"].Value;
-                    vEItemUI.Name = value;
+                    string physicalOp = node.Attributes["PhysicalOp"].Value;
+                    planItem.Name = physicalOp;
                     if (node.Attributes["LogicalOp"] == null)
                     {
                         throw new InvalidOperationException("LogicalOp attribute not found");
                     }
 
-                    string value2 = node.Attributes["LogicalOp"].Value;
-                    if (!value.Equals(value2, StringComparison.InvariantCultureIgnoreCase))
+                    string logicalOp = node.Attributes["LogicalOp"].Value;
+                    if (!physicalOp.Equals(logicalOp, StringComparison.InvariantCultureIgnoreCase))
                     {
                         // The logical operator is added only when it differs from the physical
                         // one, for example "Hash Match ( Inner Join )". SetDisplayIcon matches
                         // against this combined name.
-                        vEItemUI.Name += $" ( {value2} )";
+                        planItem.Name += $" ( {logicalOp} )";
                     }
 
                     // A clustered seek with a Lookup attribute on its IndexScan child is renamed
                     // "Key Lookup". This only works when no logical operator was appended, because
                     // a name with a suffix no longer matches.
-                    if (vEItemUI.Name.Equals("Clustered Index Seek", StringComparison.InvariantCultureIgnoreCase))
+                    if (planItem.Name.Equals("Clustered Index Seek", StringComparison.InvariantCultureIgnoreCase))
                     {
                         foreach (XmlNode childNode in node.ChildNodes)
                         {
                             if (childNode.Name.Equals("IndexScan", StringComparison.InvariantCultureIgnoreCase) && childNode.Attributes["Lookup"] != null)
                             {
-                                vEItemUI.Name = "Key Lookup";
+                                planItem.Name = "Key Lookup";
                             }
                         }
                     }
@@ -434,14 +434,14 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                         throw new InvalidOperationException("EstimatedTotalSubtreeCost attribute not found");
                     }
 
-                    string value3 = node.Attributes["EstimatedTotalSubtreeCost"].Value;
+                    string subTreeCostText = node.Attributes["EstimatedTotalSubtreeCost"].Value;
                     double subTreeExecutionTime = 0.0;
                     try
                     {
                         // Costs in plan XML use a dot as the decimal point, so they are parsed
                         // with the invariant culture. A value that cannot be parsed counts as 0
                         // cost and does not drop the node.
-                        subTreeExecutionTime = double.Parse(value3, CultureInfo.InvariantCulture);
+                        subTreeExecutionTime = double.Parse(subTreeCostText, CultureInfo.InvariantCulture);
                     }
                     catch (Exception ex)
                     {
@@ -449,59 +449,59 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                         subTreeExecutionTime = 0.0;
                     }
 
-                    vEItemUI.SubTreeExecutionTime = subTreeExecutionTime;
-                    vEItemUI.MaximumExecutionTime = maxValue;
-                    ((VETreeviewItem)vEItemUI).ItemNodeType = ItemNodeType.Normal;
-                    vEItemUI.LinkType = LinkInfo.Source;
-                    vEItemUI.DisplaySourceCodeView = veitem.HierarchyId;
-                    vEItemUI.Type = VEItemType.veitTsPerfExecutionPlanItem;
+                    planItem.SubTreeExecutionTime = subTreeExecutionTime;
+                    planItem.MaximumExecutionTime = maxValue;
+                    ((VETreeviewItem)planItem).ItemNodeType = ItemNodeType.Normal;
+                    planItem.LinkType = LinkInfo.Source;
+                    planItem.DisplaySourceCodeView = veitem.HierarchyId;
+                    planItem.Type = VEItemType.veitTsPerfExecutionPlanItem;
                     // The tooltip is appended to, not replaced. On a new item it starts empty, so
                     // the result is just the node's details.
-                    vEItemUI.ToolTip += SetTooltipForNode(node);
-                    SetDisplayIcon(vEItemUI);
-                    ((VETreeviewItem)parent).Children.Add(vEItemUI);
+                    planItem.ToolTip += SetTooltipForNode(node);
+                    SetDisplayIcon(planItem);
+                    ((VETreeviewItem)parent).Children.Add(planItem);
                 }
                 else if (node.Name.Equals("StmtSimple", StringComparison.CurrentCultureIgnoreCase))
                 {
-                    vEItemUI = new VEItemUI();
+                    planItem = new VEItemUI();
                     if (node.Attributes["StatementType"] == null)
                     {
                         throw new InvalidOperationException("StatementType attribute not found");
                     }
 
-                    vEItemUI.Name = node.Attributes["StatementType"].Value;
-                    double subTreeExecutionTime2 = 0.0;
+                    planItem.Name = node.Attributes["StatementType"].Value;
+                    double statementSubTreeExecutionTime = 0.0;
                     // StatementSubTreeCost may be missing. The statement then shows 0 cost but
                     // keeps its children.
                     if (node.Attributes["StatementSubTreeCost"] != null)
                     {
                         try
                         {
-                            subTreeExecutionTime2 = double.Parse(node.Attributes["StatementSubTreeCost"].Value, CultureInfo.InvariantCulture);
+                            statementSubTreeExecutionTime = double.Parse(node.Attributes["StatementSubTreeCost"].Value, CultureInfo.InvariantCulture);
                         }
                         catch (Exception ex2)
                         {
                             VETraceHelper.WriteException(ex2);
-                            subTreeExecutionTime2 = 0.0;
+                            statementSubTreeExecutionTime = 0.0;
                         }
                     }
 
-                    vEItemUI.SubTreeExecutionTime = subTreeExecutionTime2;
+                    planItem.SubTreeExecutionTime = statementSubTreeExecutionTime;
                     // A statement is its own maximum. Its cost is passed down as maxValue to every
                     // operator beneath it.
-                    vEItemUI.MaximumExecutionTime = vEItemUI.SubTreeExecutionTime;
-                    maxValue = vEItemUI.MaximumExecutionTime;
-                    ((VETreeviewItem)vEItemUI).ItemNodeType = ItemNodeType.Normal;
-                    vEItemUI.LinkType = LinkInfo.Source;
-                    vEItemUI.DisplaySourceCodeView = veitem.HierarchyId;
-                    vEItemUI.Type = VEItemType.veitTsPerfExecutionPlanItem;
-                    SetDisplayIcon(vEItemUI);
-                    ((VETreeviewItem)parent).Children.Add(vEItemUI);
+                    planItem.MaximumExecutionTime = planItem.SubTreeExecutionTime;
+                    maxValue = planItem.MaximumExecutionTime;
+                    ((VETreeviewItem)planItem).ItemNodeType = ItemNodeType.Normal;
+                    planItem.LinkType = LinkInfo.Source;
+                    planItem.DisplaySourceCodeView = veitem.HierarchyId;
+                    planItem.Type = VEItemType.veitTsPerfExecutionPlanItem;
+                    SetDisplayIcon(planItem);
+                    ((VETreeviewItem)parent).Children.Add(planItem);
                 }
 
-                foreach (XmlNode childNode2 in node.ChildNodes)
+                foreach (XmlNode childXmlNode in node.ChildNodes)
                 {
-                    TraverseDownXML(childNode2, vEItemUI, maxValue, veitem);
+                    TraverseDownXML(childXmlNode, planItem, maxValue, veitem);
                 }
 
                 // Runs after the children are built. The node's own cost is its subtree cost minus
@@ -509,22 +509,22 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                 // 0.1.
                 if (node.Name.Equals("RelOp", StringComparison.CurrentCultureIgnoreCase) || node.Name.Equals("StmtSimple", StringComparison.CurrentCultureIgnoreCase))
                 {
-                    double num = ((VETreeviewItem)vEItemUI).VeItemChildren.Sum((VEItemUI X) => X.SubTreeExecutionTime);
-                    double subTreeExecutionTime3 = vEItemUI.SubTreeExecutionTime;
+                    double childrenSubTreeExecutionTime = ((VETreeviewItem)planItem).VeItemChildren.Sum((VEItemUI X) => X.SubTreeExecutionTime);
+                    double ownSubTreeExecutionTime = planItem.SubTreeExecutionTime;
                     // Estimated child costs can add up to more than the parent's subtree cost, so
                     // the result is clamped at 0 rather than shown as negative.
-                    if (num > subTreeExecutionTime3)
+                    if (childrenSubTreeExecutionTime > ownSubTreeExecutionTime)
                     {
-                        vEItemUI.ItemExecutionTime = 0.0;
+                        planItem.ItemExecutionTime = 0.0;
                     }
                     else
                     {
-                        vEItemUI.ItemExecutionTime = subTreeExecutionTime3 - num;
+                        planItem.ItemExecutionTime = ownSubTreeExecutionTime - childrenSubTreeExecutionTime;
                     }
 
                     // Rounded to six decimals and labelled "ms". The number is the plan's
                     // estimated cost unit, not a measured time.
-                    vEItemUI.Description = Math.Round(vEItemUI.ItemExecutionTime, 6) + " ms";
+                    planItem.Description = Math.Round(planItem.ItemExecutionTime, 6) + " ms";
                 }
             }
             catch (Exception ex3)
@@ -542,7 +542,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
         private string SetTooltipForNode(XmlNode node)
         {
             StringBuilder stringBuilder = new StringBuilder();
-            Dictionary<string, string> dictionary = null;
+            Dictionary<string, string> scanTypes = null;
             foreach (XmlNode childNode in node.ChildNodes)
             {
                 if (childNode.Name.Equals("Assert", StringComparison.InvariantCultureIgnoreCase) || childNode.Name.Equals("Filter", StringComparison.InvariantCultureIgnoreCase) || childNode.Name.Equals("IndexScan", StringComparison.InvariantCultureIgnoreCase))
@@ -576,7 +576,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                                     continue;
                                 }
 
-                                int num = 0;
+                                int seekKeyNumber = 0;
                                 foreach (XmlNode childNode5 in childNode4.ChildNodes)
                                 {
                                     if (!childNode5.Name.Equals("SeekKeys", StringComparison.InvariantCultureIgnoreCase))
@@ -584,15 +584,15 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                                         continue;
                                     }
 
-                                    num++;
+                                    seekKeyNumber++;
                                     // Seek keys are numbered from 1 within each SeekPredicateNew,
                                     // for example "Seek Keys[1]:".
-                                    stringBuilder.Append(Environment.NewLine + $"Seek Keys[{num}]: ");
-                                    if (dictionary == null)
+                                    stringBuilder.Append(Environment.NewLine + $"Seek Keys[{seekKeyNumber}]: ");
+                                    if (scanTypes == null)
                                     {
                                         // The scan-type table is built only the first time a seek
                                         // key appears and is reused for the rest of this node.
-                                        dictionary = LoadScanTypes();
+                                        scanTypes = LoadScanTypes();
                                     }
 
                                     foreach (XmlNode childNode6 in childNode5.ChildNodes)
@@ -601,11 +601,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                                         {
                                             // Each seek key is wrapped to two words per line
                                             // before it is added.
-                                            string text = WrapText(GenerateSeekKey(childNode6, dictionary), 2);
-                                            if (!string.IsNullOrEmpty(text))
+                                            string prefixKey = WrapText(GenerateSeekKey(childNode6, scanTypes), 2);
+                                            if (!string.IsNullOrEmpty(prefixKey))
                                             {
                                                 stringBuilder.Append("Prefix: " + Environment.NewLine);
-                                                stringBuilder.Append(text);
+                                                stringBuilder.Append(prefixKey);
                                             }
 
                                             continue;
@@ -613,11 +613,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
 
                                         if (childNode6.Name.Equals("StartRange", StringComparison.InvariantCultureIgnoreCase))
                                         {
-                                            string text2 = WrapText(GenerateSeekKey(childNode6, dictionary), 2);
-                                            if (!string.IsNullOrEmpty(text2))
+                                            string startRangeKey = WrapText(GenerateSeekKey(childNode6, scanTypes), 2);
+                                            if (!string.IsNullOrEmpty(startRangeKey))
                                             {
                                                 stringBuilder.Append("Start: " + Environment.NewLine);
-                                                stringBuilder.Append(text2);
+                                                stringBuilder.Append(startRangeKey);
                                             }
 
                                             continue;
@@ -625,11 +625,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
 
                                         if (childNode6.Name.Equals("EndRange", StringComparison.InvariantCultureIgnoreCase))
                                         {
-                                            string text3 = WrapText(GenerateSeekKey(childNode6, dictionary), 2);
-                                            if (!string.IsNullOrEmpty(text3))
+                                            string endRangeKey = WrapText(GenerateSeekKey(childNode6, scanTypes), 2);
+                                            if (!string.IsNullOrEmpty(endRangeKey))
                                             {
                                                 stringBuilder.Append("End: " + Environment.NewLine);
-                                                stringBuilder.Append(text3);
+                                                stringBuilder.Append(endRangeKey);
                                             }
 
                                             continue;
@@ -652,15 +652,15 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                 {
                     // The "Outer References" header is written once, before the first column
                     // reference. A line break follows every child, whether or not it is a column.
-                    bool flag = true;
+                    bool isFirstOuterReference = true;
                     foreach (XmlNode childNode7 in childNode.ChildNodes)
                     {
                         if (childNode7.Name.Equals("ColumnReference", StringComparison.InvariantCultureIgnoreCase))
                         {
-                            if (flag)
+                            if (isFirstOuterReference)
                             {
                                 stringBuilder.Append(Environment.NewLine + "Outer References: " + Environment.NewLine);
-                                flag = false;
+                                isFirstOuterReference = false;
                             }
 
                             // Column references are written as Database.Schema.Table.Column, and
@@ -729,7 +729,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
 
                 if (childNode.Name.Equals("OutputList", StringComparison.InvariantCultureIgnoreCase))
                 {
-                    bool flag2 = true;
+                    bool isFirstOutputColumn = true;
                     // The "OutputList" header is written once, on the first column reference.
                     // Other children only add a line break.
                     foreach (XmlNode childNode10 in childNode.ChildNodes)
@@ -740,10 +740,10 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                             continue;
                         }
 
-                        if (flag2)
+                        if (isFirstOutputColumn)
                         {
                             stringBuilder.Append(Environment.NewLine + "OutputList: " + Environment.NewLine);
-                            flag2 = false;
+                            isFirstOutputColumn = false;
                         }
 
                         if (childNode10.Attributes["Database"] != null && !string.IsNullOrEmpty(childNode10.Attributes["Database"].Value))
@@ -793,16 +793,16 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                             {
                                 // The "Order By" header is written for each column reference,
                                 // because the flag is set again inside this loop.
-                                bool flag3 = true;
+                                bool isFirstSortColumn = true;
                                 if (!childNode13.Name.Equals("ColumnReference", StringComparison.InvariantCultureIgnoreCase))
                                 {
                                     continue;
                                 }
 
-                                if (flag3)
+                                if (isFirstSortColumn)
                                 {
                                     stringBuilder.Append(Environment.NewLine + "Order By: " + Environment.NewLine);
-                                    flag3 = false;
+                                    isFirstSortColumn = false;
                                 }
 
                                 if (childNode13.Attributes["Database"] != null && !string.IsNullOrEmpty(childNode13.Attributes["Database"].Value))
@@ -883,34 +883,34 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
         /// </summary>
         private string GenerateObject(XmlNode child)
         {
-            string text = string.Empty;
-            text = Environment.NewLine + "Object: " + Environment.NewLine;
+            string objectText = string.Empty;
+            objectText = Environment.NewLine + "Object: " + Environment.NewLine;
             if (child.Attributes["Database"] != null && !string.IsNullOrEmpty(child.Attributes["Database"].Value))
             {
-                text = text + child.Attributes["Database"].Value + ".";
+                objectText = objectText + child.Attributes["Database"].Value + ".";
             }
 
             if (child.Attributes["Schema"] != null && !string.IsNullOrEmpty(child.Attributes["Schema"].Value))
             {
-                text = text + child.Attributes["Schema"].Value + ".";
+                objectText = objectText + child.Attributes["Schema"].Value + ".";
             }
 
             if (child.Attributes["Table"] != null && !string.IsNullOrEmpty(child.Attributes["Table"].Value))
             {
-                text = text + child.Attributes["Table"].Value + ".";
+                objectText = objectText + child.Attributes["Table"].Value + ".";
             }
 
             if (child.Attributes["Index"] != null && !string.IsNullOrEmpty(child.Attributes["Index"].Value))
             {
-                text += child.Attributes["Index"].Value;
+                objectText += child.Attributes["Index"].Value;
             }
 
             if (child.Attributes["Alias"] != null && !string.IsNullOrEmpty(child.Attributes["Alias"].Value))
             {
-                text = text + " " + child.Attributes["Alias"].Value;
+                objectText = objectText + " " + child.Attributes["Alias"].Value;
             }
 
-            return text + Environment.NewLine;
+            return objectText + Environment.NewLine;
         }
 
         /// <summary>
@@ -920,12 +920,12 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
         /// </summary>
         private string GenerateSeekKey(XmlNode seekKeyChild, Dictionary<string, string> scanTypes)
         {
-            string value = string.Empty;
-            string text = string.Empty;
-            string text2 = string.Empty;
+            string comparisonOperator = string.Empty;
+            string columnName = string.Empty;
+            string scalarExpression = string.Empty;
             if (seekKeyChild.Attributes["ScanType"] != null)
             {
-                scanTypes.TryGetValue(seekKeyChild.Attributes["ScanType"].Value, out value);
+                scanTypes.TryGetValue(seekKeyChild.Attributes["ScanType"].Value, out comparisonOperator);
             }
 
             foreach (XmlNode childNode in seekKeyChild.ChildNodes)
@@ -944,22 +944,22 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                             // The database part starts the text again for each column reference,
                             // and the last one read wins. A reference with no database attribute
                             // adds to what is already there.
-                            text = childNode2.Attributes["Database"].Value + ".";
+                            columnName = childNode2.Attributes["Database"].Value + ".";
                         }
 
                         if (childNode2.Attributes["Schema"] != null && !string.IsNullOrEmpty(childNode2.Attributes["Schema"].Value))
                         {
-                            text = text + childNode2.Attributes["Schema"].Value + ".";
+                            columnName = columnName + childNode2.Attributes["Schema"].Value + ".";
                         }
 
                         if (childNode2.Attributes["Table"] != null && !string.IsNullOrEmpty(childNode2.Attributes["Table"].Value))
                         {
-                            text = text + childNode2.Attributes["Table"].Value + ".";
+                            columnName = columnName + childNode2.Attributes["Table"].Value + ".";
                         }
 
                         if (childNode2.Attributes["Column"] != null && !string.IsNullOrEmpty(childNode2.Attributes["Column"].Value))
                         {
-                            text += childNode2.Attributes["Column"].Value;
+                            columnName += childNode2.Attributes["Column"].Value;
                         }
                     }
 
@@ -976,14 +976,14 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
                     if (childNode3.Name.Equals("ScalarOperator", StringComparison.InvariantCultureIgnoreCase) && childNode3.Attributes["ScalarString"] != null)
                     {
                         // When there are several scalar expressions, the last one is kept.
-                        text2 = childNode3.Attributes["ScalarString"].Value;
+                        scalarExpression = childNode3.Attributes["ScalarString"].Value;
                     }
                 }
             }
 
-            if (!string.IsNullOrEmpty(value) && !string.IsNullOrEmpty(text) && !string.IsNullOrEmpty(text2))
+            if (!string.IsNullOrEmpty(comparisonOperator) && !string.IsNullOrEmpty(columnName) && !string.IsNullOrEmpty(scalarExpression))
             {
-                return string.Format("{0} {1} Scalar Operator({2})", text, value, text2) + Environment.NewLine;
+                return string.Format("{0} {1} Scalar Operator({2})", columnName, comparisonOperator, scalarExpression) + Environment.NewLine;
             }
 
             return string.Empty;
@@ -995,13 +995,13 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
         /// </summary>
         private Dictionary<string, string> LoadScanTypes()
         {
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
-            dictionary.Add("EQ", "=");
-            dictionary.Add("GT", ">");
-            dictionary.Add("GE", ">=");
-            dictionary.Add("LT", "<");
-            dictionary.Add("LE", "<=");
-            return dictionary;
+            Dictionary<string, string> scanTypes = new Dictionary<string, string>();
+            scanTypes.Add("EQ", "=");
+            scanTypes.Add("GT", ">");
+            scanTypes.Add("GE", ">=");
+            scanTypes.Add("LT", "<");
+            scanTypes.Add("LE", "<=");
+            return scanTypes;
         }
 
         /// <summary>
