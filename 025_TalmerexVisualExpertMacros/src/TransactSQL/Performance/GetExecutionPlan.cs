@@ -1170,11 +1170,10 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Performance
             {
                 // Splitting with no arguments makes empty entries for runs of whitespace, and each
                 // one counts as a word in the grouping.
-                string text = string.Join(Environment.NewLine, from item in longText.Split().Select((string word, int index) => (word, index))
+                return string.Join(Environment.NewLine, from item in longText.Split().Select((string word, int index) => (word, index))
                                                                group item by item.index / wordsInLine into grp
                                                                select string.Join(" ", from x in grp
                                                                                        select x.word));
-                return text;
             }
 
             return longText;
