@@ -58,9 +58,9 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 if (selectedItemInComparedAnalysis is null)
                 {
                     Progress.SetIncrease();
-                    old_Node.ForEach((Action<VEItemUI>)(x => x.SetAddedStyle()));
+                    old_Node.ForEach(x => x.SetAddedStyle());
                     Progress.SetIncrease();
-                    itemUIList.AddRange((IEnumerable<VEItemUI>)old_Node);
+                    itemUIList.AddRange(old_Node);
                 }
                 else
                 {
@@ -69,27 +69,27 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     // Except returns distinct items, so duplicates in the current list collapse to
                     // one added entry. list2 below is the mirror: compared-side items with no
                     // match become deleted.
-                    List<VEItemUI> list1 = Enumerable.ToList<VEItemUI>(Enumerable.Except<VEItemUI>((IEnumerable<VEItemUI>)old_Node, (IEnumerable<VEItemUI>)oldList, (IEqualityComparer<VEItemUI>)itemComparer));
-                    list1.ForEach((Action<VEItemUI>)(x => x.SetAddedStyle()));
-                    List<VEItemUI> list2 = Enumerable.ToList<VEItemUI>(Enumerable.Except<VEItemUI>((IEnumerable<VEItemUI>)oldList, (IEnumerable<VEItemUI>)old_Node, (IEqualityComparer<VEItemUI>)itemComparer));
-                    list2.ForEach((Action<VEItemUI>)(x => x.SetDeletedStyle()));
+                    List<VEItemUI> list1 = Enumerable.ToList<VEItemUI>(Enumerable.Except<VEItemUI>(old_Node, oldList, itemComparer));
+                    list1.ForEach(x => x.SetAddedStyle());
+                    List<VEItemUI> list2 = Enumerable.ToList<VEItemUI>(Enumerable.Except<VEItemUI>(oldList, old_Node, itemComparer));
+                    list2.ForEach(x => x.SetDeletedStyle());
                     // Marks as modified the current-side items that itemContentComparer matches in
                     // the compared list. It uses a different comparer from the Except calls, so
                     // this list is not derived from list1 or list2 and can overlap them.
-                    List<VEItemUI> list3 = Enumerable.ToList<VEItemUI>(Enumerable.Intersect<VEItemUI>((IEnumerable<VEItemUI>)old_Node, (IEnumerable<VEItemUI>)oldList, (IEqualityComparer<VEItemUI>)itemContentComparer));
-                    list3.ForEach((Action<VEItemUI>)(x => x.SetModifiedStyle()));
+                    List<VEItemUI> list3 = Enumerable.ToList<VEItemUI>(Enumerable.Intersect<VEItemUI>(old_Node, oldList, itemContentComparer));
+                    list3.ForEach(x => x.SetModifiedStyle());
                     Progress.SetIncrease();
-                    itemUIList.AddRange((IEnumerable<VEItemUI>)list1);
-                    itemUIList.AddRange((IEnumerable<VEItemUI>)list2);
-                    itemUIList.AddRange((IEnumerable<VEItemUI>)list3);
+                    itemUIList.AddRange(list1);
+                    itemUIList.AddRange(list2);
+                    itemUIList.AddRange(list3);
                 }
                 // Set before filtering so every surviving item carries the compared analysis id
                 // into the hierarchy build.
-                itemUIList.ForEach((Action<VEItemUI>)(X =>
+                itemUIList.ForEach(X =>
                 {
                     X.AddRefHimSelf = true;
                     X.CompareAnalysisId = CompareAnalyseId;
-                }));
+                });
                 bool addFunctions = false;
                 // A null Parameters leaves comments and undefined elements in the list and builds
                 // the hierarchy without functions. A Parameters of any other type throws on this
@@ -101,13 +101,13 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     // Filtering runs after styling and classification, so hidden items can still
                     // have affected the comparison sets.
                     if (!parameters.DisplayComments)
-                        itemUIList.RemoveAll((Predicate<VEItemUI>)(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.FileComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PL_SQL_CommentMySQL));
+                        itemUIList.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.FileComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PL_SQL_CommentMySQL);
                     if (!parameters.ShowUndefinedElement)
-                        itemUIList.RemoveAll((Predicate<VEItemUI>)(x => x.Type == VEItemType.Undefined));
+                        itemUIList.RemoveAll(x => x.Type == VEItemType.Undefined);
                 }
                 // Uses the same open connection as the queries above, so it must run inside the
                 // using block.
-                List<VEItemUI> list = IVEMacroBaseExt.TransformListToHierarchyForComparision((IVEMacroBase)this, conn, (List<VEItemUI>)itemUIList, addFunctions);
+                List<VEItemUI> list = IVEMacroBaseExt.TransformListToHierarchyForComparision(this, conn, itemUIList, addFunctions);
                 Progress.SetIncrease();
                 return list;
             }
@@ -119,7 +119,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 		/// </summary>
 		public List<VEItemUI> GetImpactAnalysisResultV1(int analyseId, SqlConnection conn, VEItemUI veitem)
 		{
-            return this.GetVEItemsByDestination(analyseId, conn, veitem).FindAll((Predicate<VEItemUI>)(X => X.DisplayIcon == VEDisplayIconType.GenericDatabase || X.DisplayIcon == VEDisplayIconType.Database_JoinElement || X.DisplayIcon == VEDisplayIconType.Modeling_Table || X.DisplayIcon == VEDisplayIconType.Database_SubElement));
+            return this.GetVEItemsByDestination(analyseId, conn, veitem).FindAll(X => X.DisplayIcon == VEDisplayIconType.GenericDatabase || X.DisplayIcon == VEDisplayIconType.Database_JoinElement || X.DisplayIcon == VEDisplayIconType.Modeling_Table || X.DisplayIcon == VEDisplayIconType.Database_SubElement);
 		}
 
         /// <summary>
@@ -138,43 +138,43 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 if (selectedItemInComparedAnalysis is null)
                 {
                     Progress.SetIncrease();
-                    old_Node.ForEach((Action<VEItemUI>)(x => x.SetAddedStyle()));
+                    old_Node.ForEach(x => x.SetAddedStyle());
                     Progress.SetIncrease();
-                    itemUIList.AddRange((IEnumerable<VEItemUI>)old_Node);
+                    itemUIList.AddRange(old_Node);
                 }
                 else
                 {
                     Progress.SetIncrease();
                     List<VEItemUI> oldList = this.GetImpactAnalysisResultV2(this.CompareAnalyseId, conn, selectedItemInComparedAnalysis);
-                    List<VEItemUI> list1 = Enumerable.ToList<VEItemUI>(Enumerable.Except<VEItemUI>((IEnumerable<VEItemUI>)old_Node, (IEnumerable<VEItemUI>)oldList, (IEqualityComparer<VEItemUI>)this.itemComparer));
-                    list1.ForEach((Action<VEItemUI>)(x => x.SetAddedStyle()));
-                    List<VEItemUI> list2 = Enumerable.ToList<VEItemUI>(Enumerable.Except<VEItemUI>((IEnumerable<VEItemUI>)oldList, (IEnumerable<VEItemUI>)old_Node, (IEqualityComparer<VEItemUI>)this.itemComparer));
-                    list2.ForEach((Action<VEItemUI>)(x => x.SetDeletedStyle()));
+                    List<VEItemUI> list1 = Enumerable.ToList<VEItemUI>(Enumerable.Except<VEItemUI>(old_Node, oldList, this.itemComparer));
+                    list1.ForEach(x => x.SetAddedStyle());
+                    List<VEItemUI> list2 = Enumerable.ToList<VEItemUI>(Enumerable.Except<VEItemUI>(oldList, old_Node, this.itemComparer));
+                    list2.ForEach(x => x.SetDeletedStyle());
                     // Same scheme as in GetResultV1, except that modification is detected with
                     // itemHashComparer instead of the content comparer.
-                    List<VEItemUI> list3 = Enumerable.ToList<VEItemUI>(Enumerable.Intersect<VEItemUI>((IEnumerable<VEItemUI>)old_Node, (IEnumerable<VEItemUI>)oldList, (IEqualityComparer<VEItemUI>)this.itemHashComparer));
-                    list3.ForEach((Action<VEItemUI>)(x => x.SetModifiedStyle()));
+                    List<VEItemUI> list3 = Enumerable.ToList<VEItemUI>(Enumerable.Intersect<VEItemUI>(old_Node, oldList, this.itemHashComparer));
+                    list3.ForEach(x => x.SetModifiedStyle());
                     Progress.SetIncrease();
-                    itemUIList.AddRange((IEnumerable<VEItemUI>)list1);
-                    itemUIList.AddRange((IEnumerable<VEItemUI>)list2);
-                    itemUIList.AddRange((IEnumerable<VEItemUI>)list3);
+                    itemUIList.AddRange(list1);
+                    itemUIList.AddRange(list2);
+                    itemUIList.AddRange(list3);
                 }
-                itemUIList.ForEach((Action<VEItemUI>)(X =>
+                itemUIList.ForEach(X =>
                 {
                     X.AddRefHimSelf = true;
                     X.CompareAnalysisId = this.CompareAnalyseId;
-                }));
+                });
                 bool addFunctions = false;
                 CodeCompareFilterParameter parameters = (CodeCompareFilterParameter)Parameters;
                 if (parameters != null)
                 {
                     addFunctions = parameters.DisplayCompleteHierarchy;
                     if (!parameters.DisplayComments)
-                        itemUIList.RemoveAll((Predicate<VEItemUI>)(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.FileComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PL_SQL_CommentMySQL));
+                        itemUIList.RemoveAll(x => x.Type == VEItemType.TS_Comment || x.Type == VEItemType.FileComment || x.Type == VEItemType.PBComment || x.Type == VEItemType.PL_SQL_CommentMySQL);
                     if (!parameters.ShowUndefinedElement)
-                        itemUIList.RemoveAll((Predicate<VEItemUI>)(x => x.Type == VEItemType.Undefined));
+                        itemUIList.RemoveAll(x => x.Type == VEItemType.Undefined);
                 }
-                List<VEItemUI> list = IVEMacroBaseExt.TransformListToHierarchyForComparision((IVEMacroBase)this, conn, (List<VEItemUI>)itemUIList, addFunctions);
+                List<VEItemUI> list = IVEMacroBaseExt.TransformListToHierarchyForComparision(this, conn, itemUIList, addFunctions);
                 Progress.SetIncrease();
                 return list;
             }
@@ -186,7 +186,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 		/// </summary>
 		public List<VEItemUI> GetImpactAnalysisResultV2(int analyseId, SqlConnection conn, VEItemUI veitem)
 		{
-            return this.GetVEItemsByDestinationEx(analyseId, conn, veitem).FindAll((Predicate<VEItemUI>)(X => X.DisplayIcon == VEDisplayIconType.GenericDatabase || X.DisplayIcon == VEDisplayIconType.Database_JoinElement || X.DisplayIcon == VEDisplayIconType.Modeling_Table || X.DisplayIcon == VEDisplayIconType.Database_SubElement));
+            return this.GetVEItemsByDestinationEx(analyseId, conn, veitem).FindAll(X => X.DisplayIcon == VEDisplayIconType.GenericDatabase || X.DisplayIcon == VEDisplayIconType.Database_JoinElement || X.DisplayIcon == VEDisplayIconType.Modeling_Table || X.DisplayIcon == VEDisplayIconType.Database_SubElement);
 		}
 	}
 }
