@@ -1081,7 +1081,7 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
                     throw new InvalidOperationException("PBIDEConfig is null");
                 }
 
-                PBVersionInfo defaultVersionInfo = pbIDEConfig.PBVersions.Find((Predicate<PBVersionInfo>)((X) => X.Version == strDefaultPBVersion));
+                PBVersionInfo defaultVersionInfo = pbIDEConfig.PBVersions.Find((X) => X.Version == strDefaultPBVersion);
                 if (defaultVersionInfo == null)
                 {
                     throw new InvalidOperationException("defaultVersionInfo is null");
@@ -1101,7 +1101,7 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
                 {
                     List<PBVersionInfo> lst = new List<PBVersionInfo>(pbIDEConfig.PBVersions);
 
-                    PBVersionInfo pbVersion = lst.FirstOrDefault((Func<PBVersionInfo, bool>)((X) => X.Version == strDefaultPBVersion));
+                    PBVersionInfo pbVersion = lst.FirstOrDefault((X) => X.Version == strDefaultPBVersion);
                     if (pbVersion != null)
                     {
                         lst.Remove(pbVersion);
@@ -1119,7 +1119,7 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
                     }
 
                     //try major version
-                    var orderedMajorPBVersions = lst.FindAll((Predicate<PBVersionInfo>)((X) => X.Version.Major == strDefaultPBVersion.Major)).OrderBy((Func<PBVersionInfo, Version>)((X) => X.Version));
+                    var orderedMajorPBVersions = lst.FindAll((X) => X.Version.Major == strDefaultPBVersion.Major).OrderBy((X) => X.Version);
                     if (0 < orderedMajorPBVersions.Count())
                     {
                         foreach (var child in orderedMajorPBVersions)
@@ -1141,7 +1141,7 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
                     }
 
                     //get the latest version available
-                    var orderedPBVersions = lst.FindAll((Predicate<PBVersionInfo>)((X) => strDefaultPBVersion < X.Version)).OrderByDescending((Func<PBVersionInfo, Version>)((X) => X.Version));
+                    var orderedPBVersions = lst.FindAll((X) => strDefaultPBVersion < X.Version).OrderByDescending((X) => X.Version);
                     if (0 < orderedPBVersions.Count())
                     {
                         foreach (var child in orderedPBVersions)
