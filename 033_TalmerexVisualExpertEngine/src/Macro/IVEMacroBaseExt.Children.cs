@@ -127,7 +127,7 @@ ORDER BY Name";
 
                 // Turns the fixed project types into a comma list of integer codes for the IN
                 // clause; the list is never empty, so the IN clause is always valid.
-                var veItemTypeString = string.Join<int>(",", (IEnumerable<int>)veItemTypeList.ConvertAll(x => (int)x));
+                var veItemTypeString = string.Join<int>(",", veItemTypeList.ConvertAll(x => (int)x));
 
                 string sqlQuery =
                     @"SELECT I.Id.ToString() as IdString, I.Id, I.Name,I.Description, I.SourceCodeExtracted_Id, I.LineNumber, 
