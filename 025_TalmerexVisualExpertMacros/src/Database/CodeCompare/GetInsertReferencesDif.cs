@@ -51,37 +51,37 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 // Progress advances exactly four times on either branch (47, 52, 54, 88 or 47, 59,
                 // 67, 88), so the step count stays the same.
                 Progress.SetIncrease();
-                List<VEItemUI> old_Node = GetImpactAnalysisResultV1(AnalyseId, conn, veitem);
+                List<VEItemUI> currentItems = GetImpactAnalysisResultV1(AnalyseId, conn, veitem);
                 VEItemUI selectedItemInComparedAnalysis = this.GetSelectedItemInComparedAnalysis(conn, veitem);
                 // If the item does not exist in the compared analysis, everything it references
                 // counts as new. Nothing is marked deleted or modified.
                 if (selectedItemInComparedAnalysis is null)
                 {
                     Progress.SetIncrease();
-                    old_Node.ForEach(x => x.SetAddedStyle());
+                    currentItems.ForEach(x => x.SetAddedStyle());
                     Progress.SetIncrease();
-                    itemUIList.AddRange(old_Node);
+                    itemUIList.AddRange(currentItems);
                 }
                 else
                 {
                     Progress.SetIncrease();
-                    List<VEItemUI> oldList = GetImpactAnalysisResultV1(CompareAnalyseId, conn, selectedItemInComparedAnalysis);
+                    List<VEItemUI> comparedItems = GetImpactAnalysisResultV1(CompareAnalyseId, conn, selectedItemInComparedAnalysis);
                     // Except returns distinct items, so duplicates in the current list collapse to
-                    // one added entry. list2 below is the mirror: compared-side items with no
+                    // one added entry. deletedItems below is the mirror: compared-side items with no
                     // match become deleted.
-                    List<VEItemUI> list1 = Enumerable.ToList<VEItemUI>(Enumerable.Except<VEItemUI>(old_Node, oldList, itemComparer));
-                    list1.ForEach(x => x.SetAddedStyle());
-                    List<VEItemUI> list2 = Enumerable.ToList<VEItemUI>(Enumerable.Except<VEItemUI>(oldList, old_Node, itemComparer));
-                    list2.ForEach(x => x.SetDeletedStyle());
+                    List<VEItemUI> addedItems = Enumerable.ToList<VEItemUI>(Enumerable.Except<VEItemUI>(currentItems, comparedItems, itemComparer));
+                    addedItems.ForEach(x => x.SetAddedStyle());
+                    List<VEItemUI> deletedItems = Enumerable.ToList<VEItemUI>(Enumerable.Except<VEItemUI>(comparedItems, currentItems, itemComparer));
+                    deletedItems.ForEach(x => x.SetDeletedStyle());
                     // Marks as modified the current-side items that itemContentComparer matches in
                     // the compared list. It uses a different comparer from the Except calls, so
-                    // this list is not derived from list1 or list2 and can overlap them.
-                    List<VEItemUI> list3 = Enumerable.ToList<VEItemUI>(Enumerable.Intersect<VEItemUI>(old_Node, oldList, itemContentComparer));
-                    list3.ForEach(x => x.SetModifiedStyle());
+                    // this list is not derived from addedItems or deletedItems and can overlap them.
+                    List<VEItemUI> modifiedItems = Enumerable.ToList<VEItemUI>(Enumerable.Intersect<VEItemUI>(currentItems, comparedItems, itemContentComparer));
+                    modifiedItems.ForEach(x => x.SetModifiedStyle());
                     Progress.SetIncrease();
-                    itemUIList.AddRange(list1);
-                    itemUIList.AddRange(list2);
-                    itemUIList.AddRange(list3);
+                    itemUIList.AddRange(addedItems);
+                    itemUIList.AddRange(deletedItems);
+                    itemUIList.AddRange(modifiedItems);
                 }
                 // Set before filtering so every surviving item carries the compared analysis id
                 // into the hierarchy build.
@@ -107,9 +107,9 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 }
                 // Uses the same open connection as the queries above, so it must run inside the
                 // using block.
-                List<VEItemUI> list = IVEMacroBaseExt.TransformListToHierarchyForComparision(this, conn, itemUIList, addFunctions);
+                List<VEItemUI> hierarchyItems = IVEMacroBaseExt.TransformListToHierarchyForComparision(this, conn, itemUIList, addFunctions);
                 Progress.SetIncrease();
-                return list;
+                return hierarchyItems;
             }
         }
 
@@ -133,31 +133,31 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
             {
                 CancelToken.ThrowIfCancellationRequested();
                 Progress.SetIncrease();
-                List<VEItemUI> old_Node = this.GetImpactAnalysisResultV2(this.AnalyseId, conn, veitem);
+                List<VEItemUI> currentItems = this.GetImpactAnalysisResultV2(this.AnalyseId, conn, veitem);
                 VEItemUI selectedItemInComparedAnalysis = this.GetSelectedItemInComparedAnalysis(conn, veitem);
                 if (selectedItemInComparedAnalysis is null)
                 {
                     Progress.SetIncrease();
-                    old_Node.ForEach(x => x.SetAddedStyle());
+                    currentItems.ForEach(x => x.SetAddedStyle());
                     Progress.SetIncrease();
-                    itemUIList.AddRange(old_Node);
+                    itemUIList.AddRange(currentItems);
                 }
                 else
                 {
                     Progress.SetIncrease();
-                    List<VEItemUI> oldList = this.GetImpactAnalysisResultV2(this.CompareAnalyseId, conn, selectedItemInComparedAnalysis);
-                    List<VEItemUI> list1 = Enumerable.ToList<VEItemUI>(Enumerable.Except<VEItemUI>(old_Node, oldList, this.itemComparer));
-                    list1.ForEach(x => x.SetAddedStyle());
-                    List<VEItemUI> list2 = Enumerable.ToList<VEItemUI>(Enumerable.Except<VEItemUI>(oldList, old_Node, this.itemComparer));
-                    list2.ForEach(x => x.SetDeletedStyle());
+                    List<VEItemUI> comparedItems = this.GetImpactAnalysisResultV2(this.CompareAnalyseId, conn, selectedItemInComparedAnalysis);
+                    List<VEItemUI> addedItems = Enumerable.ToList<VEItemUI>(Enumerable.Except<VEItemUI>(currentItems, comparedItems, this.itemComparer));
+                    addedItems.ForEach(x => x.SetAddedStyle());
+                    List<VEItemUI> deletedItems = Enumerable.ToList<VEItemUI>(Enumerable.Except<VEItemUI>(comparedItems, currentItems, this.itemComparer));
+                    deletedItems.ForEach(x => x.SetDeletedStyle());
                     // Same scheme as in GetResultV1, except that modification is detected with
                     // itemHashComparer instead of the content comparer.
-                    List<VEItemUI> list3 = Enumerable.ToList<VEItemUI>(Enumerable.Intersect<VEItemUI>(old_Node, oldList, this.itemHashComparer));
-                    list3.ForEach(x => x.SetModifiedStyle());
+                    List<VEItemUI> modifiedItems = Enumerable.ToList<VEItemUI>(Enumerable.Intersect<VEItemUI>(currentItems, comparedItems, this.itemHashComparer));
+                    modifiedItems.ForEach(x => x.SetModifiedStyle());
                     Progress.SetIncrease();
-                    itemUIList.AddRange(list1);
-                    itemUIList.AddRange(list2);
-                    itemUIList.AddRange(list3);
+                    itemUIList.AddRange(addedItems);
+                    itemUIList.AddRange(deletedItems);
+                    itemUIList.AddRange(modifiedItems);
                 }
                 itemUIList.ForEach(X =>
                 {
@@ -174,9 +174,9 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     if (!parameters.ShowUndefinedElement)
                         itemUIList.RemoveAll(x => x.Type == VEItemType.Undefined);
                 }
-                List<VEItemUI> list = IVEMacroBaseExt.TransformListToHierarchyForComparision(this, conn, itemUIList, addFunctions);
+                List<VEItemUI> hierarchyItems = IVEMacroBaseExt.TransformListToHierarchyForComparision(this, conn, itemUIList, addFunctions);
                 Progress.SetIncrease();
-                return list;
+                return hierarchyItems;
             }
         }
 
