@@ -65,12 +65,12 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
                 // Items of type 7026 also pull in type 7015 items linked by SqlSelect from tables,
                 // views and similar parents. Only the ones whose SQL text matches the item's
                 // statement kind are kept.
-                if ((int) veitem.Type == 7026)
+                if (veitem.Type == VEItemType.TS_SQL)
                 {
-                    var list = result.FindAll(X => (int) X.Type == 7006 || (int) X.Type == 6007 || (int) X.Type == 1308 || (int) X.Type == 300);
+                    var list = result.FindAll(X => X.Type == VEItemType.TS_Table || X.Type == VEItemType.GenericTable || X.Type == VEItemType.Table || X.Type == VEItemType.DB_Table);
                     foreach (var veItemUI in list)
                     {
-                        var list1 = this.GetVEItemsByDestination(cnx, veItemUI, VELinkType.SqlSelect, new[] { VEAttributeType.SqlCode }).FindAll(X => (int) X.Type == 7015);
+                        var list1 = this.GetVEItemsByDestination(cnx, veItemUI, VELinkType.SqlSelect, new[] { VEAttributeType.SqlCode }).FindAll(X => X.Type == VEItemType.TS_Trigger);
                         foreach (var item in list1)
                         {
                             var name = item.GetAttribute(VEAttributeType.SqlCode) ?? string.Empty;
@@ -100,7 +100,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
 
                             // When the SQL code is null or empty, name is empty and matches no
                             // keyword here.
-                            if ((int) veitem.DisplayIcon == 7020)
+                            if (veitem.DisplayIcon == VEDisplayIconType.TS_SQL_Insert)
                             {
                                 if (name.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) > -1)
                                 {
@@ -109,7 +109,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
                             }
 
 
-                            if ((int) veitem.DisplayIcon == 7019)
+                            if (veitem.DisplayIcon == VEDisplayIconType.TS_SQL_Update)
                             {
                                 if (name.IndexOf("update", StringComparison.InvariantCultureIgnoreCase) > -1)
                                 {
@@ -118,7 +118,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
                             }
 
 
-                            if ((int) veitem.DisplayIcon == 7021)
+                            if (veitem.DisplayIcon == VEDisplayIconType.TS_SQL_Delete)
                             {
                                 if (name.IndexOf("delete", StringComparison.InvariantCultureIgnoreCase) > -1)
                                 {
@@ -159,9 +159,9 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
                 {
                     // The table-reference view keeps everything except data types, 7003, code
                     // rules and constants.
-                    result.RemoveAll(X => (int) X.Type == 7050);
-                    result.RemoveAll(X => (int) X.Type == 7003);
-                    result.RemoveAll(X => (int) X.Type == 71100);
+                    result.RemoveAll(X => X.Type == VEItemType.TS_SQL_SystemObject);
+                    result.RemoveAll(X => X.Type == VEItemType.TS_Schema);
+                    result.RemoveAll(X => X.Type == VEItemType.CodeRule);
                     result.RemoveAll(X => X.Type == VEItemType.PL_Constant);
                     out1.AddRange(result);
                 }
@@ -170,61 +170,61 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
                     // Each flag adds its kind to the output. An item that matches two enabled
                     // filters, such as by Type and by DisplayIcon, is added twice.
                     if (_parameter.ShowCursors)
-                        out1.AddRange(result.FindAll(X => (int) X.Type == 7043)); //Cursor
+                        out1.AddRange(result.FindAll(X => X.Type == VEItemType.TS_Cursor)); //Cursor
 
                     if (_parameter.ShowFunctions)
                     {
                         // These are user functions, meaning those outside the system-object root.
                         // System ones are added under ShowSystemFunctions.
                         out1.AddRange(result.FindAll(
-                            X => (int) X.Type == 7027 && !X.GetSqlHierarchyId().IsDescendantOf(sqlIdPlRoot).Value));
+                            X => X.Type == VEItemType.TS_Function && !X.GetSqlHierarchyId().IsDescendantOf(sqlIdPlRoot).Value));
                         //Function
                     }
 
 
                     if (_parameter.ShowParameters)
-                        out1.AddRange(result.FindAll(X => (int) X.Type == 7017)); //Variable
+                        out1.AddRange(result.FindAll(X => X.Type == VEItemType.TS_Parameter)); //Variable
 
                     if (_parameter.ShowBlocks)
-                        out1.AddRange(result.FindAll(X => (int) X.Type == 7049)); //Blocks
+                        out1.AddRange(result.FindAll(X => X.Type == VEItemType.TS_Block)); //Blocks
 
                     if (_parameter.ShowSystemTypes)
-                        out1.AddRange(result.FindAll(X => (int) X.Type == 7050)); //DataType
+                        out1.AddRange(result.FindAll(X => X.Type == VEItemType.TS_SQL_SystemObject)); //DataType
 
                     if (_parameter.ShowSystemFunctions)
                     {
                         out1.AddRange(result.FindAll(
-                            X => (int) X.Type == 7027 && X.GetSqlHierarchyId().IsDescendantOf(sqlIdPlRoot).Value));
+                            X => X.Type == VEItemType.TS_Function && X.GetSqlHierarchyId().IsDescendantOf(sqlIdPlRoot).Value));
                     }
 
 
                     if (_parameter.ShowProcedures)
                     {
-                        out1.AddRange(result.FindAll(X => (int) X.Type == 7010)); //Procedure
+                        out1.AddRange(result.FindAll(X => X.Type == VEItemType.TS_Procedure)); //Procedure
                     }
 
                     if (_parameter.ShowTriggers)
-                        out1.AddRange(result.FindAll(X => (int) X.DisplayIcon == 7015)); //Trigger
+                        out1.AddRange(result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_Trigger)); //Trigger
                     if (_parameter.ShowSQLStmtSelect)
-                        out1.AddRange(result.FindAll(X => (int) X.DisplayIcon == 7018));
+                        out1.AddRange(result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Select));
                     if (_parameter.ShowSQLStmtInsert)
-                        out1.AddRange(result.FindAll(X => (int) X.DisplayIcon == 7020));
+                        out1.AddRange(result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert));
                     if (_parameter.ShowSQLStmtUpdate)
-                        out1.AddRange(result.FindAll(X => (int) X.DisplayIcon == 7019));
+                        out1.AddRange(result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Update));
                     if (_parameter.ShowSQLStmtDelete)
-                        out1.AddRange(result.FindAll(X => (int) X.DisplayIcon == 7021));
+                        out1.AddRange(result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete));
                     if (_parameter.ShowSequences)
-                        out1.AddRange(result.FindAll(X => (int) X.Type == 7014)); //Sequence
+                        out1.AddRange(result.FindAll(X => X.Type == VEItemType.TS_Sequence)); //Sequence
                     if (_parameter.ShowViews)
-                        out1.AddRange(result.FindAll(X => (int) X.Type == 7007));
+                        out1.AddRange(result.FindAll(X => X.Type == VEItemType.TS_View));
                     if (_parameter.ShowColumns)
-                        out1.AddRange(result.FindAll(X => (int) X.Type == 7008)); //Column
+                        out1.AddRange(result.FindAll(X => X.Type == VEItemType.TS_Column)); //Column
                     if (_parameter.ShowTables)
-                        out1.AddRange(result.FindAll(X => (int) X.Type == 7006)); //Table
+                        out1.AddRange(result.FindAll(X => X.Type == VEItemType.TS_Table)); //Table
                     if (_parameter.ShowTypeInterfaces)
-                        out1.AddRange(result.FindAll(X => (int) X.Type == 7011));
+                        out1.AddRange(result.FindAll(X => X.Type == VEItemType.TS_Type));
                     if (_parameter.ShowCodeRules)
-                        out1.AddRange(result.FindAll(X => (int) X.Type == 71100));
+                        out1.AddRange(result.FindAll(X => X.Type == VEItemType.CodeRule));
 
 
 
@@ -233,27 +233,27 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.ImpactAnalysis
                     // Every kind that has its own flag is removed here, so ShowOtherElements adds
                     // only what is left. These removals must match the filters above, or items are
                     // counted twice or lost.
-                    result.RemoveAll(X => (int) X.Type == 7008); // Column
+                    result.RemoveAll(X => X.Type == VEItemType.TS_Column); // Column
 
-                    result.RemoveAll(X => (int) X.Type == 7043); // Cursor
-                    result.RemoveAll(X => (int) X.Type == 7027); // Function
+                    result.RemoveAll(X => X.Type == VEItemType.TS_Cursor); // Cursor
+                    result.RemoveAll(X => X.Type == VEItemType.TS_Function); // Function
 
-                    result.RemoveAll(X => (int) X.Type == 7017); // Variable
-                    result.RemoveAll(X => (int) X.Type == 7049); // Blocks
-                    result.RemoveAll(X => (int) X.Type == 7050); // DataType
+                    result.RemoveAll(X => X.Type == VEItemType.TS_Parameter); // Variable
+                    result.RemoveAll(X => X.Type == VEItemType.TS_Block); // Blocks
+                    result.RemoveAll(X => X.Type == VEItemType.TS_SQL_SystemObject); // DataType
 
-                    result.RemoveAll(X => (int) X.Type == 7010); // Procedure
+                    result.RemoveAll(X => X.Type == VEItemType.TS_Procedure); // Procedure
                     // This removes by Type 7015, while the trigger filter above matches
                     // DisplayIcon 7015.
-                    result.RemoveAll(X => (int) X.Type == 7015); // Trigger
-                    result.RemoveAll(X => (int) X.DisplayIcon == 7020);
-                    result.RemoveAll(X => (int) X.DisplayIcon == 7019);
-                    result.RemoveAll(X => (int) X.DisplayIcon == 7018);
-                    result.RemoveAll(X => (int) X.DisplayIcon == 7021);
-                    result.RemoveAll(X => (int) X.Type == 7007);
-                    result.RemoveAll(X => (int) X.Type == 7006);
-                    result.RemoveAll(X => (int) X.Type == 7011);//TypeInterface
-                    result.RemoveAll(X => (int) X.Type == 71100); //CodeRules
+                    result.RemoveAll(X => X.Type == VEItemType.TS_Trigger); // Trigger
+                    result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Insert);
+                    result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Update);
+                    result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Select);
+                    result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Delete);
+                    result.RemoveAll(X => X.Type == VEItemType.TS_View);
+                    result.RemoveAll(X => X.Type == VEItemType.TS_Table);
+                    result.RemoveAll(X => X.Type == VEItemType.TS_Type);//TypeInterface
+                    result.RemoveAll(X => X.Type == VEItemType.CodeRule); //CodeRules
                     if (_parameter.ShowOtherElements)
                     {
                         out1.AddRange(result);
