@@ -88,18 +88,18 @@ namespace Talmerex.VisualExpert.AI.Common.Helper
 			if (exception == null) return "Exception";
 
 			string errorMessage = string.Format("{0} {1}{2}", "Exception:", exception.Message, Environment.NewLine);
-			string s = string.Empty;
+			string stackTrace = string.Empty;
 			if (!string.IsNullOrEmpty(exception.StackTrace))
-				s = exception.StackTrace;
+				stackTrace = exception.StackTrace;
 			// includes inner exceptions
 			for (var ex = exception; ex.InnerException != null; ex = ex.InnerException)
 			{
 				errorMessage += string.Format("Inner Message: {0}{1}.", ex.InnerException.Message, Environment.NewLine);
 				if (!string.IsNullOrEmpty(ex.InnerException.StackTrace))
-					s += ex.InnerException.StackTrace;
+					stackTrace += ex.InnerException.StackTrace;
 			}
 
-			errorMessage += string.Format("Stack Trace: {0}.", s);
+			errorMessage += string.Format("Stack Trace: {0}.", stackTrace);
 			return errorMessage;
 		}
 
@@ -168,19 +168,19 @@ namespace Talmerex.VisualExpert.AI.Common.Helper
 
 		private static string GetLogString(LogLevel logLevel, AIContextRequest request, string message, TimeSpan time)
 		{
-			string s;
+			string logLine;
 			if (request == null)
 			{
-				s = DateTime.UtcNow.ToString("yyyy-MM-dd HH/mm/ss") + " " + logLevel + " " + message;
+				logLine = DateTime.UtcNow.ToString("yyyy-MM-dd HH/mm/ss") + " " + logLevel + " " + message;
 			}
 			else
 			{
 				// The first figure is total request time and the second is time since the previous
 				// entry.
-				s = DateTime.UtcNow.ToString("yyyy-MM-dd HH/mm/ss") + " " + request.RequestId + " " + logLevel + " (" + request.Stopwatch.ElapsedMilliseconds + "ms) (" + (int)time.TotalMilliseconds + "ms) " + message;
+				logLine = DateTime.UtcNow.ToString("yyyy-MM-dd HH/mm/ss") + " " + request.RequestId + " " + logLevel + " (" + request.Stopwatch.ElapsedMilliseconds + "ms) (" + (int)time.TotalMilliseconds + "ms) " + message;
 			}
 			// Line breaks are stripped so each entry stays on a single line of the file.
-			return s.Replace("\n", "").Replace("\r", "");
+			return logLine.Replace("\n", "").Replace("\r", "");
 		}
 
 		private static EventId GetEventId(int errorNo, string callerName, string callerMemberName)
