@@ -232,7 +232,7 @@ namespace Talmerex.AutoUpdate.Runtime
     internal sealed class WebBrowserForm : WebBrowser
     {
         private bool requestCompleted;
-        private string text;
+        private string documentText;
 
         internal WebBrowserForm()
         {
@@ -265,7 +265,7 @@ namespace Talmerex.AutoUpdate.Runtime
             Stop();
             Application.DoEvents();
             requestCompleted = false;
-            text = string.Empty;
+            documentText = string.Empty;
             // The deadline uses the wall clock, so a change to the system time can shorten or
             // lengthen the wait.
             var timeout = DateTime.Now.AddSeconds(secondsToWait);
@@ -285,7 +285,7 @@ namespace Talmerex.AutoUpdate.Runtime
                     Application.DoEvents();
                     Navigate(new Uri("about:blank", UriKind.Absolute));
                     Application.DoEvents();
-                    text = string.Empty;
+                    documentText = string.Empty;
                     return false;
                 }
                 Application.DoEvents();
@@ -312,7 +312,7 @@ namespace Talmerex.AutoUpdate.Runtime
             Stop();
             Application.DoEvents();
             requestCompleted = false;
-            text = string.Empty;
+            documentText = string.Empty;
             var timeout = DateTime.Now.AddSeconds(secondsToWait);
             DocumentCompleted += OnDocumentCompleted;
             Navigate(url, "", postData, additionalHeaders);
@@ -328,7 +328,7 @@ namespace Talmerex.AutoUpdate.Runtime
                     Application.DoEvents();
                     Navigate(new Uri("about:blank", UriKind.Absolute));
                     Application.DoEvents();
-                    text = string.Empty;
+                    documentText = string.Empty;
                     return false;
                 }
                 Application.DoEvents();
@@ -353,12 +353,12 @@ namespace Talmerex.AutoUpdate.Runtime
                 return;
             }
             requestCompleted = true;
-            text = DocumentText;
+            documentText = DocumentText;
         }
 
         internal string GetText()
         {
-            return text;
+            return documentText;
         }
     }
 }
