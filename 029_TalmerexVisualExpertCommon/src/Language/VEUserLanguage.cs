@@ -21,10 +21,10 @@ public class VEUserLanguage
       {
         if (File.Exists(_pathMaster))
         {
-          string str = File.ReadAllText(_pathMaster);
+          string languageName = File.ReadAllText(_pathMaster);
           // Parsing ignores case; an unknown name throws, and the handler below then deletes the
           // file.
-          CurrentLanguage = (UserLanguage) Enum.Parse(typeof (UserLanguage), str, true);
+          CurrentLanguage = (UserLanguage) Enum.Parse(typeof (UserLanguage), languageName, true);
         }
       }
       catch

@@ -120,13 +120,13 @@ namespace Talmerex.VisualExpert.Common.Tools
             int absolute =
                 Math.Abs(value);
 
-            string text =
+            string amountText =
                 $"{absolute} {unit}{(absolute == 1 ? "" : "s")}";
 
             return
                 value < 0
-                    ? text + " ago"
-                    : "in " + text;
+                    ? amountText + " ago"
+                    : "in " + amountText;
         }
     }
 }
