@@ -555,16 +555,16 @@ namespace Talmerex.VisualExpert.VEBackgroundWorker
                     #region Get Document generate details and set
                     if (engine.Schedular.HasDocumentationScheduling)
                     {
-                        VEBackgroundTask task1 = new VEBackgroundTask();
-                        task1.Engine = engine;                        
-                        task1.ForDocumentation = true;
-                        task1.Project = project;
-                        task1.Scheduling = engine.Schedular.GetDocumentationSchedulingDetails();
+                        VEBackgroundTask documentationTask = new VEBackgroundTask();
+                        documentationTask.Engine = engine;                        
+                        documentationTask.ForDocumentation = true;
+                        documentationTask.Project = project;
+                        documentationTask.Scheduling = engine.Schedular.GetDocumentationSchedulingDetails();
                         // Same as for analysis: only nextDocumentation is used, and it carries
                         // over from the previous project when it is not written.
-                        task1.Engine.Schedular.CanStartDocumenationBySchedulingNow(task1.Scheduling, task1.Engine, out nextDocumentation);
-                        task1.NextAction = nextDocumentation;
-                        tasks.Add(task1);
+                        documentationTask.Engine.Schedular.CanStartDocumenationBySchedulingNow(documentationTask.Scheduling, documentationTask.Engine, out nextDocumentation);
+                        documentationTask.NextAction = nextDocumentation;
+                        tasks.Add(documentationTask);
                     }
                     #endregion
                 }
