@@ -538,7 +538,7 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
                 int newprjstate = 0;
                 StringBuilder prj = new StringBuilder(scinfo.Provider);
                 StringBuilder auxProject = new StringBuilder(scinfo.AuxProject);
-                int result1 = PBExternalFunctions.SccInitialize(0, "PowerBuilder", prj, auxProject, ref ssioptions, ref newprjstate);
+                int initializeResult = PBExternalFunctions.SccInitialize(0, "PowerBuilder", prj, auxProject, ref ssioptions, ref newprjstate);
 
                 string sccextn = GetFileSCCExtension(name, itemType, parentControlName, parentControlType);
                 // The checkout file is placed in the folder of the target file. A path with no
@@ -550,22 +550,22 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
                 // Example: target "C:\app\x.pbt", fullName "w_main", window type gives
                 // "C:\app\w_main.srw".
                 string newitemName = Path.Combine(targetPath.Substring(0, pos), fullName + "." + sccextn);
-                int result2 = PBExternalFunctions.SccOpenProject(scinfo.UserId, scinfo.Project, scinfo.LocalRoot, scinfo.AuxProject, "Comments", 1);
+                int openProjectResult = PBExternalFunctions.SccOpenProject(scinfo.UserId, scinfo.Project, scinfo.LocalRoot, scinfo.AuxProject, "Comments", 1);
                 // A checked-in file is mapped to picture 4, or to 5 when the diff result is 6.
                 // Only those two pictures lead to an actual checkout.
-                int result5 = SccCheckout(SccStatusToPicture((int)eSCCStatus.scc_CheckedIn, newitemName), newitemName, "Checked out by VisualExpert");
+                int checkoutResult = SccCheckout(SccStatusToPicture((int)eSCCStatus.scc_CheckedIn, newitemName), newitemName, "Checked out by VisualExpert");
 
-                if (result5 != 0)
+                if (checkoutResult != 0)
                 {
-                    if (result5 == -12)
+                    if (checkoutResult == -12)
                     {
                         System.Windows.Forms.MessageBox.Show("File is already checked out", "Checkout", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
-                    else if (result5 == -6)
+                    else if (checkoutResult == -6)
                     {
                         System.Windows.Forms.MessageBox.Show("File is locked out", "Checkout", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
-                    else if (result5 == -28)
+                    else if (checkoutResult == -28)
                     {
                         System.Windows.Forms.MessageBox.Show("File does not exist", "Checkout", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
@@ -574,7 +574,7 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
                         sourcecontrolcheckoutWarning = new VEItemUI()
                         {
                             Name = "Error",
-                            Description = "File is not checkedout correctly. Please try again or checkout it manually. Error code -> " + result5.ToString(),
+                            Description = "File is not checkedout correctly. Please try again or checkout it manually. Error code -> " + checkoutResult.ToString(),
                             DisplayIcon = VEDisplayIconType.Error,
                             Type = VEItemType.Text
                         };
@@ -1241,14 +1241,14 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
             }
 
             strTargetPath = strTargetPath.Replace("\\", "$");
-            string strToDoObjectsRegPath1 = strPBVersionToRun.RegistryKey;
-            strToDoObjectsRegPath1 += "\\Target\\" + strTargetPath + "\\ToDo";
+            string toDoRegistryPath = strPBVersionToRun.RegistryKey;
+            toDoRegistryPath += "\\Target\\" + strTargetPath + "\\ToDo";
 
-            using (RegistryKey objectToDoRegkey1 = Registry.CurrentUser.CreateSubKey(strToDoObjectsRegPath1))
+            using (RegistryKey toDoRegistryKey = Registry.CurrentUser.CreateSubKey(toDoRegistryPath))
             {
-                if (objectToDoRegkey1 != null)
+                if (toDoRegistryKey != null)
                 {
-                    return GetLastSelectedIndexFromRegistryByTargetPath(objectToDoRegkey1);
+                    return GetLastSelectedIndexFromRegistryByTargetPath(toDoRegistryKey);
                 }
             }
             return 0;
@@ -1531,25 +1531,25 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
         /// </summary>
         private static int SccCheckout(int resultstatus, string newitemName, string comment)
         {
-            int result5 = 0;
+            int checkoutResult = 0;
             {
                 switch (resultstatus)
                 {
                     case 4:
                     case 5:
                         string[] filenames = new string[1] { newitemName };
-                        result5 = PBExternalFunctions.SccCheckout(1, filenames, comment);
+                        checkoutResult = PBExternalFunctions.SccCheckout(1, filenames, comment);
                         break;
                     case 3:
-                        result5 = -2;
+                        checkoutResult = -2;
                         break;
                     default:
                         //do nothing
-                        result5 = 0;
+                        checkoutResult = 0;
                         break;
                 }
             }
-            return result5;
+            return checkoutResult;
         }
 
         private static string GetFileSCCExtension(string name, int itemType, string parentControlName, int parentControlType)
