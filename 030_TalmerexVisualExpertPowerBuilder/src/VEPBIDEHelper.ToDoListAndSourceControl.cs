@@ -1774,7 +1774,7 @@ namespace Talmerex.VisualExpert.PowerBuilderLauncher
                 // points.
                 if (PBVersion.Major < 10)
                 {
-                    long l3 = PBExternalFunctions.aSessionOpen();
+                    PBExternalFunctions.aSessionOpen();
                     IsUnicodeSession = false;
                 }
                 else
