@@ -24,7 +24,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp.ImpactAnalysis
         public override bool CanSupportedVeItem(VEItemUI veItem)
         {
             // Items at Level 1 (libraries) are refused before any base check runs.
-            if (veItem.Level == 1) return false;    // 20211020 - ENG-4859 - No impact analysis on library, as it is not supported yet
+            if (veItem.Level == 1) return false;    // No impact analysis on library, as it is not supported yet
             else return base.CanSupportedVeItem(veItem) && !(veItem is NumberRefVEItemType);
             
         }

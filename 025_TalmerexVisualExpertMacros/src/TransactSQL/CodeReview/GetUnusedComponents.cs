@@ -136,7 +136,7 @@ public class GetUnusedComponents : VETSQLMacroBase, VEIUnusedComponentsExecution
 
         {
             result = result2;
-            //Tri effectué en sortie (FCKbug/4641)
+            //Tri effectué en sortie
             result.SortByTypeAndName();
         }
 
