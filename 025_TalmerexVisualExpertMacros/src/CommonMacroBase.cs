@@ -196,14 +196,10 @@ namespace Talmerex.VisualExpert.Macros
             try
             {
                 //English
-                MacroGlobalization glob1 = GetMacroNameDecription(GetResourceManager(UserLanguage.EN));
-                globalizationMacros.Add(UserLanguage.EN, glob1);
-                MacroGlobalization glob2 = GetMacroNameDecription(GetResourceManager(UserLanguage.FR));
-                globalizationMacros.Add(UserLanguage.FR, glob2);
-                MacroGlobalization glob3 = GetMacroNameDecription(GetResourceManager(UserLanguage.JA));
-                globalizationMacros.Add(UserLanguage.JA, glob3);
-                MacroGlobalization glob4 = GetMacroNameDecription(GetResourceManager(UserLanguage.ES));
-                globalizationMacros.Add(UserLanguage.ES, glob4);
+                globalizationMacros.Add(UserLanguage.EN, GetMacroNameDecription(GetResourceManager(UserLanguage.EN)));
+                globalizationMacros.Add(UserLanguage.FR, GetMacroNameDecription(GetResourceManager(UserLanguage.FR)));
+                globalizationMacros.Add(UserLanguage.JA, GetMacroNameDecription(GetResourceManager(UserLanguage.JA)));
+                globalizationMacros.Add(UserLanguage.ES, GetMacroNameDecription(GetResourceManager(UserLanguage.ES)));
             }
             catch (Exception ex)
             {
