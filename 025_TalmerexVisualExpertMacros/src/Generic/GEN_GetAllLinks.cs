@@ -40,18 +40,18 @@ namespace Talmerex.VisualExpert.Macros.Generic
                 // the item id goes in as a SQL parameter.
                 query = string.Format(query, this.AnalyseId);
 
-                List<VEItemUI> resultQuery = MakeQuery(conn, query, veitem.HierarchyId, NumberRefVELinkType.Direction.Source);
+                List<VEItemUI> sourceQueryResult = MakeQuery(conn, query, veitem.HierarchyId, NumberRefVELinkType.Direction.Source);
 
-                resultItems.AddRange(resultQuery);
+                resultItems.AddRange(sourceQueryResult);
 
                 query = @"SELECT  VeLink.VeLinkType_Id, count(VeLink.Id) as ItemCount
                                 FROM [dbo].[VeLink_{0}] as VeLink
                                 WHERE VeLink.Destination_Id = @HierarchyId
                                 group by VeLink.VeLinkType_Id";
                 query = string.Format(query, this.AnalyseId);
-                List<VEItemUI> resultQuery2 = MakeQuery(conn, query, veitem.HierarchyId, NumberRefVELinkType.Direction.Destination);
+                List<VEItemUI> destinationQueryResult = MakeQuery(conn, query, veitem.HierarchyId, NumberRefVELinkType.Direction.Destination);
 
-                resultItems.AddRange(resultQuery2);
+                resultItems.AddRange(destinationQueryResult);
 
 
 

@@ -84,8 +84,8 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 
 
                 // Tables whose column data types changed are styled as modified.
-                List<VEItemUI> updated2 = this.GetAllDatatypeUpdatedColumn(conn, veitem, 100, this.AllTableTypes().ToArray());
-                updated2.ForEach(X => X.SetModifiedStyle());
+                List<VEItemUI> updatedTables = this.GetAllDatatypeUpdatedColumn(conn, veitem, 100, this.AllTableTypes().ToArray());
+                updatedTables.ForEach(X => X.SetModifiedStyle());
                 IVEProgressReporterHelper.SetIncrease(this.Progress);
 
 
@@ -108,7 +108,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 // keeps follows from this.
                 result.AddRange(addedTables);
                 result.AddRange(deletedTables);
-                result.AddRange(updated2);
+                result.AddRange(updatedTables);
                 result.AddRange(addedIndex);
                 result.AddRange(deletedIndex);
                 result.AddRange(updatedindex);
@@ -172,8 +172,8 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                 IVEProgressReporterHelper.SetIncrease(this.Progress);
 
 
-                List<VEItemUI> updated2 = this.GetUpdatedItemsEx(conn, veitem, 100, this.AllTableTypes().ToArray());
-                updated2.ForEach(X => X.SetModifiedStyle());
+                List<VEItemUI> updatedTables = this.GetUpdatedItemsEx(conn, veitem, 100, this.AllTableTypes().ToArray());
+                updatedTables.ForEach(X => X.SetModifiedStyle());
                 IVEProgressReporterHelper.SetIncrease(this.Progress);
 
                 //added index
@@ -188,7 +188,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
 
                 result.AddRange(addedTables);
                 result.AddRange(deletedTables);
-                result.AddRange(updated2);
+                result.AddRange(updatedTables);
                 result.AddRange(addedIndex);
                 result.AddRange(deletedIndex);
                 result.AddRange(updatedindex);

@@ -230,9 +230,9 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeReview
             List<VEItemUI> resultToReturn = new();
             // The loop walks a copy, because matched items are removed from result during
             // iteration.
-            List<VEItemUI> list2 = new List<VEItemUI>();
-            list2.AddRange(result);
-            foreach (VEItemUI item in list2)
+            List<VEItemUI> resultCopy = new List<VEItemUI>();
+            resultCopy.AddRange(result);
+            foreach (VEItemUI item in resultCopy)
             {
                 // Names match by exact, case-sensitive Equals, and only the first child entry with
                 // that name is used.

@@ -46,16 +46,16 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
             {
                 VEItemUI sysObject = this.GetPLSQLSytemObjectRoot(sqlmeta);
                 SqlHierarchyId sqlIdPlRoot = sysObject.GetSqlHierarchyId();
-                List<VEItemUI> veitemsret1 = new List<VEItemUI>();
-                List<VEItemUI> veitemsret2 = new List<VEItemUI>();
+                List<VEItemUI> referencingItems = new List<VEItemUI>();
+                List<VEItemUI> shownItems = new List<VEItemUI>();
                 CancelToken.ThrowIfCancellationRequested();
-                veitemsret1.AddRange(this.GetAllVEItemsReferencingIn(sqlmeta, veitem, new[] { VEAttributeType.SourceCodeDestLineNumber }));
+                referencingItems.AddRange(this.GetAllVEItemsReferencingIn(sqlmeta, veitem, new[] { VEAttributeType.SourceCodeDestLineNumber }));
                 if (veitem.Type == VEItemType.SQL_STATEMENT)
                 {
                     // For a statement item, each referencing element of a table type is followed
                     // to the commands that reference it, so matching SQL commands are listed
                     // beside the direct references.
-                    List<VEItemUI> plAssociated = veitemsret1.FindAll(X => this.AllTableTypes().ToArray().Contains(X.Type));
+                    List<VEItemUI> plAssociated = referencingItems.FindAll(X => this.AllTableTypes().ToArray().Contains(X.Type));
                     foreach (VEItemUI VE in plAssociated)
                     {
                         List<VEItemUI> veitemsCmd = this.GetVEItemsByDestination(sqlmeta, VE, VELinkType.ReferenceReferenceble, new[] { VEAttributeType.SourceCode }).FindAll(X => X.Type == VEItemType.Command);
@@ -89,15 +89,15 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                             // statement, so an insert statement pulls in insert commands only.
                             if (veitem.DisplayIcon == VEDisplayIconType.TableInsert && vaClean.IndexOf("insert", StringComparison.InvariantCultureIgnoreCase) > -1)
                             {
-                                veitemsret1.Add(ve);
+                                referencingItems.Add(ve);
                             }
                             if (veitem.DisplayIcon == VEDisplayIconType.TableUpdate && vaClean.IndexOf("update", StringComparison.InvariantCultureIgnoreCase) > -1)
                             {
-                                veitemsret1.Add(ve);
+                                referencingItems.Add(ve);
                             }
                             if (veitem.DisplayIcon == VEDisplayIconType.TableDelete && vaClean.IndexOf("delete", StringComparison.InvariantCultureIgnoreCase) > -1)
                             {
-                                veitemsret1.Add(ve);
+                                referencingItems.Add(ve);
                             }
                         }
                     }
@@ -105,12 +105,12 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                 // A command may be reached through several tables and may also be a direct
                 // reference, so duplicates are collapsed by HierarchyId, keeping the first
                 // occurrence.
-                veitemsret1 = veitemsret1.GroupBy(X => X.HierarchyId).Select(Y => Y.FirstOrDefault()).ToList();
+                referencingItems = referencingItems.GroupBy(X => X.HierarchyId).Select(Y => Y.FirstOrDefault()).ToList();
                 SqlHierarchyId hid = veitem.GetSqlHierarchyId();
                 // Elements inside the selected item's own subtree are dropped, so the item's own
                 // body is not listed as referencing it. A hierarchy id counts as its own
                 // descendant, so the item itself is dropped as well.
-                veitemsret1.RemoveAll(X => X.GetSqlHierarchyId().IsDescendantOf(hid).Value == true);
+                referencingItems.RemoveAll(X => X.GetSqlHierarchyId().IsDescendantOf(hid).Value == true);
                 CancelToken.ThrowIfCancellationRequested();
                 // Table filter mode needs both TableId and Operation. Only the table and its
                 // PLSqlTypeDeclarationColumn children are kept, and the category flags are
@@ -126,8 +126,8 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                         if (associated != null) associated.ForEach(x => validIds.Add(x.HierarchyId));
                     }
 
-                    List<VEItemUI> veitemsret = veitemsret1.FindAll(X => validIds.Contains(X.HierarchyId));
-                    veitemsret2.AddRange(veitemsret);
+                    List<VEItemUI> veitemsret = referencingItems.FindAll(X => validIds.Contains(X.HierarchyId));
+                    shownItems.AddRange(veitemsret);
                 }
                 else
                 {
@@ -136,13 +136,13 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                     // flags.
                     if (_parameter.ShowTableReferences)
                     {
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.CodeRule);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.PL_Variable);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.PL_Variable);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.PL_Parameter);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.None);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.TypeIndent);  // Built in type
-                        veitemsret2.AddRange(veitemsret1);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.CodeRule);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.PL_Variable);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.PL_Variable);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.PL_Parameter);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.None);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.TypeIndent);  // Built in type
+                        shownItems.AddRange(referencingItems);
 
                     }
                     else
@@ -150,85 +150,85 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                         // Each flag adds its own category to the result. An item that matches two
                         // enabled categories, such as a function that is also an insert statement,
                         // is kept once, since the list is deduplicated after the categories are gathered.
-                        if (_parameter.ShowCursors) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.Cursor)); }
-                        if (_parameter.ShowPackages) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.Package || X.Type == VEItemType.RootPackage)); }
+                        if (_parameter.ShowCursors) { shownItems.AddRange(referencingItems.FindAll(X => X.Type == VEItemType.Cursor)); }
+                        if (_parameter.ShowPackages) { shownItems.AddRange(referencingItems.FindAll(X => X.Type == VEItemType.Package || X.Type == VEItemType.RootPackage)); }
                         if (_parameter.ShowFunctions)
                         {
-                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.TemporaryFunction));
+                            shownItems.AddRange(referencingItems.FindAll(X => X.Type == VEItemType.TemporaryFunction));
                             // Functions are split by whether they sit under the PL/SQL system
                             // object root: user functions go under ShowFunctions, system ones
                             // under ShowSystemFunctions.
-                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.Function && X.GetSqlHierarchyId().IsDescendantOf(sqlIdPlRoot).Value == false));
+                            shownItems.AddRange(referencingItems.FindAll(X => X.Type == VEItemType.Function && X.GetSqlHierarchyId().IsDescendantOf(sqlIdPlRoot).Value == false));
                         }
-                        if (_parameter.ShowParameters) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.ParaDeclaration)); }
-                        if (_parameter.ShowBlocks) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.NamedBlock)); };
-                        if (_parameter.ShowSystemTypes) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.TypeIndent)); }
+                        if (_parameter.ShowParameters) { shownItems.AddRange(referencingItems.FindAll(X => X.Type == VEItemType.ParaDeclaration)); }
+                        if (_parameter.ShowBlocks) { shownItems.AddRange(referencingItems.FindAll(X => X.Type == VEItemType.NamedBlock)); };
+                        if (_parameter.ShowSystemTypes) { shownItems.AddRange(referencingItems.FindAll(X => X.Type == VEItemType.TypeIndent)); }
                         if (_parameter.ShowSystemFunctions)
                         {
-                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.Function && X.GetSqlHierarchyId().IsDescendantOf(sqlIdPlRoot).Value == true));
+                            shownItems.AddRange(referencingItems.FindAll(X => X.Type == VEItemType.Function && X.GetSqlHierarchyId().IsDescendantOf(sqlIdPlRoot).Value == true));
                         }
                         if (_parameter.ShowProcedures)
                         {
-                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.StoredProcedure || X.Type == VEItemType.TemporaryProcedure));
+                            shownItems.AddRange(referencingItems.FindAll(X => X.Type == VEItemType.StoredProcedure || X.Type == VEItemType.TemporaryProcedure));
                         }
-                        if (_parameter.ShowTriggers) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEDisplayIconType.TableTrigger)); }
-                        if (_parameter.ShowSQLStmtSelect) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Select)); }
-                        if (_parameter.ShowSQLStmtInsert) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEDisplayIconType.TableInsert)); }
-                        if (_parameter.ShowSQLStmtUpdate) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEDisplayIconType.TableUpdate)); }
-                        if (_parameter.ShowSQLStmtDelete) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.DisplayIcon == VEDisplayIconType.TableDelete)); }
-                        if (_parameter.ShowSequences) { veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.PL_Sequence)); }
+                        if (_parameter.ShowTriggers) { shownItems.AddRange(referencingItems.FindAll(X => X.DisplayIcon == VEDisplayIconType.TableTrigger)); }
+                        if (_parameter.ShowSQLStmtSelect) { shownItems.AddRange(referencingItems.FindAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Select)); }
+                        if (_parameter.ShowSQLStmtInsert) { shownItems.AddRange(referencingItems.FindAll(X => X.DisplayIcon == VEDisplayIconType.TableInsert)); }
+                        if (_parameter.ShowSQLStmtUpdate) { shownItems.AddRange(referencingItems.FindAll(X => X.DisplayIcon == VEDisplayIconType.TableUpdate)); }
+                        if (_parameter.ShowSQLStmtDelete) { shownItems.AddRange(referencingItems.FindAll(X => X.DisplayIcon == VEDisplayIconType.TableDelete)); }
+                        if (_parameter.ShowSequences) { shownItems.AddRange(referencingItems.FindAll(X => X.Type == VEItemType.PL_Sequence)); }
                         if (_parameter.ShowVariables)
                         {
-                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.PL_Variable));
-                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.PL_Parameter));
-                            veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.PL_Variable));
+                            shownItems.AddRange(referencingItems.FindAll(X => X.Type == VEItemType.PL_Variable));
+                            shownItems.AddRange(referencingItems.FindAll(X => X.Type == VEItemType.PL_Parameter));
+                            shownItems.AddRange(referencingItems.FindAll(X => X.Type == VEItemType.PL_Variable));
                         }
-                        if (_parameter.ShowViews) veitemsret2.AddRange(veitemsret1.FindAll(X => this.AllViewTypes().ToArray().Contains(X.Type)));
-                        if (_parameter.ShowColumns) veitemsret2.AddRange(veitemsret1.FindAll(X => this.AllColumnTypes().ToArray().Contains(X.Type)));
-                        if (_parameter.ShowTables) veitemsret2.AddRange(veitemsret1.FindAll(X => this.AllTableTypes().ToArray().Contains(X.Type)));
-                        if (_parameter.ShowTypeBodies) veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.PL_TypeBody));
-                        if (_parameter.ShowTypeInterfaces) veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.TypeSpecification));
-                        if (_parameter.ShowCodeRules) veitemsret2.AddRange(veitemsret1.FindAll(X => X.Type == VEItemType.CodeRule));
+                        if (_parameter.ShowViews) shownItems.AddRange(referencingItems.FindAll(X => this.AllViewTypes().ToArray().Contains(X.Type)));
+                        if (_parameter.ShowColumns) shownItems.AddRange(referencingItems.FindAll(X => this.AllColumnTypes().ToArray().Contains(X.Type)));
+                        if (_parameter.ShowTables) shownItems.AddRange(referencingItems.FindAll(X => this.AllTableTypes().ToArray().Contains(X.Type)));
+                        if (_parameter.ShowTypeBodies) shownItems.AddRange(referencingItems.FindAll(X => X.Type == VEItemType.PL_TypeBody));
+                        if (_parameter.ShowTypeInterfaces) shownItems.AddRange(referencingItems.FindAll(X => X.Type == VEItemType.TypeSpecification));
+                        if (_parameter.ShowCodeRules) shownItems.AddRange(referencingItems.FindAll(X => X.Type == VEItemType.CodeRule));
 
                         CancelToken.ThrowIfCancellationRequested();
                         //Remove used or unsupported types
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.Cursor);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.Function);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.TemporaryFunction);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.Package);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.RootPackage);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.ParaDeclaration);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.NamedBlock);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.TypeIndent);  // Built in types
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.StoredProcedure);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.TemporaryProcedure);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.Command);
-                        veitemsret1.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TableInsert);
-                        veitemsret1.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TableUpdate);
-                        veitemsret1.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Select);
-                        veitemsret1.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TableDelete);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.PL_Variable);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.PL_Parameter);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.PL_Variable);
-                        veitemsret1.RemoveAll(X => this.AllViewTypes().ToArray().Contains(X.Type));
-                        veitemsret1.RemoveAll(X => this.AllTableTypes().ToArray().Contains(X.Type));
-                        veitemsret1.RemoveAll(X => this.AllColumnTypes().ToArray().Contains(X.Type));
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.PL_TypeBody);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.TypeSpecification);
-                        veitemsret1.RemoveAll(X => X.Type == VEItemType.CodeRule);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.Cursor);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.Function);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.TemporaryFunction);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.Package);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.RootPackage);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.ParaDeclaration);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.NamedBlock);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.TypeIndent);  // Built in types
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.StoredProcedure);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.TemporaryProcedure);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.Command);
+                        referencingItems.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TableInsert);
+                        referencingItems.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TableUpdate);
+                        referencingItems.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Select);
+                        referencingItems.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TableDelete);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.PL_Variable);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.PL_Parameter);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.PL_Variable);
+                        referencingItems.RemoveAll(X => this.AllViewTypes().ToArray().Contains(X.Type));
+                        referencingItems.RemoveAll(X => this.AllTableTypes().ToArray().Contains(X.Type));
+                        referencingItems.RemoveAll(X => this.AllColumnTypes().ToArray().Contains(X.Type));
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.PL_TypeBody);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.TypeSpecification);
+                        referencingItems.RemoveAll(X => X.Type == VEItemType.CodeRule);
 
                         if (_parameter.ShowOtherElements)
                         {
-                            veitemsret2.AddRange(veitemsret1);     
+                            shownItems.AddRange(referencingItems);     
                         }
-                        veitemsret2 = veitemsret2.Distinct().ToList();
+                        shownItems = shownItems.Distinct().ToList();
                         CancelToken.ThrowIfCancellationRequested();
                     }
                 }
 
                 // The display options are written onto the returned items themselves and point the
                 // source view at the selected item.
-                veitemsret2.ForEach(X =>
+                shownItems.ForEach(X =>
                     {
                         X.TemplateOption = VEItemTemplateOptions.None;
                         X.LinkType = LinkInfo.DeclarationReference;
@@ -236,7 +236,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ImpactAnalysis
                         X.DisplaySourceCodeView = veitem.HierarchyId;
                     });
                                                                                
-                return veitemsret2;
+                return shownItems;
             }
         }
         #endregion

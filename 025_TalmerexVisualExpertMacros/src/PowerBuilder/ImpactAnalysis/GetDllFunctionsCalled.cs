@@ -52,7 +52,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
             List<VEItemUI> pbls = new List<VEItemUI>();
             List<VEItemUI> externalFunctions = new List<VEItemUI>();
             List<VEItemUI> dlls = new List<VEItemUI>();
-            List<VEItemUI> dlls2 = new List<VEItemUI>();
+            List<VEItemUI> dllParents = new List<VEItemUI>();
 
             using (SqlConnection cnn = this.GetNewConnection())
             {
@@ -101,7 +101,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                 {
                     // For a project the project itself is the only parent node, so its external
                     // functions hang straight under a clone of it.
-                    dlls2.Add(veitem.CloneToVEItemUI());
+                    dllParents.Add(veitem.CloneToVEItemUI());
                 }
                 else
                 {
@@ -121,9 +121,9 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     sqlQuery = PrepareSQLQuery(sqlQuery);
                     this.Progress.SetIncrease();
                     CancelToken.ThrowIfCancellationRequested();
-                    dlls2 = this.ExecuteQuery(cnn, sqlQuery, false, new SqlParameter("@hierarchyId", Convert.ToString(veitem.HierarchyId)));
+                    dllParents = this.ExecuteQuery(cnn, sqlQuery, false, new SqlParameter("@hierarchyId", Convert.ToString(veitem.HierarchyId)));
                     // Parents are shown greyed to set them apart from the functions and DLLs.
-                    dlls2.ForEach(X => X.Backgroundcolor = System.Windows.Media.Colors.LightGray);
+                    dllParents.ForEach(X => X.Backgroundcolor = System.Windows.Media.Colors.LightGray);
                 }
 
                 // Get dlls attached to functions
@@ -145,7 +145,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                 Progress.SetIncrease();
 
                 // Builds the tree: PBL (when grouping), parent, DLL, function.
-                result = this.GenerateHierarchicalResult(pbls, externalFunctions, dlls2, dlls, veitem);
+                result = this.GenerateHierarchicalResult(pbls, externalFunctions, dllParents, dlls, veitem);
                 // Make result hierarchical inside 
                 Progress.SetIncrease();
             }

@@ -271,7 +271,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                     // flat view; for an expanded item at level 2, groups sit at level 3 and a
                     // source at level 5 is folded into its ancestor two levels up.
                     int level_pbdw = level_expanded_veitem + 1;
-                    Dictionary<string, VEItemUI> result2 = [];
+                    Dictionary<string, VEItemUI> itemsByHierarchyId = [];
                     List<VEItemUI> lowLevel = [];
                     foreach (KeyValuePair<string, KeyValuePair<VEItemUI, List<string>>> kvp in results)
                     {
@@ -282,7 +282,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                         // are left out of the flat view.
                         if (level == level_pbdw)
                         {
-                            result2.Add(veitemtmp.HierarchyId, veitemtmp);
+                            itemsByHierarchyId.Add(veitemtmp.HierarchyId, veitemtmp);
                         }
                         else if (level_pbdw < level)
                         {
@@ -302,10 +302,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                         // The group ancestor may have no links of its own, so it was never read by
                         // the main query and is loaded here once, then reused for later sources
                         // under it.
-                        if (!result2.ContainsKey(hierarchyIdFullyQualifiedExpected))
+                        if (!itemsByHierarchyId.ContainsKey(hierarchyIdFullyQualifiedExpected))
                         {
                             VEItemUI itemSource = GetVeItemById(exConn, hierarchyIdFullyQualifiedExpected);
-                            result2.Add(itemSource.HierarchyId, itemSource);
+                            itemsByHierarchyId.Add(itemSource.HierarchyId, itemSource);
                             // The loaded item must have the requested id, otherwise children would
                             // be attached to the wrong group.
                             if (hierarchyIdFullyQualifiedExpected != itemSource.HierarchyId)
@@ -313,7 +313,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                                 throw new InvalidOperationException("Internal error");
                             }
                         }
-                        hierarchyIdParent = result2[hierarchyIdFullyQualifiedExpected];
+                        hierarchyIdParent = itemsByHierarchyId[hierarchyIdFullyQualifiedExpected];
                         // Ids already under the group are collected so a destination referenced
                         // from several nested sources is added only once.
                         List<string> hierarchyIdParentChildren = [.. hierarchyIdParent.VeItemChildren.ToList().ConvertAll(X => X.HierarchyId)];
@@ -340,7 +340,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.ImpactAnalysis
                         // full name, however many sources were merged into it.
                         hierarchyIdParent.Children.SortByDisplayIconAndFullName();
                     }
-                    resultsFlat = [.. result2.Values];
+                    resultsFlat = [.. itemsByHierarchyId.Values];
                     this.CancelToken.ThrowIfCancellationRequested();
                     // Every group in the flat view gets a light gray background, unlike the
                     // transparent one set on items when they were read.

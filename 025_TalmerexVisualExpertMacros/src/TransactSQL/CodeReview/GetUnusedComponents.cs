@@ -129,13 +129,13 @@ public class GetUnusedComponents : VETSQLMacroBase, VEIUnusedComponentsExecution
         query = VEMacroBase.PrepareSQLQuery(query);
         this.CancelToken.ThrowIfCancellationRequested();
 
-        List<VEItemUI> result2 = VEMacroHelper.ExecuteQuery(this.ExecuteQueryContext, conn, query, this.CancelToken, false,
+        List<VEItemUI> queryResult = VEMacroHelper.ExecuteQuery(this.ExecuteQueryContext, conn, query, this.CancelToken, false,
                                         new SqlParameter("@HierarchyId", veitem.HierarchyId));
         // An empty or null query result leaves the new empty list as the return value, never null.
-        if (result2 is not null && result2.Count > 0)
+        if (queryResult is not null && queryResult.Count > 0)
 
         {
-            result = result2;
+            result = queryResult;
             //Tri effectué en sortie
             result.SortByTypeAndName();
         }
