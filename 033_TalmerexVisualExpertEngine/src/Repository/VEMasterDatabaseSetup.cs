@@ -125,9 +125,9 @@ namespace Talmerex.VisualExpert.Engine.Repository
                 // Second connection keeps the catalog. Its Open sits outside the inner try, so a
                 // missing database raises a SqlException that reaches the outer catch and yields
                 // NeedCreateDatabase, even when throwing is set.
-                SqlConnectionStringBuilder sqlConnectionStringBuilder2 = new SqlConnectionStringBuilder(connectionStringOfMasterDatabase);
+                SqlConnectionStringBuilder databaseConnectionStringBuilder = new SqlConnectionStringBuilder(connectionStringOfMasterDatabase);
 
-                using (SqlConnection conn = new SqlConnection(sqlConnectionStringBuilder2.ConnectionString))
+                using (SqlConnection conn = new SqlConnection(databaseConnectionStringBuilder.ConnectionString))
                 {
                     conn.Open();
                     try
