@@ -1900,28 +1900,28 @@ namespace Talmerex.VisualExpert.Engine
                     builder.AppendLine($"Code Rule Name : {verules.Name}");
                     builder.AppendLine("");
 
-                    var longdesc1 = WebUtility.HtmlDecode(verules.LongDescription);
-                    var longdesc2 = Regex.Replace(longdesc1, @"<.*?>", string.Empty);
-                    longdesc2 = longdesc2.Replace("  ", "").Trim();
+                    var decodedLongDescription = WebUtility.HtmlDecode(verules.LongDescription);
+                    var longDescription = Regex.Replace(decodedLongDescription, @"<.*?>", string.Empty);
+                    longDescription = longDescription.Replace("  ", "").Trim();
                     builder.AppendLine("Code Rule Description :");
-                    builder.AppendLine($"{longdesc2}\n");
+                    builder.AppendLine($"{longDescription}\n");
 
-                    var benefits1 = WebUtility.HtmlDecode(verules.Benefits);
-                    var benefits2 = Regex.Replace(benefits1, @"<.*?>", string.Empty);
-                    benefits2 = benefits2.Replace("  ", "").Trim();
+                    var decodedBenefits = WebUtility.HtmlDecode(verules.Benefits);
+                    var benefits = Regex.Replace(decodedBenefits, @"<.*?>", string.Empty);
+                    benefits = benefits.Replace("  ", "").Trim();
                     builder.AppendLine("Code Rule Benefits :");
-                    builder.AppendLine($"{benefits2}\n");
+                    builder.AppendLine($"{benefits}\n");
 
                     builder.AppendLine("Compliant Code example for reference: ");
-                    var compliant1 = verules.Doc_GetCompliantCode();
-                    compliant1.ForEach(x =>
+                    var compliantCodeExamples = verules.Doc_GetCompliantCode();
+                    compliantCodeExamples.ForEach(x =>
                     {
                         builder.AppendLine(x);
                         builder.AppendLine("");
                     });
 
 
-                    var compliant2 = builder.ToString();
+                    var ruleText = builder.ToString();
 
                     string initialpath = @"D:\Projects\Sonata\CodeRules\TextDump\"+verules.VERuleID+".txt";
                     
@@ -1929,7 +1929,7 @@ namespace Talmerex.VisualExpert.Engine
                     {
                         File.Delete(initialpath);
                     }
-                    File.WriteAllText(initialpath, compliant2);
+                    File.WriteAllText(initialpath, ruleText);
                                         
                 }
 
@@ -1974,22 +1974,22 @@ namespace Talmerex.VisualExpert.Engine
                 builder.AppendLine("");
                 
                 //Code Rule Description                
-                var longdesc1 = WebUtility.HtmlDecode(veRule.LongDescription);
-                var longdesc2 = Regex.Replace(longdesc1, @"<.*?>", string.Empty);
-                longdesc2 = longdesc2.Replace("  ", "").Trim();
+                var decodedLongDescription = WebUtility.HtmlDecode(veRule.LongDescription);
+                var longDescription = Regex.Replace(decodedLongDescription, @"<.*?>", string.Empty);
+                longDescription = longDescription.Replace("  ", "").Trim();
                 builder.AppendLine("Code Rule Description :");
-                builder.AppendLine($"{longdesc2}\n");
+                builder.AppendLine($"{longDescription}\n");
 
                 //Code Rule Benefits
-                var benefits1 = WebUtility.HtmlDecode(veRule.Benefits);
-                var benefits2 = Regex.Replace(benefits1, @"<.*?>", string.Empty);
-                benefits2 = benefits2.Replace("  ", "").Trim();
+                var decodedBenefits = WebUtility.HtmlDecode(veRule.Benefits);
+                var benefits = Regex.Replace(decodedBenefits, @"<.*?>", string.Empty);
+                benefits = benefits.Replace("  ", "").Trim();
                 builder.AppendLine("Code Rule Benefits :");
-                builder.AppendLine($"{benefits2}\n");
+                builder.AppendLine($"{benefits}\n");
                 
                 builder.AppendLine("Compliant Code example for reference: ");
-                var compliant1 = veRule.Doc_GetCompliantCode();
-                compliant1.ForEach(x => 
+                var compliantCodeExamples = veRule.Doc_GetCompliantCode();
+                compliantCodeExamples.ForEach(x => 
                 { 
                     builder.AppendLine(x); 
                     builder.AppendLine(""); 
@@ -1998,9 +1998,9 @@ namespace Talmerex.VisualExpert.Engine
                 builder.AppendLine("Do not include Compliant Code example for reference in the output.");
 
 
-                var compliant2 = builder.ToString();
+                var ruleText = builder.ToString();
 
-                return compliant2;
+                return ruleText;
             }
             catch (Exception ex)
             {

@@ -102,11 +102,11 @@ namespace Talmerex.VisualExpert.Engine.Install
                                     // through engine.CurrentProject.
                                     engine.OpenProject(sampleForSStProject);
 
-                                    var entries1 = new List<EntryFileSystem>();
+                                    var entries = new List<EntryFileSystem>();
                                     // Mask is a comma-separated list of extensions. Only .sql and
                                     // .veperf files in this folder are picked up.
-                                    entries1.Add(new EntryFileSystem(new DirectoryInfo(sampleForSSPath)) { Mask = ".sql,.veperf" });
-                                    var sQLServerLocationTS = new VESourceCodeLocationFileSystem("Sql Server SAMPLE", entries1, VELanguage.SqlServer)
+                                    entries.Add(new EntryFileSystem(new DirectoryInfo(sampleForSSPath)) { Mask = ".sql,.veperf" });
+                                    var sQLServerLocationTS = new VESourceCodeLocationFileSystem("Sql Server SAMPLE", entries, VELanguage.SqlServer)
                                     {
                                         VersionStr = (new Version(11, 5)).ToString()
                                     };
@@ -183,9 +183,9 @@ namespace Talmerex.VisualExpert.Engine.Install
                                     IVEProgressReporterHelper.SetIncrease(progress, VEResourceManagerHelper.GetResourceValue("VEE_OpeningOracleSampleProject"));
                                     engine.OpenProject(sampleForOProject);
 
-                                    var entries1 = new List<EntryFileSystem>();
-                                    entries1.Add(new EntryFileSystem(new DirectoryInfo(sampleForOraclePath)) { Mask = ".plsql,.veperf" });
-                                    var oracleSourceCodeLocation = new VESourceCodeLocationFileSystem("PL SAMPLE", entries1, VELanguage.Pl_Sql)
+                                    var entries = new List<EntryFileSystem>();
+                                    entries.Add(new EntryFileSystem(new DirectoryInfo(sampleForOraclePath)) { Mask = ".plsql,.veperf" });
+                                    var oracleSourceCodeLocation = new VESourceCodeLocationFileSystem("PL SAMPLE", entries, VELanguage.Pl_Sql)
                                     {
                                         VersionStr = (new Version(11, 5)).ToString()
                                     };
@@ -250,12 +250,12 @@ namespace Talmerex.VisualExpert.Engine.Install
                                     IVEProgressReporterHelper.SetIncrease(progress, VEResourceManagerHelper.GetResourceValue("VEE_OpeningPB_Oracle_SampleProject"));
                                     engine.OpenProject(sampleForProject);
 
-                                    var entries1 = new List<EntryFileSystem>();
-                                    entries1.Add(new EntryFileSystem(new DirectoryInfo(sampleForOraclePath)) { Mask = ".plsql,.veperf" });
+                                    var entries = new List<EntryFileSystem>();
+                                    entries.Add(new EntryFileSystem(new DirectoryInfo(sampleForOraclePath)) { Mask = ".plsql,.veperf" });
                                     // The Oracle location is added before the PB location. Its
                                     // returned location is needed for the reference created
                                     // afterwards.
-                                    var oracleSourceCodeLocation = new VESourceCodeLocationFileSystem("Oracle SAMPLE", entries1, VELanguage.Pl_Sql)
+                                    var oracleSourceCodeLocation = new VESourceCodeLocationFileSystem("Oracle SAMPLE", entries, VELanguage.Pl_Sql)
                                     {
                                         VersionStr = (new Version(11, 2)).ToString()
                                     };
@@ -341,9 +341,9 @@ namespace Talmerex.VisualExpert.Engine.Install
                                     IVEProgressReporterHelper.SetIncrease(progress, VEResourceManagerHelper.GetResourceValue("VEE_OpeningPB_SQL_SampleProject"));
                                     engine.OpenProject(sampleForProject);
 
-                                    var entries1 = new List<EntryFileSystem>();
-                                    entries1.Add(new EntryFileSystem(new DirectoryInfo(sampleForSSPath)) { Mask = ".sql,.veperf" });
-                                    var ssSourceCodeLocation = new VESourceCodeLocationFileSystem("SQLServer SAMPLE", entries1, VELanguage.SqlServer)
+                                    var entries = new List<EntryFileSystem>();
+                                    entries.Add(new EntryFileSystem(new DirectoryInfo(sampleForSSPath)) { Mask = ".sql,.veperf" });
+                                    var ssSourceCodeLocation = new VESourceCodeLocationFileSystem("SQLServer SAMPLE", entries, VELanguage.SqlServer)
                                     {
                                         VersionStr = (new Version(11, 2)).ToString()
                                     };
@@ -424,9 +424,9 @@ namespace Talmerex.VisualExpert.Engine.Install
                                     IVEProgressReporterHelper.SetIncrease(progress, VEResourceManagerHelper.GetResourceValue("VEE_OpeningPBSampleProject"));
                                     engine.OpenProject(sampleForPBProject);
 
-                                    var entries1 = new List<EntryFileSystem>();
-                                    entries1.Add(new EntryFileSystem(new DirectoryInfo(sampleForPBPath)) { Mask = ".pbl,.vepbperf" });
-                                    var powerbuilderSourceCodeLocation = new VESourceCodeLocationFileSystem("PB SAMPLE", entries1, VELanguage.PowerBuilder)
+                                    var entries = new List<EntryFileSystem>();
+                                    entries.Add(new EntryFileSystem(new DirectoryInfo(sampleForPBPath)) { Mask = ".pbl,.vepbperf" });
+                                    var powerbuilderSourceCodeLocation = new VESourceCodeLocationFileSystem("PB SAMPLE", entries, VELanguage.PowerBuilder)
                                     {
                                         VersionStr = (new Version(11, 5)).ToString()
                                     };

@@ -1262,11 +1262,11 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
                             // are counted.
                             if (extension.ToUpperInvariant().EndsWith("PBL"))
                             {
-                                var item2 = this.GetItem(file);
+                                var pblItem = this.GetItem(file);
                                 var tempFile = VEFileSystemHelper.GetTempSourceCode();
                                 var pblFile = Path.Combine(tempFile, Guid.NewGuid().ToString());
 
-                                this.DownloadItem(item2, pblFile);
+                                this.DownloadItem(pblItem, pblFile);
 
                                 using (var reader = new PblReader(pblFile, false, this.AddInfoProgress))
                                 {
@@ -1277,13 +1277,13 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.SVN
                             else if (extension.ToUpperInvariant().EndsWith("PBG"))
                             {
                                 // Process group files
-                                var item2 = this.GetItem(file);
+                                var pbgItem = this.GetItem(file);
                                 var tempFile = VEFileSystemHelper.GetTempSourceCode();
                                 // The temporary copy keeps a ".PBG" extension, unlike the PBL
                                 // copy.
                                 var pblFile = Path.Combine(tempFile, Guid.NewGuid().ToString() + ".PBG");
 
-                                this.DownloadItem(item2, pblFile);
+                                this.DownloadItem(pbgItem, pblFile);
 
                                 var fileDetailsList = VEPBGFile.GetTransformedPBGFiles(new List<System.IO.FileInfo>() { new FileInfo(pblFile) });
 
