@@ -49,27 +49,27 @@ namespace Talmerex.VisualExpert.Macros.CSharp
                 veItemTypes.Add(VEItemType.CS_Struct);
                 data = this.GetVEItemTypeRef(connection, veitem, veItemTypes);
 
-                Dictionary<VEItemType, NumberRefVEItemType> veItemTypes2 = new Dictionary<VEItemType, NumberRefVEItemType>();
+                Dictionary<VEItemType, NumberRefVEItemType> itemCountsByType = new Dictionary<VEItemType, NumberRefVEItemType>();
                 // Dictionary.Add throws if GetVEItemTypeRef returns two entries of the same type,
                 // so the query must return at most one row per type.
-                data.ForEach(X => veItemTypes2.Add(((VEItem)X).Type, X));
+                data.ForEach(X => itemCountsByType.Add(((VEItem)X).Type, X));
 
                 // When none of the queried types is present, the list is returned empty.
-                if (veItemTypes2.ContainsKey(VEItemType.CS_Namespace) ||
-                    veItemTypes2.ContainsKey(VEItemType.CS_Class) ||
-                    veItemTypes2.ContainsKey(VEItemType.CS_Interface) ||
-                    veItemTypes2.ContainsKey(VEItemType.CS_Assembly) ||
-                    veItemTypes2.ContainsKey(VEItemType.CS_ReferencedAssemblies) ||
-                    veItemTypes2.ContainsKey(VEItemType.CS_Enum) ||
-                    veItemTypes2.ContainsKey(VEItemType.CS_Delegate) ||
-                    veItemTypes2.ContainsKey(VEItemType.CS_Library) ||
-                    veItemTypes2.ContainsKey(VEItemType.CS_Struct))
+                if (itemCountsByType.ContainsKey(VEItemType.CS_Namespace) ||
+                    itemCountsByType.ContainsKey(VEItemType.CS_Class) ||
+                    itemCountsByType.ContainsKey(VEItemType.CS_Interface) ||
+                    itemCountsByType.ContainsKey(VEItemType.CS_Assembly) ||
+                    itemCountsByType.ContainsKey(VEItemType.CS_ReferencedAssemblies) ||
+                    itemCountsByType.ContainsKey(VEItemType.CS_Enum) ||
+                    itemCountsByType.ContainsKey(VEItemType.CS_Delegate) ||
+                    itemCountsByType.ContainsKey(VEItemType.CS_Library) ||
+                    itemCountsByType.ContainsKey(VEItemType.CS_Struct))
                 {
-                    if (veItemTypes2.ContainsKey(VEItemType.CS_Assembly))
+                    if (itemCountsByType.ContainsKey(VEItemType.CS_Assembly))
                     {
                         // The returned entry is changed in place. Its count data is kept, while
                         // its name, type and icon are replaced with the category-reference values.
-                        VEItem x = veItemTypes2[VEItemType.CS_Assembly];
+                        VEItem x = itemCountsByType[VEItemType.CS_Assembly];
                         x.Name = "Assembly";
                         x.Type = VEItemType.CS_Assembly;
                         x.DisplayIcon = VEDisplayIconType.CS_Assembly;
@@ -78,9 +78,9 @@ namespace Talmerex.VisualExpert.Macros.CSharp
                         // Library and Namespace, whatever order the query returns.
                         results.Add(x);
                     }
-                    if (veItemTypes2.ContainsKey(VEItemType.CS_ReferencedAssemblies))
+                    if (itemCountsByType.ContainsKey(VEItemType.CS_ReferencedAssemblies))
                     {
-                        VEItem x = veItemTypes2[VEItemType.CS_ReferencedAssemblies];
+                        VEItem x = itemCountsByType[VEItemType.CS_ReferencedAssemblies];
                         // The queried type is CS_ReferencedAssemblies, but the type it is given is
                         // CS_AssemblyReferenceDeclarationRef. Lookups must use that name, not one
                         // built from the queried type.
@@ -89,49 +89,49 @@ namespace Talmerex.VisualExpert.Macros.CSharp
                         x.DisplayIcon = VEDisplayIconType.CS_AssemblyReference;
                         results.Add(x);
                     }
-                    if (veItemTypes2.ContainsKey(VEItemType.CS_Class))
+                    if (itemCountsByType.ContainsKey(VEItemType.CS_Class))
                     {
-                        VEItem x = veItemTypes2[VEItemType.CS_Class];
+                        VEItem x = itemCountsByType[VEItemType.CS_Class];
                         x.Name = "Class";
                         x.Type = VEItemType.CS_Class;
                         x.DisplayIcon = VEDisplayIconType.CS_Class;
                         results.Add(x);
                     }
-                    if (veItemTypes2.ContainsKey(VEItemType.CS_Struct))
+                    if (itemCountsByType.ContainsKey(VEItemType.CS_Struct))
                     {
-                        VEItem x = veItemTypes2[VEItemType.CS_Struct];
+                        VEItem x = itemCountsByType[VEItemType.CS_Struct];
                         x.Name = "Structure";
                         x.Type = VEItemType.CS_Struct;
                         x.DisplayIcon = VEDisplayIconType.CS_Struct;
                         results.Add(x);
                     }
-                    if (veItemTypes2.ContainsKey(VEItemType.CS_Delegate))
+                    if (itemCountsByType.ContainsKey(VEItemType.CS_Delegate))
                     {
-                        VEItem x = veItemTypes2[VEItemType.CS_Delegate];
+                        VEItem x = itemCountsByType[VEItemType.CS_Delegate];
                         x.Name = "Delegate";
                         x.Type = VEItemType.CS_Delegate;
                         x.DisplayIcon = VEDisplayIconType.CS_Delegate;
                         results.Add(x);
                     }
-                    if (veItemTypes2.ContainsKey(VEItemType.CS_Enum))
+                    if (itemCountsByType.ContainsKey(VEItemType.CS_Enum))
                     {
-                        VEItem x = veItemTypes2[VEItemType.CS_Enum];
+                        VEItem x = itemCountsByType[VEItemType.CS_Enum];
                         x.Name = "Enum";
                         x.Type = VEItemType.CS_Enum;
                         x.DisplayIcon = VEDisplayIconType.CS_Enum;
                         results.Add(x);
                     }
-                    if (veItemTypes2.ContainsKey(VEItemType.CS_Interface))
+                    if (itemCountsByType.ContainsKey(VEItemType.CS_Interface))
                     {
-                        VEItem x = veItemTypes2[VEItemType.CS_Interface];
+                        VEItem x = itemCountsByType[VEItemType.CS_Interface];
                         x.Name = "Interface";
                         x.Type = VEItemType.CS_Interface;
                         x.DisplayIcon = VEDisplayIconType.CS_Interface;
                         results.Add(x);
                     }
-                    if (veItemTypes2.ContainsKey(VEItemType.CS_Library))
+                    if (itemCountsByType.ContainsKey(VEItemType.CS_Library))
                     {
-                        VEItem x = veItemTypes2[VEItemType.CS_Library];
+                        VEItem x = itemCountsByType[VEItemType.CS_Library];
                         x.Name = "Library";
                         x.Type = VEItemType.CS_Library;
                         x.DisplayIcon = VEDisplayIconType.CS_Library;
@@ -139,9 +139,9 @@ namespace Talmerex.VisualExpert.Macros.CSharp
                     }
                     // Namespace is added last even though it is the first type queried, so the
                     // display order does not follow the query list.
-                    if (veItemTypes2.ContainsKey(VEItemType.CS_Namespace))
+                    if (itemCountsByType.ContainsKey(VEItemType.CS_Namespace))
                     {
-                        VEItem x = veItemTypes2[VEItemType.CS_Namespace];
+                        VEItem x = itemCountsByType[VEItemType.CS_Namespace];
                         x.Name = "Namespace";
                         x.Type = VEItemType.CS_Namespace;
                         x.DisplayIcon = VEDisplayIconType.CS_Namespace;

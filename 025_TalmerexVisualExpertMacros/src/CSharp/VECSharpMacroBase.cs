@@ -23,7 +23,7 @@ namespace Talmerex.VisualExpert.Macros.CSharp
         /// </summary>
         protected List<VEItemUI> GetAllAncestors(SqlConnection conn, VEItemUI veitem)
         {
-            List<VEItemUI> vEItemListOr = new List<VEItemUI>();
+            List<VEItemUI> ancestors = new List<VEItemUI>();
             // The recursive CTE follows CS_Ancestor_Object_Reference links upward. It starts at
             // the item and moves from each Destination_Id to the next link's Source_Id. recLevel
             // counts the hops, so a direct parent is 0 and its parent is 1.
@@ -52,8 +52,8 @@ namespace Talmerex.VisualExpert.Macros.CSharp
             commande = VEMacroBase.PrepareSQLQuery(commande);
             // A null HierarchyId is sent as an empty string, so the command always gets a value
             // for @HierarchyId.
-            vEItemListOr = this.ExecuteQuery(conn, commande, false, new SqlParameter("@HierarchyId", veitem.HierarchyId ?? string.Empty));
-            return vEItemListOr;
+            ancestors = this.ExecuteQuery(conn, commande, false, new SqlParameter("@HierarchyId", veitem.HierarchyId ?? string.Empty));
+            return ancestors;
         }
 
         protected List<VEItemUI> GetAllVEItemListByTypeWithAtrributeValue(SqlConnection conn, VEItemUI veItemSource, VEItemType veitemType)
