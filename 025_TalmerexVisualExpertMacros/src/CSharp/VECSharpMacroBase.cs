@@ -58,7 +58,6 @@ namespace Talmerex.VisualExpert.Macros.CSharp
 
         protected List<VEItemUI> GetAllVEItemListByTypeWithAtrributeValue(SqlConnection conn, VEItemUI veItemSource, VEItemType veitemType)
         {
-            List<VEItemUI> vEItemueList = new List<VEItemUI>();
             // The LEFT JOIN keeps items that have no CS_Modifiers attribute. For those items
             // Comment_Value is NULL.
             string commandeSQL = @"SELECT ve.Id.ToString() as IdString, ve.Id, ve.Name,ve.Description, ve.SourceCodeExtracted_Id, ve.LineNumber, 
