@@ -210,7 +210,7 @@ public static class ArchitectureMacro
     {
         List<VEItemArchitecture> controlsToReturn = new List<VEItemArchitecture>();
         VEItemArchitecture ancestor = new VEItemArchitecture();
-        List<VEItemArchitecture> results1 = new List<VEItemArchitecture>();
+        List<VEItemArchitecture> foundItems = new List<VEItemArchitecture>();
 
         // At the top level any list passed in is replaced, so the caller's list is not the one
         // filled.
@@ -226,11 +226,11 @@ public static class ArchitectureMacro
         // Content items (PBContent) are reported under parentId, not under veItemId, so at the top
         // level they hang from the caller-given parent. Each is then expanded below like a
         // control.
-        results1.AddRange(GetTypes(conn, analyseId, veItemId, parentId,ItemLevel));
-        results.AddRange(results1);
-        controlsToReturn.AddRange(results1);
+        foundItems.AddRange(GetTypes(conn, analyseId, veItemId, parentId,ItemLevel));
+        results.AddRange(foundItems);
+        controlsToReturn.AddRange(foundItems);
         // Cleared so the else branch below can test a fresh result for each content item.
-        results1 = null;
+        foundItems = null;
 
         foreach (VEItemArchitecture item in controlsToReturn)
         {
@@ -242,11 +242,11 @@ public static class ArchitectureMacro
             // Items reached through attributes of the content item via ASEOccurrenceOf links. When
             // any exist, the content's ancestor is not followed; only when none exist is the
             // ancestor expanded instead.
-            results1 = GetDWbyDataObject(conn, analyseId, Convert.ToString(item.Id), item.Level);
-            if (results1.Count > 0)
+            foundItems = GetDWbyDataObject(conn, analyseId, Convert.ToString(item.Id), item.Level);
+            if (foundItems.Count > 0)
             {
-                results.AddRange(results1);
-                results1 = null;
+                results.AddRange(foundItems);
+                foundItems = null;
             }
             else
             {
