@@ -46,7 +46,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 List<VEItemUI> listDestination = this.GetVEItemsByDestination(conn, veitem);
                 // Icon codes are matched as raw integers; items with any of these four icons count
                 // as select statements whatever their type.
-                result.AddRange(listDestination.FindAll(X => (int)X.DisplayIcon == 6200 || (int)X.DisplayIcon == 5042 || (int)X.DisplayIcon == 1011 || (int)X.DisplayIcon == 7018));
+                result.AddRange(listDestination.FindAll(X => X.DisplayIcon == VEDisplayIconType.SQL_Select || X.DisplayIcon == VEDisplayIconType.PL_SQL_Select || X.DisplayIcon == VEDisplayIconType.PB_SQL_Select || X.DisplayIcon == VEDisplayIconType.TS_SQL_Select));
                 // An item matching both this filter and the icon filter is added twice; only the
                 // function owners below are checked for duplicates.
                 result.AddRange(listDestination.FindAll(X => X.Type == VEItemType.DBMaterializedView || X.Type == VEItemType.PBDataWindow || X.Type == VEItemType.DB_View));

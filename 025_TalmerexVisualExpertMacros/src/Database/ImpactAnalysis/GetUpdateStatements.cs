@@ -46,7 +46,7 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
                 List<VEItemUI> listDestination = this.GetVEItemsByDestination(conn, veitem);
                 // Icon codes are matched as raw integers; these four mark update statements
                 // whatever their type.
-                result.AddRange(listDestination.FindAll(X => (int)X.DisplayIcon == 6202 || (int)X.DisplayIcon == 5029 || (int)X.DisplayIcon == 1013 || (int)X.DisplayIcon == 7019));
+                result.AddRange(listDestination.FindAll(X => X.DisplayIcon == VEDisplayIconType.SQL_Update || X.DisplayIcon == VEDisplayIconType.PL_SQL_Update || X.DisplayIcon == VEDisplayIconType.PB_SQL_Update || X.DisplayIcon == VEDisplayIconType.TS_SQL_Update));
                 // DML operations named update are matched case-insensitively here, unlike the
                 // function children below.
                 result.AddRange(listDestination.FindAll(X => X.Type == VEItemType.DMLOperation && X.Name.Equals("update", StringComparison.InvariantCultureIgnoreCase)));

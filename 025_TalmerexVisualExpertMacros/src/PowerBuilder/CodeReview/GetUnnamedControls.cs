@@ -108,85 +108,85 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
         void SetItemDescription(VEItemUI item, VEPBRule80Parameters parameter)
         {
             string prefixRequired = string.Empty;
-            if ((int)item.DisplayIcon == 20043)
+            if (item.DisplayIcon == VEDisplayIconType.Vscrollbar)
                 prefixRequired = parameter.VScrollBarPrefix;
-            else if ((int)item.DisplayIcon == 20018)
+            else if (item.DisplayIcon == VEDisplayIconType.Htrackbar)
                 prefixRequired = parameter.HTrackBarPrefix;
-            else if ((int)item.DisplayIcon == 20044)
+            else if (item.DisplayIcon == VEDisplayIconType.Vtrackbar)
                 prefixRequired = parameter.VTrackBarPrefix;
-            else if ((int)item.DisplayIcon == 20016)
+            else if (item.DisplayIcon == VEDisplayIconType.Hprogressbar)
                 prefixRequired = parameter.HProgressBarPrefix;
-            else if ((int)item.DisplayIcon == 20042)
+            else if (item.DisplayIcon == VEDisplayIconType.Vprogressbar)
                 prefixRequired = parameter.VProgressBarPrefix;
-            else if ((int)item.DisplayIcon == 20012)
+            else if (item.DisplayIcon == VEDisplayIconType.DropdownListbox)
                 prefixRequired = parameter.DropDownListBoxPrefix;
-            else if ((int)item.DisplayIcon == 20013)
+            else if (item.DisplayIcon == VEDisplayIconType.DropdownPictureListbox)
                 prefixRequired = parameter.DropDownPictureListBoxPrefix;
-            else if ((int)item.DisplayIcon == 20021)
+            else if (item.DisplayIcon == VEDisplayIconType.Listbox)
                 prefixRequired = parameter.ListBoxPrefix;
-            else if ((int)item.DisplayIcon == 20022)
+            else if (item.DisplayIcon == VEDisplayIconType.PictureListbox)
                 prefixRequired = parameter.PictureListBoxPrefix;
-            else if ((int)item.DisplayIcon == 20023)
+            else if (item.DisplayIcon == VEDisplayIconType.ListView)
                 prefixRequired = parameter.ListViewPrefix;
-            else if ((int)item.DisplayIcon == 20040)
+            else if (item.DisplayIcon == VEDisplayIconType.TreeView)
                 prefixRequired = parameter.TreeViewPrefix;
-            else if ((int)item.DisplayIcon == 20010)
+            else if (item.DisplayIcon == VEDisplayIconType.DataWindowControl)
                 prefixRequired = parameter.DataWindowPrefix;
-            else if ((int)item.DisplayIcon == 20014)
+            else if (item.DisplayIcon == VEDisplayIconType.Graph)
                 prefixRequired = parameter.GraphPrefix;
-            else if ((int)item.DisplayIcon == 20031)
+            else if (item.DisplayIcon == VEDisplayIconType.OleControl)
                 prefixRequired = parameter.OleControlPrefix;
-            else if (((int)item.DisplayIcon == 534) || ((int)item.DisplayIcon == 20053))
+            else if ((item.DisplayIcon == VEDisplayIconType.PBUserObject) || (item.DisplayIcon == VEDisplayIconType.UserObjectControl))
                 prefixRequired = parameter.UserObjectPrefix;
-            else if ((int)item.DisplayIcon == 20039)
+            else if (item.DisplayIcon == VEDisplayIconType.Tab)
                 prefixRequired = parameter.TabControlPrefix;
-            else if ((int)item.DisplayIcon == 20041)
+            else if (item.DisplayIcon == VEDisplayIconType.UserObject)
                 prefixRequired = parameter.TabPagePrefix;
-            else if ((int)item.DisplayIcon == 20011)
+            else if (item.DisplayIcon == VEDisplayIconType.DatePicker)
                 prefixRequired = parameter.DatePickerPrefix;
-            else if ((int)item.DisplayIcon == 20019)
+            else if (item.DisplayIcon == VEDisplayIconType.InkEdit)
                 prefixRequired = parameter.InkEditPrefix;
-            else if ((int)item.DisplayIcon == 20020)
+            else if (item.DisplayIcon == VEDisplayIconType.InkPicture)
                 prefixRequired = parameter.InkPicturePrefix;
-            else if ((int)item.DisplayIcon == 20007)
+            else if (item.DisplayIcon == VEDisplayIconType.CommandButton)
                 prefixRequired = parameter.CommandButtonPrefix;
-            else if ((int)item.DisplayIcon == 20008)
+            else if (item.DisplayIcon == VEDisplayIconType.PictureButton)
                 prefixRequired = parameter.PictureButtonPrefix;
-            else if ((int)item.DisplayIcon == 20034)
+            else if (item.DisplayIcon == VEDisplayIconType.RadioButton)
                 prefixRequired = parameter.RadioButtonPrefix;
-            else if ((int)item.DisplayIcon == 20037)
+            else if (item.DisplayIcon == VEDisplayIconType.StaticText)
                 prefixRequired = parameter.StaticTextPrefix;
-            else if ((int)item.DisplayIcon == 20038)
+            else if (item.DisplayIcon == VEDisplayIconType.StaticHyperlink)
                 prefixRequired = parameter.StaticHyperLinkPrefix;
-            else if ((int)item.DisplayIcon == 20032)
+            else if (item.DisplayIcon == VEDisplayIconType.Picture)
                 prefixRequired = parameter.PicturePrefix;
-            else if ((int)item.DisplayIcon == 20033)
+            else if (item.DisplayIcon == VEDisplayIconType.PictureHyperlink)
                 prefixRequired = parameter.PictureHyperLinkPrefix;
-            else if ((int)item.DisplayIcon == 20015)
+            else if (item.DisplayIcon == VEDisplayIconType.Groupbox)
                 prefixRequired = parameter.GroupBoxPrefix;
-            else if ((int)item.DisplayIcon == 20045)
+            else if (item.DisplayIcon == VEDisplayIconType.Line)
                 prefixRequired = parameter.LinePrefix;
-            else if ((int)item.DisplayIcon == 20046)
+            else if (item.DisplayIcon == VEDisplayIconType.Oval)
                 prefixRequired = parameter.OvalPrefix;
-            else if ((int)item.DisplayIcon == 20047)
+            else if (item.DisplayIcon == VEDisplayIconType.Rectangle)
                 prefixRequired = parameter.RectanglePrefix;
-            else if ((int)item.DisplayIcon == 20048)
+            else if (item.DisplayIcon == VEDisplayIconType.RoundRectangle)
                 prefixRequired = parameter.RoundRectanglePrefix;
-            else if ((int)item.DisplayIcon == 20036)
+            else if (item.DisplayIcon == VEDisplayIconType.SingleLineEdit)
                 prefixRequired = parameter.SingleLineEditPrefix;
-            else if ((int)item.DisplayIcon == 20026)
+            else if (item.DisplayIcon == VEDisplayIconType.EditMask)
                 prefixRequired = parameter.EditMaskPrefix;
-            else if ((int)item.DisplayIcon == 20025)
+            else if (item.DisplayIcon == VEDisplayIconType.MultilineEdit)
                 prefixRequired = parameter.MultiLineEditPrefix;
-            else if ((int)item.DisplayIcon == 20035)
+            else if (item.DisplayIcon == VEDisplayIconType.RichTextEdit)
                 prefixRequired = parameter.RichTextEditPrefix;
-            else if ((int)item.DisplayIcon == 20017)
+            else if (item.DisplayIcon == VEDisplayIconType.Hscrollbar)
                 prefixRequired = parameter.HScrollBarPrefix;
-            else if ((int)item.DisplayIcon == 20005)
+            else if (item.DisplayIcon == VEDisplayIconType.Animation)
                 prefixRequired = parameter.AnimationPrefix;
-            else if ((int)item.DisplayIcon == 20024)
+            else if (item.DisplayIcon == VEDisplayIconType.MonthCalendar)
                 prefixRequired = parameter.MonthCalendarPrefix;
-            else if ((int)item.DisplayIcon == 20006)
+            else if (item.DisplayIcon == VEDisplayIconType.Checkbox)
                 prefixRequired = parameter.CheckBoxPrefix;
             // The description is always overwritten, including whatever text the query returned.
             item.Description = string.Format("Prefix required : {0}", prefixRequired);
@@ -441,7 +441,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 // A USEROBJECT ancestor covers two cases told apart by icon code. Icons 20053 and 534 are
                 // held to the user-object prefix, and any other icon to the tab-page prefix.
                 case "USEROBJECT":
-                    if ((int)actualItem.DisplayIcon == 20053 || (int)actualItem.DisplayIcon == 534)
+                    if (actualItem.DisplayIcon == VEDisplayIconType.UserObjectControl || actualItem.DisplayIcon == VEDisplayIconType.PBUserObject)
                     {
                         if (!string.IsNullOrWhiteSpace(_parameter.UserObjectPrefix) && !actualItem.Name.StartsWith(_parameter.UserObjectPrefix))
                             result = true;
@@ -611,7 +611,7 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview
                 if (parameter.CheckUsingDescendant)
                     result = this.TransformListToHierarchy(conn, result);
                 else
-                    result.RemoveAll(X => (int)X.DisplayIcon == 20053);
+                    result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.UserObjectControl);
                 result.SortByTypeAndName();
             }
             return result;

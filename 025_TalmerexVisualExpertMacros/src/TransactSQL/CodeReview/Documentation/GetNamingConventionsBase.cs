@@ -187,11 +187,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview.Documentation
             );
 
             //Primary Key Clustered Index
-            result.RemoveAll(X => (int)X.DisplayIcon == 7055//VEDisplayIconType 7055 For CLUSTERED INDEX
+            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_CLUSTERED_INDEX//VEDisplayIconType 7055 For CLUSTERED INDEX
             && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.PrimaryKeyClusteredIndex, StringComparison.InvariantCultureIgnoreCase));
             // Index blocks match on the DisplayIcon number instead of Type. Each also replaces the
             // icon of the remaining items after setting the text.
-            result.FindAll(X => (int)X.DisplayIcon == 7055//VEDisplayIconType 7055 For CLUSTERED INDEX
+            result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_CLUSTERED_INDEX//VEDisplayIconType 7055 For CLUSTERED INDEX
             ).ForEach(X =>
             {
                 X.DescriptionDisplay = $"Prefix {parameters.PrimaryKeyClusteredIndex} required";
@@ -200,11 +200,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview.Documentation
             );
 
             //Unique Nonclustered Index
-            result.RemoveAll(X => (int)X.DisplayIcon == 7054
+            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_UNIQUE_INDEX
             && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.UniqueNonclusteredIndex, StringComparison.InvariantCultureIgnoreCase));
             // Matched by DisplayIcon 7054, the number this block pairs with
             // UniqueNonclusteredIndex.
-            result.FindAll(X => (int)X.DisplayIcon == 7054
+            result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_UNIQUE_INDEX
             ).ForEach(X =>
             {
                 X.DescriptionDisplay = $"Prefix {parameters.UniqueNonclusteredIndex} required";
@@ -213,11 +213,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview.Documentation
             );
 
             //Nonunique Nonclust Index
-            result.RemoveAll(X => (int)X.DisplayIcon == 7056
+            result.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_NONCLUSTERED_INDEX
             && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.NonuniqueNonclusteredIndex, StringComparison.InvariantCultureIgnoreCase));
             // Matched by DisplayIcon 7056, the number this block pairs with
             // NonuniqueNonclusteredIndex.
-            result.FindAll(X => (int)X.DisplayIcon == 7056
+            result.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_NONCLUSTERED_INDEX
             ).ForEach(X =>
             {
                 X.DescriptionDisplay = $"Prefix {parameters.NonuniqueNonclusteredIndex} required";
