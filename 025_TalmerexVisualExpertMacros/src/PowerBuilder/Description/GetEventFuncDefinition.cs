@@ -147,11 +147,11 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Description
             List<VEItemUI> vec = this.GetChildren(connection, veitem, VEItemOrderByStrategy.ByName);
             vec.ForEach(X => X.VeItemMacroOrigin = X.HierarchyId);
             linkUIList.AddRange(vec);
-            // Default event and function icons, and display icon 20057, are dropped from every
+            // Default event and function icons, and the PBInstance icon, are dropped from every
             // source of results, including the container and ancestors.
             linkUIList.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.DefaultEvent
             || X.DisplayIcon == VEDisplayIconType.DefaultFunction
-            || X.DisplayIcon == (VEDisplayIconType)20057);
+            || X.DisplayIcon == VEDisplayIconType.PBInstance);
 
             return linkUIList;
         }
