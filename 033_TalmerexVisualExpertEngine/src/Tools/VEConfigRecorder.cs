@@ -298,17 +298,17 @@ namespace Talmerex.VisualExpert.Engine.Tools
 		{
 			try
 			{
-				var oldGeneralAppSetting1 = Path.Combine(_pathMaster, "DisplayWarningAndErrorAnalyse");
-				var oldGeneralAppSetting2 = Path.Combine(_pathMaster, "SaveUIContext");
+				var oldDisplayWarningAndErrorAnalysePath = Path.Combine(_pathMaster, "DisplayWarningAndErrorAnalyse");
+				var oldSaveUIContextPath = Path.Combine(_pathMaster, "SaveUIContext");
 
 				if (File.Exists(GeneralAppSettingProtoPath))
 				{
 					GeneralApplicationSettings = VECommonSerializeHelper.ProtobufDeserialize<GeneralApplicationSettings>(GeneralAppSettingProtoPath);
 				}
-				else if (File.Exists(oldGeneralAppSetting1) || File.Exists(oldGeneralAppSetting2))
+				else if (File.Exists(oldDisplayWarningAndErrorAnalysePath) || File.Exists(oldSaveUIContextPath))
 				{
-					var DisplayWarningAndErrorAnalyse = VECommonSerializeHelper.XmlDeserializeFile<bool>(oldGeneralAppSetting1);
-					var SaveUIContext = VECommonSerializeHelper.XmlDeserializeFile<bool>(oldGeneralAppSetting2);
+					var DisplayWarningAndErrorAnalyse = VECommonSerializeHelper.XmlDeserializeFile<bool>(oldDisplayWarningAndErrorAnalysePath);
+					var SaveUIContext = VECommonSerializeHelper.XmlDeserializeFile<bool>(oldSaveUIContextPath);
 
 					GeneralApplicationSettings = new GeneralApplicationSettings()
 					{
@@ -321,8 +321,8 @@ namespace Talmerex.VisualExpert.Engine.Tools
 					{
 						VECommonSerializeHelper.ProtobufSerialize(GeneralAppSettingProtoPath, GeneralApplicationSettings);
 						VEFileSystemHelper.SetFileSecurity(GeneralAppSettingProtoPath);
-						File.Delete(oldGeneralAppSetting1);
-						File.Delete(oldGeneralAppSetting2);
+						File.Delete(oldDisplayWarningAndErrorAnalysePath);
+						File.Delete(oldSaveUIContextPath);
 					}
 					catch (Exception ex)
 					{

@@ -898,19 +898,19 @@ namespace Talmerex.VisualExpert.Engine.VELog
                         }
                         else
                         {
-                            var dat1 = DateTime.MaxValue;
-                            var dat2 = DateTime.MinValue;
+                            var itemModificationDate = DateTime.MaxValue;
+                            var existingItemModificationDate = DateTime.MinValue;
                             if (dictionary.ContainsKey(VEAttributeType.ModificationDate))
                             {
-                                dat1 = dictionary[VEAttributeType.ModificationDate].ConvertToDateTimeFromTicks();
+                                itemModificationDate = dictionary[VEAttributeType.ModificationDate].ConvertToDateTimeFromTicks();
                             }
                             var exsitingItem = hitList[key];
                             var exsitingItemDic = VESourceCodeExtracted.GetMetadata(exsitingItem.BinaryData);
                             if (exsitingItemDic.ContainsKey(VEAttributeType.ModificationDate))
                             {
-                                dat2 = exsitingItemDic[VEAttributeType.ModificationDate].ConvertToDateTimeFromTicks();
+                                existingItemModificationDate = exsitingItemDic[VEAttributeType.ModificationDate].ConvertToDateTimeFromTicks();
                             }
-                            if (dat2 < dat1)
+                            if (existingItemModificationDate < itemModificationDate)
                             {
                                 hitList[key] = item;
                             }
