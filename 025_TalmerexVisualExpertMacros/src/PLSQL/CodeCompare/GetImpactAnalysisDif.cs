@@ -61,16 +61,16 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeCompare
                 var veItemIn = this.GetSelectedItemInComparedAnalysis(conn, veitem);
                 if (veItemIn != null)
                 {
-                    var impactList2 = this.GetImpactAnalysisResult(ProjectId, this.CompareAnalyseId, conn, veItemIn);
+                    var comparedImpactList = this.GetImpactAnalysisResult(ProjectId, this.CompareAnalyseId, conn, veItemIn);
 
                     var comparer = new VEItemComparer();
                     // Items are matched on ParserId only. A dependent found only in the current
                     // analysis is added, and one found only in the compared analysis is deleted.
                     // Dependents present in both do not appear.
-                    var elementsAdded = impactList.Except(impactList2, comparer).ToList();
+                    var elementsAdded = impactList.Except(comparedImpactList, comparer).ToList();
                     elementsAdded.ForEach(x => x.SetAddedStyle());
 
-                    var elementsDeleted = impactList2.Except(impactList, comparer).ToList();
+                    var elementsDeleted = comparedImpactList.Except(impactList, comparer).ToList();
                     elementsDeleted.ForEach(x => x.SetDeletedStyle());
 
                     addVeItems.AddRange(elementsAdded);

@@ -330,15 +330,15 @@ public class DescriptionDuplicateComparer : IEqualityComparer<VEItemUI>
     {
         if (x.Children.Count == y.Children.Count)
         {
-            var list1 = x.Children.ToList();
-            var list2 = y.Children.ToList();
+            var xChildren = x.Children.ToList();
+            var yChildren = y.Children.ToList();
 
-            for (int i = 0; i < list1.Count; i++)
+            for (int i = 0; i < xChildren.Count; i++)
             {
                 // Parameters are compared by position, so the same parameters in a different order
                 // do not match.
-                if (((VEItemUI)list1[i]).GetAttribute(VEAttributeType.SourceCodeExtracted) !=
-                    ((VEItemUI)list2[i]).GetAttribute(VEAttributeType.SourceCodeExtracted))
+                if (((VEItemUI)xChildren[i]).GetAttribute(VEAttributeType.SourceCodeExtracted) !=
+                    ((VEItemUI)yChildren[i]).GetAttribute(VEAttributeType.SourceCodeExtracted))
                 {
                     return false;
                 }

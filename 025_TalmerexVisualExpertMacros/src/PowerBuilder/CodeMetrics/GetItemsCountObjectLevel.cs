@@ -145,17 +145,17 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeMetrics
                             int functionsWithComments = additionalCountReader.GetInt32(0);
                             int functionsWithNoComments = additionalCountReader.GetInt32(1);
 
-                            var item2 = new NumberRefVEItemType(VEItemType.Unknown, VEDisplayIconType.FunctionEventsWithComments, functionsWithComments)
+                            var withCommentsItem = new NumberRefVEItemType(VEItemType.Unknown, VEDisplayIconType.FunctionEventsWithComments, functionsWithComments)
                             {
                                 HierarchyId = veitem.HierarchyId
                             };
-                            results.Add(item2);
+                            results.Add(withCommentsItem);
 
-                            var item3 = new NumberRefVEItemType(VEItemType.Unknown, VEDisplayIconType.FunctionEventsWithoutComments, functionsWithNoComments)
+                            var withoutCommentsItem = new NumberRefVEItemType(VEItemType.Unknown, VEDisplayIconType.FunctionEventsWithoutComments, functionsWithNoComments)
                             {
                                 HierarchyId = veitem.HierarchyId
                             };
-                            results.Add(item3);
+                            results.Add(withoutCommentsItem);
                             base.CancelToken.ThrowIfCancellationRequested();
                         }
                     }

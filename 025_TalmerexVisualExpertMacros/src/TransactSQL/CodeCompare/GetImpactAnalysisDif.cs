@@ -61,12 +61,12 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeCompare
                 // Items only in the current analysis's impact get the added style, and items only
                 // in the compared analysis get the deleted style. Items present in both are
                 // dropped.
-                var list1 = itemsBefore.Except(itemsAfter, comparer).ToList();
-                list1.ForEach(x => x.SetAddedStyle());
-                var list2 = itemsAfter.Except(itemsBefore, comparer).ToList();
-                list2.ForEach(x => x.SetDeletedStyle());
-                results.AddRange(list1);
-                results.AddRange(list2);
+                var addedItems = itemsBefore.Except(itemsAfter, comparer).ToList();
+                addedItems.ForEach(x => x.SetAddedStyle());
+                var deletedItems = itemsAfter.Except(itemsBefore, comparer).ToList();
+                deletedItems.ForEach(x => x.SetDeletedStyle());
+                results.AddRange(addedItems);
+                results.AddRange(deletedItems);
                 results.ForEach(X => { X.AddRefHimSelf = true; X.CompareAnalysisId = CompareAnalyseId; });
                 bool displayCompleteHierarchy = false;
                 // Unlike the lookup results, the filter parameters are kept in a field after the
