@@ -84,14 +84,14 @@ namespace Talmerex.VisualExpert.Engine.API
 					// stored Id then comes from the database, not from objException.Id.
 					if (exception == null) //le nouveau
 					{
-						VEExceptions objException1 = new VEExceptions
+						VEExceptions newException = new VEExceptions
 						{
 							Name = objException.Name,
 							Description = objException.GetDescription(),
 							ExceptionType = Convert.ToString(objException.ExceptionType),
 							ExceptionDetails = VECommonSerializeHelper.ProtobufSerialize(objExceptionDetails)
 						};
-						entityContext.Add(objException1);
+						entityContext.Add(newException);
 					}
 					else
 					{

@@ -266,10 +266,10 @@ namespace Talmerex.VisualExpert.Engine.Install
                                     IVEProgressReporterHelper.SetIncrease(progress, VEResourceManagerHelper.GetResourceValue("VEE_SavingSourceCodeLocation"));
                                     var oracleSourcelocation = engine.CurrentProject.AddSourceCodeLocation(oracleSourceCodeLocation);
 
-                                    var entries2 = new List<EntryFileSystem>();
+                                    var pbEntries = new List<EntryFileSystem>();
                                     // PB sources are picked up from .pbl and .vepbperf files.
-                                    entries2.Add(new EntryFileSystem(new DirectoryInfo(sampleForPBPath)) { Mask = ".pbl,.vepbperf" });
-                                    var powerbuilderSourceCodeLocation = new VESourceCodeLocationFileSystem("PB SAMPLE", entries2, VELanguage.PowerBuilder)
+                                    pbEntries.Add(new EntryFileSystem(new DirectoryInfo(sampleForPBPath)) { Mask = ".pbl,.vepbperf" });
+                                    var powerbuilderSourceCodeLocation = new VESourceCodeLocationFileSystem("PB SAMPLE", pbEntries, VELanguage.PowerBuilder)
                                     {
                                         VersionStr = (new Version(11, 5)).ToString()
                                     };
@@ -354,9 +354,9 @@ namespace Talmerex.VisualExpert.Engine.Install
                                     IVEProgressReporterHelper.SetIncrease(progress, VEResourceManagerHelper.GetResourceValue("VEE_SavingSourceCodeLocation"));
                                     var ssSourceLocation = engine.CurrentProject.AddSourceCodeLocation(ssSourceCodeLocation);
 
-                                    var entries2 = new List<EntryFileSystem>();
-                                    entries2.Add(new EntryFileSystem(new DirectoryInfo(sampleForPBPath)) { Mask = ".pbl,.vepbperf" });
-                                    var powerbuilderSourceCodeLocation = new VESourceCodeLocationFileSystem("PB SAMPLE", entries2, VELanguage.PowerBuilder)
+                                    var pbEntries = new List<EntryFileSystem>();
+                                    pbEntries.Add(new EntryFileSystem(new DirectoryInfo(sampleForPBPath)) { Mask = ".pbl,.vepbperf" });
+                                    var powerbuilderSourceCodeLocation = new VESourceCodeLocationFileSystem("PB SAMPLE", pbEntries, VELanguage.PowerBuilder)
                                     {
                                         VersionStr = (new Version(11, 5)).ToString()
                                     };
