@@ -546,9 +546,7 @@ namespace Talmerex.VisualExpert.Engine.Install
             List<string> ret = retour.Split(new string[] { Environment.NewLine }, StringSplitOptions.None).ToList();
             // Each line of "info" is one instance name. The match is exact and case-sensitive, and
             // trailing spaces on a line would make it miss.
-            bool retour2 = ret.Any(X => X.Equals(VEInstance));
-
-            return retour2;
+            return ret.Any(X => X.Equals(VEInstance));
         }
 
         /// <summary>
