@@ -1003,41 +1003,41 @@ WHERE VELinksAnsTmp.VeLinkType_Id = 5151 " +
             if (attributes != null && 0 < attributes.Count)
             {
 
-                foreach (var item1 in attributes)
+                foreach (var attributeColumn in attributes)
                 {
                     string value = string.Empty;
-                    var reader4 = reader[item1.Key];
+                    var columnValue = reader[attributeColumn.Key];
 
                     // For this attribute, integer text is normalised through long, so "007" is
                     // stored as "7". Non-integer text is kept as it is.
-                    if (item1.Value == VEAttributeType.CLASSIC_DATAFILE_type)
+                    if (attributeColumn.Value == VEAttributeType.CLASSIC_DATAFILE_type)
                     {
-                        if (reader4 != DBNull.Value && !string.IsNullOrEmpty(reader4.ToString()))
+                        if (columnValue != DBNull.Value && !string.IsNullOrEmpty(columnValue.ToString()))
                         {
-                            if (long.TryParse(reader4.ToString(), out var result))
+                            if (long.TryParse(columnValue.ToString(), out var result))
                             {
                                 value = result.ToString();
                             }
                             else
                             {
-                                value = Convert.ToString((reader[item1.Key] == null) ? "" : reader[item1.Key]);
+                                value = Convert.ToString((reader[attributeColumn.Key] == null) ? "" : reader[attributeColumn.Key]);
                             }
                         }
                         else
                         {
-                            value = Convert.ToString((reader[item1.Key] == null) ? "" : reader[item1.Key]);
+                            value = Convert.ToString((reader[attributeColumn.Key] == null) ? "" : reader[attributeColumn.Key]);
                         }
 
                     }
 
                     else
                     {
-                        value = Convert.ToString((reader[item1.Key] == null) ? "" : reader[item1.Key]);
+                        value = Convert.ToString((reader[attributeColumn.Key] == null) ? "" : reader[attributeColumn.Key]);
                     }
 
 
 
-                    item.SetAttribute(item1.Value, value);
+                    item.SetAttribute(attributeColumn.Value, value);
                 }
             }
 
@@ -2478,14 +2478,14 @@ WHERE VELinksAnsTmp.VeLinkType_Id = 5151 " +
                             missingParent.VeItemMacroOrigin = HierarchyIdForCodeHighlighting;
                         }
 
-                        string parentFullname1 = missingParent.FullName;
+                        string missingParentKey = missingParent.FullName;
                         if ((int)missingParent.Type == (int)VEItemType.CLASSIC_library)
                         {
-                            parentFullname1 = missingParent.Name;
+                            missingParentKey = missingParent.Name;
                         }
                         // Add throws if an ancestor with the same name key was added earlier in
                         // this walk or by another input item.
-                        cache.Add(parentFullname1, missingParent);
+                        cache.Add(missingParentKey, missingParent);
 
                         missingParent.Children.Add(lastItem);
                         lastItem = missingParent;
@@ -2499,13 +2499,13 @@ WHERE VELinksAnsTmp.VeLinkType_Id = 5151 " +
 
                         // This second query finds the ancestor's own parent, so its name key can
                         // be checked against the cache.
-                        var firstParent1 = GetFirstParent(connection, missingParent, executeQueryContext, cancel);
-                        string parentFullname2 = firstParent1.FullName;
-                        if ((int)firstParent1.Type == (int)VEItemType.CLASSIC_library)
+                        var missingParentParent = GetFirstParent(connection, missingParent, executeQueryContext, cancel);
+                        string missingParentParentKey = missingParentParent.FullName;
+                        if ((int)missingParentParent.Type == (int)VEItemType.CLASSIC_library)
                         {
-                            parentFullname2 = firstParent1.Name;
+                            missingParentParentKey = missingParentParent.Name;
                         }
-                        if (cache.TryGetValue(parentFullname2, out VEItemUI parent))
+                        if (cache.TryGetValue(missingParentParentKey, out VEItemUI parent))
                         {
                             // The identity check keeps an ancestor from being linked under itself
                             // when its parent resolves to the same name key.
