@@ -298,20 +298,20 @@ namespace Talmerex.VisualExpert.Engine.Macro
                 // the very start.
                 if (!string.IsNullOrEmpty(parserId) && parserId.IndexOf("file", 0, StringComparison.InvariantCultureIgnoreCase) >= 0)
                 {
-                    var dbMessage2 = VEResourceManagerHelper.GetResourceValue("VEM_PerformanceWarning_Message");
-                    VETraceHelper.Write(dbMessage2);
-                    var info2 = new VEItemUI
+                    var performanceWarning = VEResourceManagerHelper.GetResourceValue("VEM_PerformanceWarning_Message");
+                    VETraceHelper.Write(performanceWarning);
+                    var warningItem = new VEItemUI
                     {
-                        Name = dbMessage2,
+                        Name = performanceWarning,
                         Description = string.Empty,
                         DisplayIcon = VEDisplayIconType.VED_Information,
-                        ToolTip = dbMessage2,
+                        ToolTip = performanceWarning,
                         Type = VEItemType.VEI_None
                     };
 
                     // The warning item goes into the caller's list, and false tells the caller to
                     // stop. The caller's list is only ever added to here, never cleared.
-                    result.Add(info2);
+                    result.Add(warningItem);
                     return false;
                 }
                 else

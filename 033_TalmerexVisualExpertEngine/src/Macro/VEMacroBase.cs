@@ -1331,8 +1331,8 @@ namespace Talmerex.VisualExpert.Engine.Macro
                 string trimmedParam = modifiedParam.Trim().Trim(',', '(', ')');
 
                 string VEItemType = string.Empty;
-                var parameters2 = trimmedParam.Split('.').ToList();
-                if (parameters2.Count < 2)
+                var tokenParts = trimmedParam.Split('.').ToList();
+                if (tokenParts.Count < 2)
                 {
                     if (BadParameters)
                     {
@@ -1348,37 +1348,37 @@ namespace Talmerex.VisualExpert.Engine.Macro
                 }
 
                 int type = 0;
-                if (parameters2[0].Equals("#VEItemType", StringComparison.InvariantCultureIgnoreCase))
+                if (tokenParts[0].Equals("#VEItemType", StringComparison.InvariantCultureIgnoreCase))
                 {
-                    if (VEItemTypes.TryGetValue(parameters2[1], out type))
+                    if (VEItemTypes.TryGetValue(tokenParts[1], out type))
                     {
                         VEItemType = Convert.ToString(type);
                     }
                 }
-                else if (parameters2[0].Equals("#VELinkType", StringComparison.InvariantCultureIgnoreCase))
+                else if (tokenParts[0].Equals("#VELinkType", StringComparison.InvariantCultureIgnoreCase))
                 {
-                    if (VELinkTypes.TryGetValue(parameters2[1], out type))
+                    if (VELinkTypes.TryGetValue(tokenParts[1], out type))
                     {
                         VEItemType = Convert.ToString(type);
                     }
                 }
-                else if (parameters2[0].Equals("#VEAttributeType", StringComparison.InvariantCultureIgnoreCase))
+                else if (tokenParts[0].Equals("#VEAttributeType", StringComparison.InvariantCultureIgnoreCase))
                 {
-                    if (VEAttributeTypes.TryGetValue(parameters2[1], out type))
+                    if (VEAttributeTypes.TryGetValue(tokenParts[1], out type))
                     {
                         VEItemType = Convert.ToString(type);
                     }
                 }
-                else if (parameters2[0].Equals("#VEDisplayIconType", StringComparison.InvariantCultureIgnoreCase))
+                else if (tokenParts[0].Equals("#VEDisplayIconType", StringComparison.InvariantCultureIgnoreCase))
                 {
-                    if (VEDisplayIconTypes.TryGetValue(parameters2[1], out type))
+                    if (VEDisplayIconTypes.TryGetValue(tokenParts[1], out type))
                     {
                         VEItemType = Convert.ToString(type);
                     }
                 }
-                else if (parameters2[0].Equals("#VELinkLocationType", StringComparison.InvariantCultureIgnoreCase))
+                else if (tokenParts[0].Equals("#VELinkLocationType", StringComparison.InvariantCultureIgnoreCase))
                 {
-                    if (VELinkLocationTypes.TryGetValue(parameters2[1], out type))
+                    if (VELinkLocationTypes.TryGetValue(tokenParts[1], out type))
                     {
                         VEItemType = Convert.ToString(type);
                     }
