@@ -297,8 +297,7 @@ namespace Talmerex.VisualExpert.Engine.API
 
             try
             {
-                string json3 = Encoding.UTF8.GetString(bytes);
-                resultObj = JsonConvert.DeserializeObject<VEMacroBase.VEMacroSave>(json3);
+                resultObj = JsonConvert.DeserializeObject<VEMacroBase.VEMacroSave>(Encoding.UTF8.GetString(bytes));
             }
             catch
             {
