@@ -223,8 +223,8 @@ namespace Talmerex.VisualExpert.Engine.API
                     return;
                 }
 
-                var vegProcessesAfter2 = Process.GetProcessesByName("Talmerex.VisualExpert.VENotificationCenter");
-                if (vegProcessesAfter2.Length == 0)
+                var notificationCenterProcesses = Process.GetProcessesByName("Talmerex.VisualExpert.VENotificationCenter");
+                if (notificationCenterProcesses.Length == 0)
                 {
                     var appPath = Path.Combine(VEFileSystemHelper.GetFolderInstallation(), "Talmerex.VisualExpert.VENotificationCenter.exe");
                     ProcessStartInfo startInfo = new ProcessStartInfo();

@@ -28,9 +28,9 @@ namespace PBReader
             if (value1.Length < length)
                 return false;
 
-            string p1 = new string(value1, 0, length);
+            string prefix = new string(value1, 0, length);
             
-            return string.Equals(p1, value, StringComparison.OrdinalIgnoreCase);
+            return string.Equals(prefix, value, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>

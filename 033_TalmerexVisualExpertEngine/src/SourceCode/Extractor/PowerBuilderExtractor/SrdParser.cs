@@ -118,15 +118,15 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Extractor.PowerBuilderExtracto
 						}
 						else
 						{
-							var content1 = match.Value.StartsWith("\"") ? match.Value.Substring(1, match.Length - 2).Replace("~\"", "\"").Replace("~~", "~") : match.Value;
+							var unquotedValue = match.Value.StartsWith("\"") ? match.Value.Substring(1, match.Length - 2).Replace("~\"", "\"").Replace("~~", "~") : match.Value;
 
-							if (node.Name == "retrieve" && content1.StartsWith("PBSELECT"))
+							if (node.Name == "retrieve" && unquotedValue.StartsWith("PBSELECT"))
 							{
-								Parse(content1, node);
+								Parse(unquotedValue, node);
 							}
 							else
 							{
-								node.InnerText = content1;
+								node.InnerText = unquotedValue;
 							}
 						}
 
