@@ -403,8 +403,7 @@ public sealed partial class VEAPIMacroInstance
                             {
                                 // A modified item is diffed against its earlier text. New and
                                 // deleted items are simply marked as whole blocks.
-                                string comparedSourceCode2 = GetComparedSourceCode(connection, veItemDisplay);
-                                GenerateComparisonView(sourceCodeLinks, approxMatch, currentSourceCode, comparedSourceCode2);
+                                GenerateComparisonView(sourceCodeLinks, approxMatch, currentSourceCode, GetComparedSourceCode(connection, veItemDisplay));
                                 break;
                             }
                         case LinkInfo.Deleted:
