@@ -8,7 +8,6 @@ using Talmerex.VisualExpert.ParserV2.Model;
 namespace Talmerex.VisualExpert.VERuleEngine
 {
     /// <summary>
-    /// issue 2660
     /// 2.7.1. Generic exceptions should not be ignored
     /// </summary>
     public class VEPBRule8 : VECodeRule

@@ -257,7 +257,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
         private bool IsValidPostOrTrigger()
         {
-            // post keyword needs to be supported as variable and Function names - bug 3855188
+            // post keyword needs to be supported as variable and Function names
             IToken nextToken = input.LT(2);
             // The result is false only when the second lookahead token is POST or LPAREN. The
             // EVENT, FUNCTION and DYNAMIC checks never change the result, because those types are
@@ -677,7 +677,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
                     // part of it.
                     if (token.Channel == INDIRECT)
                     {
-                        // Added for bug 3509505 - [SYBASE]The content is added to query as comment. Currently highlighting next item as a member link
+                        // [SYBASE] The content is added to query as comment. Currently highlighting next item as a member link
                     }
                     else if (token.Type == DOT)
                     {
