@@ -142,7 +142,7 @@ namespace Talmerex.VisualExpert.Console.Tests
 
         // The sources of 032, the Common models its view models hand on (029's Model, e.g. VEAICreditInfo) and the engine's tasks (033's ADO).
         static IEnumerable<string> DeclarationSources() =>
-            Sources("*.cs").Concat(new[] { Path.Combine("029_TalmerexVisualExpertCommon", "src", "Model"), Path.Combine("033_TalmerexVisualExpertEngine", "src", "ADO") }
+            Sources("*.cs").Concat(new[] { Path.Combine("src", "Talmerex.VisualExpert.Common", "Model"), Path.Combine("033_TalmerexVisualExpertEngine", "src", "ADO") }
                 .SelectMany(folder => Directory.EnumerateFiles(Path.Combine(Src(), "..", "..", folder), "*.cs")).Select(File.ReadAllText));
 
         static string ClassSource(string type) => string.Concat(DeclarationSources().Where(s => Regex.IsMatch(s, @"\bclass " + type + @"\b")));
