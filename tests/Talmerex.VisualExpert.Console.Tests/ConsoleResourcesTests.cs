@@ -13,7 +13,7 @@ namespace Talmerex.VisualExpert.Console.Tests
         {
             var dir = new DirectoryInfo(AppContext.BaseDirectory);
             while (!File.Exists(Path.Combine(dir.FullName, "Talmerex.sln"))) dir = dir.Parent;
-            return Path.Combine(dir.FullName, "032_TalmerexVisualExpertUI", "src");
+            return Path.Combine(dir.FullName, "src", "Talmerex.VisualExpert.UI");
         }
 
         static IEnumerable<string> Sources(string pattern) =>
