@@ -121,7 +121,7 @@ namespace Talmerex.VisualExpert.Console.Tests
 
             // The control writes its sliders back on every hide: a slider whose range left out the engine's default
             // limits would clamp them and save the clamped value.
-            var engineConfig = File.ReadAllText(Path.Combine(Src(), "..", "..", "033_TalmerexVisualExpertEngine", "src", "API", "VEAPIConfigInstance.cs"));
+            var engineConfig = File.ReadAllText(Path.Combine(Src(), "..", "..", "src", "Talmerex.VisualExpert.Engine", "API", "VEAPIConfigInstance.cs"));
             var sliders = XDocument.Load(Path.Combine(Src(), "UserControls", "UCAnalysisPerformance.xaml")).Descendants()
                 .Where(e => e.Name.LocalName == "Slider").ToDictionary(e => (string)e.Attribute(X + "Name"));
             foreach (var (slider, setting) in new[] { ("TaskLimitSlider", "SimultaneousOperations"), ("EntityMemoryLimitSlider", "MemoryEntitiesRecording") })
@@ -142,7 +142,7 @@ namespace Talmerex.VisualExpert.Console.Tests
 
         // The sources of 032, the Common models its view models hand on (029's Model, e.g. VEAICreditInfo) and the engine's tasks (033's ADO).
         static IEnumerable<string> DeclarationSources() =>
-            Sources("*.cs").Concat(new[] { Path.Combine("src", "Talmerex.VisualExpert.Common", "Model"), Path.Combine("033_TalmerexVisualExpertEngine", "src", "ADO") }
+            Sources("*.cs").Concat(new[] { Path.Combine("src", "Talmerex.VisualExpert.Common", "Model"), Path.Combine("src", "Talmerex.VisualExpert.Engine", "ADO") }
                 .SelectMany(folder => Directory.EnumerateFiles(Path.Combine(Src(), "..", "..", folder), "*.cs")).Select(File.ReadAllText));
 
         static string ClassSource(string type) => string.Concat(DeclarationSources().Where(s => Regex.IsMatch(s, @"\bclass " + type + @"\b")));
@@ -289,7 +289,7 @@ namespace Talmerex.VisualExpert.Console.Tests
             Assert.Equal(new[] { "lstRecentProjects", "ProjectVM.RecentOpenedProject", "Name" }, paths);
             Assert.Null(Unresolved("MainWindow", "lstRecentProjects"));
             Assert.Null(Unresolved("MainWindow", "ProjectVM.RecentOpenedProject"));
-            Assert.Matches(@"public string Name \{ get;", File.ReadAllText(Path.Combine(Src(), "..", "..", "033_TalmerexVisualExpertEngine", "src", "ADO", "Project.cs")));
+            Assert.Matches(@"public string Name \{ get;", File.ReadAllText(Path.Combine(Src(), "..", "..", "src", "Talmerex.VisualExpert.Engine", "ADO", "Project.cs")));
             // The double click runs the view model's command, which opens the selected project.
             Assert.Contains("DataContext.ProjectVM.CmdRecentProjectItemClicked", recent.ToString());
             Assert.Null(Unresolved("MainWindow", "ProjectVM.CmdRecentProjectItemClicked"));
