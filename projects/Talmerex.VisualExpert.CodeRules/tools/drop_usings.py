@@ -2,7 +2,7 @@
 """Drops from 039's files the `using` lines of namespaces that nothing this assembly can see declares
 (no part, package or stand-in 039 references declares them, so no type of the file resolves from them)."""
 import os, re, sys
-SRC = '039_TalmerexVisualExpertVERuleEngine/src'
+SRC = 'src/Talmerex.VisualExpert.VERuleEngine'
 DROP = set('''ActiproSoftware.Text Antlr4.Runtime GlobalEnumerator SAP.PowerBuilder.Core.Syntax Talmerex.VisualExpert.Analysis.Matching
 Talmerex.VisualExpert.CSharp3.Model.Tokens Talmerex.VisualExpert.Common.Actions Talmerex.VisualExpert.Common.Code_Rule_Engine.Data
 Talmerex.VisualExpert.Common.Collections Talmerex.VisualExpert.Common.Engines.Parsing Talmerex.VisualExpert.Common.ExceptionExtensions

@@ -3,7 +3,7 @@
 VEMatchType, VELanguage) and appends each mapping to tools/enum-map/<Enum>.tsv. Run once from the repo root."""
 import os, re, sys
 ROOT = sys.argv[1] if len(sys.argv) > 1 else '.'
-SRC = os.path.join(ROOT, '039_TalmerexVisualExpertVERuleEngine/src')
+SRC = os.path.join(ROOT, 'src/Talmerex.VisualExpert.VERuleEngine')
 MAPDIR = os.path.join(ROOT, 'tools/enum-map')
 
 EXIST = {

@@ -2,7 +2,7 @@
 """Second pass over 039: VELinkType and VEAttributeType names the 029 enums lack, pointed at the member
 meant; appends to tools/enum-map/<Enum>.tsv. Run once from the repo root."""
 import os, re
-SRC = '039_TalmerexVisualExpertVERuleEngine/src'
+SRC = 'src/Talmerex.VisualExpert.VERuleEngine'
 RULE_LINK = 'the link a rule adds for a finding (link.TypeOfLink = ...): the code-rule link kind'
 M = {'VELinkType': {}, 'VEAttributeType': {}}
 for n in ('VE_CALL_STATIC_CODE Uses DeclaredVariable Unused Params Unknown VEPB_ExtendsLink SQLStringRef Reference VariableReferenced '

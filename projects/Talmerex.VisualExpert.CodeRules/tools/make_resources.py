@@ -9,7 +9,7 @@ classes themselves:
    VELanguage having a private setter) and CodeRuleGroups.json.
 Rules in files the project keeps out of the build are left out. Run from the repo root."""
 import os, re, json, html
-SRC = '039_TalmerexVisualExpertVERuleEngine/src'
+SRC = 'src/Talmerex.VisualExpert.VERuleEngine'
 RES = SRC + '/Talmerex/VisualExpert/CodeRules/LanguageTranslationResources'
 DESC = SRC + '/Talmerex/VisualExpert/CodeRules/Process/RuleDescriptors'
 
