@@ -7,7 +7,7 @@ letter fragments A..Z the token table lists; the other tokens are written from t
 uses them (see the comments in the grammar)."""
 import os, re, sys
 
-src = sys.argv[1]          # 040_TalmerexVisualExpert/src/ParserV2/Grammars
+src = sys.argv[1]          # src/Talmerex.VisualExpert/ParserV2/Grammars
 outdir = sys.argv[2]       # tools/antlr-restore/grammars
 text = ''
 for f in sorted(os.listdir(src)):

@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 """Writes the restored pieces of the generated PL/SQL parser (PLSQLALLV1Parser) from its own C# code.
 
-Outputs (in 040_TalmerexVisualExpert/src/ParserV2/Grammars):
+Outputs (in src/Talmerex.VisualExpert/ParserV2/Grammars):
   PLSQLALLV1Parser.Keywords.Restored.cs  the *_key rules that are called and not defined, in the
                                          pattern of the shipped ones (reserved word -> its token,
                                          other word -> REGULAR_ID with a text predicate)

@@ -2,7 +2,7 @@
 import re, glob, os
 
 ROOT = os.path.abspath(os.path.join(os.path.dirname(__file__), "../../.."))
-SRC = os.path.join(ROOT, "040_TalmerexVisualExpert/src")
+SRC = os.path.join(ROOT, "src/Talmerex.VisualExpert")
 GRAMMARS = os.path.join(SRC, "ParserV2/Grammars")
 
 
