@@ -1,5 +1,6 @@
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.CraftSystem;
+using Talmerex.VisualGuard.Security.Domain;
 using Xunit;
 
 namespace Talmerex.VisualGuard.Security.Tests;
@@ -18,5 +19,20 @@ public class IdentityModuleDomainTests
         var modules = ((VGCraftController)runtime.CraftSystem).Connection.GetAllModules(0, int.MaxValue, false);
 
         Assert.Equal(VGAuthenticationMode.VisualGuard, modules.Single(m => m.Name == "VGUSER").RequiredAuthenticationMode);
+    }
+
+    [Fact]
+    public void A_domain_is_found_by_its_name_in_any_case_and_an_unknown_name_finds_none()
+    {
+        using FileRepository repository = FileRepository.Create();
+        VGDomainInformation corp = new VGDomainInformation(Guid.Empty, "Corp", "svc", "Pass#123");
+        VGDomainInformation sales = new VGDomainInformation(Guid.Empty, "Sales", "svc", "Pass#123");
+        repository.InTransaction(c => { c.CreateDomain(corp); c.CreateDomain(sales); });
+
+        repository.InTransaction(c =>
+        {
+            Assert.Equal(corp.Id, c.GetDomainByName("CORP").Id);
+            Assert.Null(c.GetDomainByName("Support"));
+        });
     }
 }

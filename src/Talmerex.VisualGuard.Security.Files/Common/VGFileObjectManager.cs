@@ -95,7 +95,7 @@ namespace Talmerex.VisualGuard.Security.Files.Common
 		/// </summary>
         public VGDomainInformation GetDomainByName(string domainName)
 		{
-			return this.GetDomainByName(domainName);
+			return this.GetAllItems().Find(o => o is VGDomainInformation domain && string.Equals(domain.Name, domainName, StringComparison.OrdinalIgnoreCase)) as VGDomainInformation;
 		}
 
 		#region Get and GetAll
