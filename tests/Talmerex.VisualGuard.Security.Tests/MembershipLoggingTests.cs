@@ -1,16 +1,19 @@
 using Talmerex.VisualGuard.Security.App;
+using Talmerex.VisualGuard.Security.Common;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.IdentityServer;
 using Talmerex.VisualGuard.Security.Logging;
 using Talmerex.VisualGuard.Security.MFA;
 using Talmerex.VisualGuard.Security.Repository;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using Xunit;
 
 namespace Talmerex.VisualGuard.Security.Tests;
 
 /// <summary>
 /// Membership, logging and identity-server classes of the security core on a file
-/// repository: app client resources, group lookup, event log data and MFA enrollment links.
+/// repository: app client resources, identity-server certificates, group lookup, event log data and MFA enrollment links.
 /// </summary>
 public class MembershipLoggingTests
 {
@@ -72,5 +75,21 @@ public class MembershipLoggingTests
         string link = new VGMFAPolicyManager().GetEnrollmentUrl("https://sso.example.com/Account/Enroll/", "42");
 
         Assert.Equal("https://sso.example.com/Account/Enroll/mfa/enroll/42", link);
+    }
+
+    [Fact]
+    public void An_identity_server_whose_signing_certificate_has_no_trusted_chain_is_not_created()
+    {
+        using FileRepository repository = FileRepository.Create();
+        using RSA key = RSA.Create(2048);
+        using X509Certificate2 selfSigned = new CertificateRequest("CN=Orders signing", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1)
+            .CreateSelfSigned(DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddYears(1));
+        using X509Certificate2 signing = X509CertificateLoader.LoadPkcs12(selfSigned.Export(X509ContentType.Pfx, "Cert#123"), "Cert#123", X509KeyStorageFlags.Exportable);
+
+        using VGSecurityRuntime console = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        Assert.Equal(VGAuthenticationStatus.Success, console.Authenticate(FileRepository.AdminName, FileRepository.AdminPassword).Status);
+
+        var refused = Assert.Throws<VGInvalidOperationException>(() => console.IdentityServers.CreateIdentityServer("Orders", "", signing, "Cert#123", false));
+        Assert.Contains("Signing certificate could not be verified", refused.Message);
     }
 }

@@ -507,10 +507,11 @@ namespace Talmerex.VisualGuard.Security.CraftSystem
 
             try
             {
-                // Verify throws CryptographicException when the certificate cannot be validated.
-                // That exception is traced and replaced by a VGInvalidOperationException with a
+                // Verify returns false, or throws CryptographicException, when the certificate
+                // cannot be validated. Either ends in a VGInvalidOperationException with a
                 // readable message. Other exception types pass through unchanged.
-                serverInformation.SigningCertificate.Verify();
+                if (!serverInformation.SigningCertificate.Verify())
+                    throw new VGInvalidOperationException("Signing certificate could not be verified, please check your certificate");
             }
             catch (CryptographicException ex)
             {
