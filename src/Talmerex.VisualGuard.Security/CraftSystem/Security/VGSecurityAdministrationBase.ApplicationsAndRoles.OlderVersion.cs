@@ -674,10 +674,10 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.security
 
         public void CheckReadApplicationRoleForApplication(Guid appId)
         {
-            // When ReadAllMembersOnly is granted, the throwing variant returns at once. The bool
-            // variant below still runs the full check.
+            // When ReadAllMembersOnly is granted, the throwing variant returns at once only if the
+            // full check, the one the bool variant runs, passes too.
             Exception ex = this.HasAppLevel(VGMembershipAccessLevel.ReadAllMembersOnly);
-            if (ex == null) return;
+            if (ex == null && _CheckReadApplicationRoleForApplication(appId) == null) return;
 
             ex = _CheckReadApplicationRoleForApplication(appId);
             if (ex != null)

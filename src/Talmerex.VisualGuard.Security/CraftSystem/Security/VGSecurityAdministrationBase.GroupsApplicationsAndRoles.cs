@@ -1059,12 +1059,11 @@ namespace Talmerex.VisualGuard.Security.CraftSystem.Security
 
         public void CheckReadApplicationRoleForApplication(Guid appId)
         {
-            // Membership at ReadAllMembersOnly level makes the throwing variant return without
-            // running any check. CanReadApplicationRoleForApplication does not take this early
-            // exit and runs the full check.
+            // Membership at ReadAllMembersOnly level returns early only when the full check,
+            // the one CanReadApplicationRoleForApplication runs, passes too.
             Exception exceptionMembership
                 = HasAppLevel(VGMembershipAccessLevel.ReadAllMembersOnly);
-            if (exceptionMembership == null)
+            if (exceptionMembership == null && _CheckReadApplicationRoleForApplication(appId) == null)
             {
                 return;
             }
