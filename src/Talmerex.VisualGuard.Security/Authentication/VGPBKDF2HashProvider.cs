@@ -131,11 +131,11 @@ namespace Talmerex.VisualGuard.Security.Authentication
         {
             switch ((VGPBKDF2HashIteration)iterationIndex)
             {
-                case VGPBKDF2HashIteration.Iter5000: return 5000;
-                case VGPBKDF2HashIteration.Iter10000: return 10000;
-                case VGPBKDF2HashIteration.Iter15000: return 15000;
-                case VGPBKDF2HashIteration.Iter20000: return 20000;
-                case VGPBKDF2HashIteration.Iter30000: return 30000;
+                case VGPBKDF2HashIteration.Iter1300000: return 1300000;
+                case VGPBKDF2HashIteration.Iter1400000: return 1400000;
+                case VGPBKDF2HashIteration.Iter1500000: return 1500000;
+                case VGPBKDF2HashIteration.Iter1600000: return 1600000;
+                case VGPBKDF2HashIteration.Iter1700000: return 1700000;
                 default:
                     // Only reachable if the enum gains a value with no case here, since
                     // GetIterationIndex draws from the enum values.

@@ -157,16 +157,16 @@ namespace Talmerex.VisualGuard.Security.Authentication
 
     /// <summary>
     /// Backed by byte and numbered from 1, so 0 is not a defined member and an unset value cannot
-    /// be mistaken for Iter5000. The codes are ordinal: Iter30000 is 5, not the iteration count
-    /// itself.
+    /// be mistaken for Iter1300000. The codes are ordinal: Iter1700000 is 5, not the iteration
+    /// count itself.
     /// </summary>
     internal enum VGPBKDF2HashIteration : byte
     {
-        Iter5000 = 1,
-        Iter10000 = 2,
-        Iter15000 = 3,
-        Iter20000 = 4,
-        Iter30000 = 5
+        Iter1300000 = 1,
+        Iter1400000 = 2,
+        Iter1500000 = 3,
+        Iter1600000 = 4,
+        Iter1700000 = 5
     }
 }
 
