@@ -232,13 +232,15 @@ namespace Talmerex.VisualGuard.Security.WorkFlow
             eventsLogs.RemoveAll(X => !eventNeedToBeScan.Contains(X.EventId));
 
             bool notify = false;
+            // Every process of this cycle filters on the cutoff the cycle started with.
+            DateTime lastEventCheck = LastEventCheck;
             foreach (VGWorkFlowProcess workFlowProcess in eventWorkFlowProcesses)
             {
                 VGWorkFlowTriggerByEventLogId trigger = (VGWorkFlowTriggerByEventLogId)workFlowProcess.Trigger;
                 // The LastEventCheck filter stops an event from firing again when later reads
                 // overlap it. The query itself starts at LastCheck.
                 IEnumerable<VGEventLog> eventLogs = eventsLogs.FindAll(X => X.EventId == trigger.EventId 
-                        && X.TimeStamp > LastEventCheck).Distinct();
+                        && X.TimeStamp > lastEventCheck).Distinct();
                 foreach (VGEventLog eventLog in eventLogs)
                 {
                     VGWorkFlowVariables variables = new VGWorkFlowConversionManager(runtime, eventLog).ConvertToWorkFlowVariables();
@@ -247,10 +249,11 @@ namespace Talmerex.VisualGuard.Security.WorkFlow
 
                 if (eventLogs.Count() > 0)
                 {
-                    // LastEventCheck moves to the newest event handled so far. Because it is
-                    // shared, a later process in this loop only sees events newer than those an
-                    // earlier process handled.
-                    LastEventCheck = eventLogs.OrderByDescending(x => x.TimeStamp).FirstOrDefault().TimeStamp;
+                    // LastEventCheck moves to the newest event handled so far; the next cycle
+                    // starts from it.
+                    DateTime newestEvent = eventLogs.OrderByDescending(x => x.TimeStamp).FirstOrDefault().TimeStamp;
+                    if (newestEvent > LastEventCheck)
+                        LastEventCheck = newestEvent;
                     notify = true;
                 }
             }

@@ -2,6 +2,7 @@ using Talmerex.VisualGuard.Security.Action;
 using Talmerex.VisualGuard.Security.App;
 using Talmerex.VisualGuard.Security.CraftSystem;
 using Talmerex.VisualGuard.Security.CraftSystem.Security;
+using Talmerex.VisualGuard.Security.IdentityModule.IdentityInformationOptions;
 using Talmerex.VisualGuard.Security.Membership;
 using Talmerex.VisualGuard.Security.Permission;
 using Talmerex.VisualGuard.Security.Repository;
@@ -65,6 +66,37 @@ public class FileRepositorySecurityTests
 
         Assert.Contains(idle.Name, names);
         Assert.DoesNotContain("jdoe", names);
+    }
+
+    [Fact]
+    public void A_login_pattern_with_a_wildcard_finds_the_matching_users_and_an_email_finds_only_its_owner()
+    {
+        using FileRepository repository = FileRepository.Create();
+        var application = repository.StoreApplication("Orders");
+        var role = repository.StoreRole(application, "Clerk");
+        repository.StoreUser("jdoe", "Secret#123", null, role);
+        repository.StoreUser("jsmith", "Secret#123", null, role);
+        var ann = repository.StoreUser("ann", "Secret#123", null, role);
+        var mariann = repository.StoreUser("mariann", "Secret#123", null, role);
+        foreach ((var user, string email) in new[] { (ann, "ann@corp.example"), (mariann, "mariann@corp.example") })
+        {
+            // The e-mail claim the membership's default claims give a new account.
+            user.Claims.SetClaim(new VGIdentityEmailReadOnlyClaim());
+            user.SetEmailAddress(email, DateTime.UtcNow);
+        }
+        repository.InTransaction(c => { c.UpdatePrincipal(ann); c.UpdatePrincipal(mariann); });
+
+        using VGSecurityRuntime runtime = repository.Open(application.Id);
+        List<string> Find(VGPrincipalParametersType type, string value)
+        {
+            // The arguments VGCraftController's Id and Email finders hand the repository.
+            VGPrincipalFinderArgs args = new VGPrincipalFinderArgs();
+            args.SetParam(type, value);
+            return ((VGCraftController)runtime.CraftSystem).Connection.FindPrincipals(args).Select(p => p.Name).OrderBy(n => n).ToList();
+        }
+
+        Assert.Equal(new[] { "jdoe", "jsmith" }, Find(VGPrincipalParametersType.UserId, "j.*"));
+        Assert.Equal(new[] { "ann" }, Find(VGPrincipalParametersType.EmailAddress, "ann@corp.example"));
     }
 
     [Fact]

@@ -183,11 +183,11 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                 if (principalArgs.ContainsKey(VGPrincipalParametersType.UserId))
                 {
                     hasFilter = true;
-                    // Only the first occurrence-free form is used here: every ".*" in the login
-                    // pattern is replaced by "%" before the pattern is compiled. An invalid
-                    // pattern throws here and is rethrown through VGTrace.
+                    // The login pattern takes "*", "%" or ".*" as its wildcard and must match the
+                    // whole id, as LIKE does in the database repositories. An invalid pattern
+                    // throws here and is rethrown through VGTrace.
                     Regex expression = new Regex(
-                    principalArgs.GetParam<String>(VGPrincipalParametersType.UserId).Replace(".*", "%"),
+                    ConvertRegexPattern(principalArgs.GetParam<String>(VGPrincipalParametersType.UserId)),
                     RegexOptions.Compiled | RegexOptions.IgnoreCase);
 
                     foreach (VGIPrincipalInformation principal in lstPrincipalsTemp)
@@ -247,7 +247,7 @@ namespace Talmerex.VisualGuard.Security.Files.Repository
                 {
                     hasFilter = true;
                     Regex expressionEmail = new Regex(
-                        principalArgs.GetParam<String>(VGPrincipalParametersType.EmailAddress).Replace(".*", "%"),
+                        ConvertRegexPattern(principalArgs.GetParam<String>(VGPrincipalParametersType.EmailAddress)),
                         RegexOptions.Compiled | RegexOptions.IgnoreCase);
                     foreach (VGIPrincipalInformation principal in lstPrincipalsTemp)
                     {
