@@ -46,6 +46,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL
 
             types.Add(VEItemType.TS_Trigger);
             types.Add(VEItemType.TS_Table);
+            types.Add(VEItemType.TS_Index);
             types.Add(VEItemType.TS_Schema);
 
             types.Add(VEItemType.TS_Sequence);
@@ -94,6 +95,15 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL
                 procedures.Type = VEItemType.TSRootProcedure;
                 procedures.DisplayIcon = VEDisplayIconType.TSRootProcedure;
                 list.Add(procedures);
+            }
+
+            if (veItemTypes.ContainsKey(VEItemType.TS_Table))
+            {
+                VEItemUI tables = veItemTypes[VEItemType.TS_Table];
+                tables.Name = "Tables";
+                tables.Type = VEItemType.TSRootTable;
+                tables.DisplayIcon = VEDisplayIconType.TSRootTable;
+                list.Add(tables);
             }
 
             if (veItemTypes.ContainsKey(VEItemType.TS_Index))

@@ -39,24 +39,24 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
             {
                 #region Filter management
 
-                // A file is resolved through its components. Stored procedures found directly are
-                // kept as they are, and only the other components are searched for nested stored
-                // procedures.
+                // A file is resolved through its components. SELECT statements found directly are
+                // kept as they are, and only the other components are searched for nested SELECT
+                // statements.
                 if (VEItemType.TS_File == veitem.Type)
                 {
                     lstTmp = VETSQLMacroBaseExt.GetFileComponents(this, conn, veitem);
 
-                    result.AddRange(lstTmp.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_Procedure));
-                    lstTmp.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_Procedure);
+                    result.AddRange(lstTmp.FindAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Select));
+                    lstTmp.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.TS_SQL_Select);
                     // Searches up to 100 levels below each component.
-                    lstTmp.ForEach(X => result.AddRange(IVEMacroBaseExt.GetAllChildren(this, conn, X, 100, VEDisplayIconType.TS_Procedure)));
+                    lstTmp.ForEach(X => result.AddRange(IVEMacroBaseExt.GetAllChildren(this, conn, X, 100, VEDisplayIconType.TS_SQL_Select)));
                 }
                 else
                 {
-                    result = IVEMacroBaseExt.GetAllChildren(this, conn, veitem, 100, VEDisplayIconType.TS_Procedure);
+                    result = IVEMacroBaseExt.GetAllChildren(this, conn, veitem, 100, VEDisplayIconType.TS_SQL_Select);
                 }
 
-                // A procedure reached both directly and through a parent would otherwise appear
+                // A statement reached both directly and through a parent would otherwise appear
                 // twice. Only the first item for each HierarchyId is kept.
                 result = result.DistinctBy(X => X.HierarchyId).ToList();
 

@@ -55,7 +55,7 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.Description
             // Stop before any querying if the user has already cancelled.
             CancelToken.ThrowIfCancellationRequested();
 
-            var veitems = this.GetAllVEItemListByType(conn, veitem, VEItemType.TS_Table);
+            var veitems = this.GetAllVEItemListByType(conn, veitem, VEItemType.TS_Trigger);
             // A null or empty name filter keeps every item returned by the lookup.
             if (!string.IsNullOrEmpty(_parameter.FilterObjectName))
             {
