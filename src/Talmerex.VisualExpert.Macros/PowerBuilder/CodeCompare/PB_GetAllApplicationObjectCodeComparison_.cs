@@ -114,15 +114,12 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeCompare
                 if (codeCompareParameter != null)
                 {
                     completeHierarchy = codeCompareParameter.DisplayCompleteHierarchy;
-                    // Array declarations are removed together with the comment types when comments
-                    // are hidden.
                     if (!codeCompareParameter.DisplayComments)
                     { 
                         // remove comments
                         ret.RemoveAll(x => x.Type == VEItemType.PBComment
                             || x.Type == VEItemType.PB_CommentTxt
-                            || x.Type == VEItemType.VE_Comments
-                            || x.Type == VEItemType.PB_ArrayDecl);
+                            || x.Type == VEItemType.VE_Comments);
 
                     }
 

@@ -15,8 +15,10 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.CodeReview.Documentation
     public class GetEmptyMethodsMenu : GetEmptyMethodsBase //PBMenu
     {
         public GetEmptyMethodsMenu()
-            : base("PB_GetEmptyMethodsMenu", new VEItemType[] { })
+            : base("PB_GetEmptyMethodsMenu", new VEItemType[] { VEItemType.PBMenu, VEItemType.Application })
         {
+            Priority = 530;
+            TotalStepDefault = 2;
         }
 
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)

@@ -121,11 +121,11 @@ namespace Talmerex.VisualExpert.Macros.TransactSQL.CodeReview.Documentation
                      List<VEItemUI> result, VEItemUI veitem, VETSQLRule86Parameters parameters)
         {
             //Function validation
-            result.RemoveAll(X=>X.Type==VEItemType.Function
+            result.RemoveAll(X=>X.Type==VEItemType.TS_Function
             && X.Name.TrimStart('[').TrimEnd(']').StartsWith(parameters.FunctionPrefix,StringComparison.InvariantCultureIgnoreCase));
             // Surrounding brackets are trimmed before the comparison, and the comparison ignores
             // case. For example, "[USP_Load]" matches prefix "usp_".
-            result.FindAll(X=>X.Type==VEItemType.Function).ForEach(X =>
+            result.FindAll(X=>X.Type==VEItemType.TS_Function).ForEach(X =>
             X.DescriptionDisplay = $"Prefix {parameters.FunctionPrefix} required"
             );
 
