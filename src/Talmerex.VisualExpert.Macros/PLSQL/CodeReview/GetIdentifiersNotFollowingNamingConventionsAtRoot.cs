@@ -113,6 +113,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.CodeReview
                     parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.DB_Package)));
                     break;
                 case VEItemType.Package:
+                    parameters.Add(new VEMacroSQLQueryParameter("#VeItemType", Convert.ToString((int)VEItemType.Package)));
                     break;
             }
 

@@ -29,8 +29,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
 			using (var cnx = GetNewConnection())
 			{
 				CancelToken.ThrowIfCancellationRequested();
-				// Queries variable items, not cursor items, under the selected item.
-				return this.GetAllVEItemListByType(cnx, veitem, VEItemType.PL_Variable);
+				return this.GetAllVEItemListByType(cnx, veitem, VEItemType.PL_Cursor);
 			}
 		}
 	}

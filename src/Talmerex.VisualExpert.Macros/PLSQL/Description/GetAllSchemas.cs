@@ -36,9 +36,7 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.Description
         {
             using SqlConnection connection = GetNewConnection();
             CancelToken.ThrowIfCancellationRequested();
-            // Schemas are stored as database items, so the query asks for the database type when
-            // it runs on a schema or server node.
-            return this.GetAllVEItemListByType(connection, veitem, VEItemType.PL_Database);
+            return this.GetAllVEItemListByType(connection, veitem, VEItemType.PL_Schema);
         }
 
     }

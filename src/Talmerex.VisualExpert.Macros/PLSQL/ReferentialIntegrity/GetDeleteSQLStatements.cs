@@ -11,8 +11,8 @@ using Talmerex.VisualExpert.Engine.API.Common;
 namespace Talmerex.VisualExpert.Macros.PLSQL.ReferentialIntegrity
 {
     /// <summary>
-    /// Lists the SQL statements shown in the graph under an item. For a file, this covers both its
-    /// direct SQL components and those nested in its other components.
+    /// Lists the delete statements under an item. For a file, this covers both its direct delete
+    /// statements and those nested in its other components.
     /// </summary>
     public class GetDeleteSQLStatements : VEPLSQLMacroBase
     {
@@ -48,17 +48,17 @@ namespace Talmerex.VisualExpert.Macros.PLSQL.ReferentialIntegrity
                 {
                     lstObjects = this.GetFileComponents(conn, veitem);
 
-                    // Direct SQL components are taken first and removed, so the child search runs
-                    // only on the remaining components.
-                    result.AddRange(lstObjects.FindAll(X => X.DisplayIcon == VEDisplayIconType.SQLInGraph));
-                    lstObjects.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.SQLInGraph);
+                    // Direct delete statements are taken first and removed, so the child search
+                    // runs only on the remaining components.
+                    result.AddRange(lstObjects.FindAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete));
+                    lstObjects.RemoveAll(X => X.DisplayIcon == VEDisplayIconType.PL_SQL_Delete);
                     // The child search uses 100 as its depth or limit argument, with the same
                     // value in both branches.
-                    lstObjects.ForEach(X => result.AddRange(this.GetAllChildren(conn, X, 100, VEDisplayIconType.SQLInGraph)));
+                    lstObjects.ForEach(X => result.AddRange(this.GetAllChildren(conn, X, 100, VEDisplayIconType.PL_SQL_Delete)));
                 }
                 else
                 {
-                    result = this.GetAllChildren(conn, veitem, 100, VEDisplayIconType.SQLInGraph);
+                    result = this.GetAllChildren(conn, veitem, 100, VEDisplayIconType.PL_SQL_Delete);
                 }
                 // A statement reached through several components is kept once, by hierarchy id;
                 // the first occurrence wins.

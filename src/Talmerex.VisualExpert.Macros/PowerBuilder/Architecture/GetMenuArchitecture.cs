@@ -69,8 +69,8 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
                     RecursiveArchitecture(conn, ve, veitemsResult, true);
                 }
                 Talmerex.VisualExpert.Common.IVEProgressReporterHelper.SetIncrease(Progress);
-                // Appends inherited menus to lstVEMenu; RecursionForAncestors walks every menu in
-                // that list again on each level.
+                // Appends inherited menus to lstVEMenu; RecursionForAncestors walks only the menus
+                // that each level adds.
                 if(_parameters.ShowAncestorControls) RecursionForAncestors(conn, veitem, lstVEMenu, veitemsResult);
                 Talmerex.VisualExpert.Common.IVEProgressReporterHelper.SetIncrease(Progress);
 
@@ -105,11 +105,12 @@ namespace Talmerex.VisualExpert.Macros.PowerBuilder.Architecture
             VEItemUI ancestor = GetAncestor(conn, veitem);
             if (ancestor != null && ancestor.Type != VEItemType.PBMenu)
             {
-                // The shared list keeps growing, so menus found on earlier levels are walked again
-                // and may be added to result more than once.
-                menus.AddRange(this.GetChildren(conn, ancestor, VEItemType.PBMenu, new[] { VEAttributeType.PB_MENU_TEXT }, VEItemOrderByStrategy.None).FindAll(X => X.DisplayIcon == VEDisplayIconType.PBMenu));
+                // Only the menus of this ancestor are walked; those found on earlier levels were
+                // walked there already.
+                List<VEItemUI> ancestorMenus = this.GetChildren(conn, ancestor, VEItemType.PBMenu, new[] { VEAttributeType.PB_MENU_TEXT }, VEItemOrderByStrategy.None).FindAll(X => X.DisplayIcon == VEDisplayIconType.PBMenu);
+                menus.AddRange(ancestorMenus);
                 result.Sort(VEItemSorters.ByDisplayIconAndName);
-                foreach (VEItemUI ve in menus)
+                foreach (VEItemUI ve in ancestorMenus)
                 {
                     CancelToken.ThrowIfCancellationRequested();
                     ve.DescriptionDisplay = ve.GetAttribute(VEAttributeType.PB_MENU_TEXT);
