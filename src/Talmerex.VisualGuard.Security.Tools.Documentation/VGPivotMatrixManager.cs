@@ -807,9 +807,8 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
             if (Settings.ShowRoles)
             {
                 List<VGRole> lstRoles = new List<VGRole>();
-                // Only users, groups and permission sets have role lookups. Any other member type
-                // with roles shown returns an empty list, which also drops the permissions
-                // gathered above.
+                // Only users, groups and permission sets have role lookups. Other types keep an
+                // empty list.
                 if (member.Type == VGPermissionAuditSupportedType.User)
                 {
                     lstRoles = _runtime.Roles.GetAllRolesForUser((VGMembershipUser)member).ToList();
@@ -821,10 +820,6 @@ namespace Talmerex.VisualGuard.Security.Tools.Documentation
                 else if (member.Type == VGPermissionAuditSupportedType.PermissionSet)
                 {
                     lstRoles = _runtime.Roles.GetRolesByPermissionSet((VGPermissionSet)member, true);
-                }
-                else
-                {
-                    return new List<VGIMatrixSupported>();
                 }
                 lstRoles = lstRoles.OrderBy(x => x.Name).ToList();
                 foreach (VGRole role in lstRoles.ToList())

@@ -72,6 +72,32 @@ public class DocumentationTests
             Assert.Contains(name, cells);
     }
 
+    [Fact]
+    public void A_role_s_row_in_the_matrix_marks_its_permissions_and_groups()
+    {
+        using FileRepository repository = FileRepository.Create();
+        var orders = repository.StoreApplication("Orders");
+        var edit = repository.StorePermission(orders, "EditOrder");
+        var clerk = repository.StoreRole(orders, "Clerk", repository.StorePermissionSet(orders, "Editing", edit));
+        repository.StoreGroup("Managers", new[] { clerk });
+
+        using VGSecurityRuntime console = repository.Open(VGApplicationInformation.VisualGuardConsoleId);
+        Assert.Equal(VGAuthenticationStatus.Success, console.Authenticate(ConsoleAdministrator.Name, ConsoleAdministrator.Password).Status);
+        VGSecurityManager.RuntimeProvider.DefaultRuntime = console;
+        VGApplication application = console.Application.GetApplication(orders.Id);
+
+        var members = new List<VGIPermissionAuditSupported> { console.Roles.GetRole(clerk.Id) };
+        var matrix = new MemoryStream();
+        var matrixSettings = new VGPivotMatrixSettings(new List<VGApplication> { application }) { ShowRolesAsRows = true, ShowRoles = true, ShowPermissions = true, ShowGroups = true, ShowGlobalSheet = true };
+        new VGPivotMatrixManager(console, matrixSettings).GeneratePivotMatrix(matrix, members);
+        using var workbook = new XLWorkbook(new MemoryStream(matrix.ToArray()));
+        IXLWorksheet sheet = workbook.Worksheet("All Applications");
+        IXLRow header = sheet.RowsUsed().First(r => r.Cell(1).GetString() == "Type");
+        IXLRow row = sheet.RowsUsed().First(r => r.Cell(1).GetString() == "Role" && r.Cell(2).GetString() == "Clerk");
+        foreach (string column in new[] { "EditOrder", "Managers" })
+            Assert.Equal("X", row.Cell(header.CellsUsed().First(c => c.GetString() == column).Address.ColumnNumber).GetString());
+    }
+
     private static string PdfText(byte[] pdf)
     {
         var reader = new PdfReader(pdf);
