@@ -50,6 +50,21 @@ namespace Talmerex.VisualExpert.Common.Tests
             Assert.Equal(new[] { 1 }, kept.Select(c => c.Id));
         }
 
+        // Task data holding comments is stored as protobuf bytes and read back with its comments.
+        [Fact]
+        public void TaskData_WithComments_IsSerializedAndReadBack()
+        {
+            var comment = new VEComment { Id = 1, Title = "root", CreatedDate = new DateTime(2024, 5, 1) };
+            comment.ChildComments.Add(new VEComment { Id = 2, Title = "reply" });
+            var data = new VETaskData { Comments = new List<VEComment> { comment } };
+
+            var copy = data.ProtobufSerialize().ProtobufDeserialize<VETaskData>();
+
+            Assert.Equal("root", Assert.Single(copy.Comments).Title);
+            Assert.Equal(new DateTime(2024, 5, 1), copy.Comments[0].CreatedDate);
+            Assert.Equal("reply", Assert.Single(copy.Comments[0].ChildComments).Title);
+        }
+
         // Cloning an object whose list property holds items copies those items.
         [Fact]
         public void CloneObject_CopiesListItems()
