@@ -23,10 +23,10 @@ namespace Talmerex.VisualExpert.Engine.Tools
             _stdOutWriter = null;
             try
             {
+                AttachConsole(ATTACH_PARENT_PROCESS);
                 Stream outStream = System.Console.OpenStandardOutput();
                 _stdOutWriter = new StreamWriter(outStream);
                 _stdOutWriter.AutoFlush = true;
-                AttachConsole(ATTACH_PARENT_PROCESS);
             }
             catch (System.Exception)
             {
