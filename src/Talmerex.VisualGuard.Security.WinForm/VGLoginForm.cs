@@ -505,9 +505,14 @@ namespace Talmerex.VisualGuard.Security.WinForm
                     using (new WaitCursor())
                     {
                         this.Enabled = false;
-                        var result = CustomAuthentication();
-                        this.Enabled = true;
-                        return result;
+                        try
+                        {
+                            return CustomAuthentication();
+                        }
+                        finally
+                        {
+                            this.Enabled = true;
+                        }
                     }
                 }
 
