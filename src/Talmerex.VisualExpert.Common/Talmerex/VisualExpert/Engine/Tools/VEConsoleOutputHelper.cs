@@ -15,8 +15,9 @@ namespace Talmerex.VisualExpert.Engine.Tools
         private static extern bool AttachConsole(int dwProcessId);
 
         /// <summary>
-        /// Any failure here is swallowed. AutoFlush pushes each line out at once, and
-        /// AttachConsole(-1) joins the parent process's console.
+        /// Any failure here is swallowed. AttachConsole(-1) joins the parent process's console
+        /// before standard output is opened, so the writer gets its handle; AutoFlush pushes each
+        /// line out at once.
         /// </summary>
         static VEConsoleOutputHelper()
         {
@@ -24,6 +25,13 @@ namespace Talmerex.VisualExpert.Engine.Tools
             try
             {
                 AttachConsole(ATTACH_PARENT_PROCESS);
+            }
+            catch (System.Exception)
+            {
+                // kernel32 exists on Windows only; elsewhere the process keeps the output it was given.
+            }
+            try
+            {
                 Stream outStream = System.Console.OpenStandardOutput();
                 _stdOutWriter = new StreamWriter(outStream);
                 _stdOutWriter.AutoFlush = true;
