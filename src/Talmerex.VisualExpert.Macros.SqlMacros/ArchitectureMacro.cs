@@ -345,19 +345,17 @@ public static class ArchitectureMacro
                                     AND VI.VeItemType_Id <> @pbContent";
 
             string condition = string.Empty;
-            // eventsRequired hides Function icons and functionsRequired hides Event icons; the
-            // flags are crossed relative to their names.
             if (eventsRequired == -1)
-                condition += Convert.ToString((int)VEDisplayIconType.Function) + ",";
-            if (functionsRequired == -1)
                 condition += Convert.ToString((int)VEDisplayIconType.PBEvent) + ",";
+            if (functionsRequired == -1)
+                condition += Convert.ToString((int)VEDisplayIconType.Function) + ",";
             if (localVarRequired == -1)
                 condition += Convert.ToString((int)VEDisplayIconType.PBLocalVar) + ",";
             if (attributesRequired == -1)
                 condition += Convert.ToString((int)VEDisplayIconType.PBAttribute) + ",";
             if (commentsRequired == -1)
                 condition += Convert.ToString((int)VEDisplayIconType.PBComment) + ",";
-            // Example: events and comments both -1 gives "Function,Comment," with the enum values,
+            // Example: events and comments both -1 gives "Event,Comment," with the enum values,
             // trimmed to two numbers for the NOT IN list. The values are enum ints, so only digits
             // and commas reach the SQL text.
             condition = condition.TrimEnd(',');
