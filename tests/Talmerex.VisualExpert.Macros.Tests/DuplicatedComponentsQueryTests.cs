@@ -191,5 +191,50 @@ namespace Talmerex.VisualExpert.Macros.Tests
 
             Assert.Equal(new[] { "usp_list_orders" }, found);
         }
+
+        /// <summary>
+        /// CSharp.CodeReview.GetOverrides on a class: its query lists the methods under the class that carry the override
+        /// modifier, and flags as overridden only those a descendant overrides.
+        /// </summary>
+        [Fact]
+        public void AnOverridingMethodIsNotFlaggedAsOverridden()
+        {
+            Environment.SetEnvironmentVariable("VE_SQLSTUB_DATA", Folder);
+            try
+            {
+                new VEMasterDatabaseSetup(Cs("VEMASTER")).CreateOrUpdateDatabase(new VEProgressReportingHelper().Primary);
+            }
+            catch (FileNotFoundException)
+            {
+                // as above
+            }
+            string cs = Cs("VEPROJECT_CSOVERRIDES");
+            Assert.Equal(VERepositoryStatus.Ready, new VEProjectDatabaseSetup(cs) { CanCreateDatabaseDefault = true }.CreateOrUpdateProjectDatabase());
+            const int analyseId = 8;
+            Assert.True(VEDynamicDatatableHelper.GenerateDynamicTables(analyseId, cs, new VEProgressReportingHelper()));
+            using var conn = new SqlConnection(cs);
+            conn.Open();
+            new DBRecorderV3(analyseId).RecordVEItemInternal(conn, new[]
+            {
+                Item("/1/", "OrderForm", VEItemType.CS_Class),
+                Item("/1/1/", "OnLoad", VEItemType.CS_Method),
+            });
+            using (var att = new SqlCommand($"INSERT INTO [dbo].[VeAttribute_{analyseId}] (VeItem_Id, VeAttributType, Value) SELECT Id, @type, 'Override' FROM [dbo].[VeItem_{analyseId}] WHERE Name = 'OnLoad'", conn))
+            {
+                att.Parameters.Add(new SqlParameter("@type", (int)VEAttributeType.CS_Overriden_Modifiers));
+                Assert.Equal(1, att.ExecuteNonQuery());
+            }
+
+            string query = PluginStrings().Single(s => s.Contains("CS_Overriden_Modifiers") && s.Contains("AS DescendantOverriden"));
+            query = Regex.Replace(query, @"#VEAttributeType\.(\w+)", m => ((int)Enum.Parse<VEAttributeType>(m.Groups[1].Value)).ToString());
+            using var cmd = new SqlCommand(string.Format(query, analyseId), conn);
+            cmd.Parameters.Add(new SqlParameter("@HierarchyId", "/1/"));
+            var found = new List<string>();
+            using (var reader = cmd.ExecuteReader())
+                while (reader.Read())
+                    found.Add(reader["Name"] + " " + Convert.ToBoolean(reader["DescendantOverriden"]));
+
+            Assert.Equal(new[] { "OnLoad False" }, found);
+        }
     }
 }
