@@ -83,9 +83,9 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     displayCompleteHierarchy = par.DisplayCompleteHierarchy;
                     if (par.DisplayComments == false)
                     {
-                        // With comments hidden, procedures, packages and functions are dropped
+                        // With comments hidden, source comments are dropped
                         // along with index comments.
-                        result.RemoveAll(x => (x.Type == VEItemType.DB_Procedure || x.Type == VEItemType.Package || x.Type == VEItemType.Function) ||
+                        result.RemoveAll(x => (x.Type == VEItemType.TS_Comment) ||
                         (x.Type == VEItemType.INDEX_COMMENT));
                     }
                     if (par.ShowUndefinedElement == false)
@@ -139,7 +139,7 @@ namespace Talmerex.VisualExpert.Macros.Database.CodeCompare
                     displayCompleteHierarchy = par.DisplayCompleteHierarchy;
                     if (par.DisplayComments == false)
                     {
-                        result.RemoveAll(x => (x.Type == VEItemType.DB_Procedure || x.Type == VEItemType.Package || x.Type == VEItemType.Function) ||
+                        result.RemoveAll(x => (x.Type == VEItemType.TS_Comment) ||
                         (x.Type == VEItemType.INDEX_COMMENT));
                     }
                     if (par.ShowUndefinedElement == false)
