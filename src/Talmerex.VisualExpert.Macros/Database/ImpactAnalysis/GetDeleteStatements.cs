@@ -56,10 +56,10 @@ namespace Talmerex.VisualExpert.Macros.Database.ImpactAnalysis
         /// <returns>List of VEItemUI</returns>
         public override List<VEItemUI> GetResultCore(VEItemUI veitem)
         {
-            // Transact-SQL triggers and stored procedures are matched on their own delete icons
-            // and foreign key link types; every other item goes through the PowerBuilder and
+            // Transact-SQL tables, triggers and stored procedures are matched on their own delete
+            // icons and foreign key link types; every other item goes through the PowerBuilder and
             // PL/SQL path.
-            if (veitem.Type == VEItemType.TS_Trigger || veitem.Type == VEItemType.TS_Procedure)
+            if (veitem.Type == VEItemType.TS_Table || veitem.Type == VEItemType.TS_Trigger || veitem.Type == VEItemType.TS_Procedure)
             {
                 return GetTransactSQLDeleteStatements(veitem);
             }
