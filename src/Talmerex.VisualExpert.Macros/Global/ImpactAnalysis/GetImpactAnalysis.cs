@@ -416,10 +416,8 @@ namespace Talmerex.VisualExpert.Macros.Global.ImpactAnalysis
             TSImpactAnalysisConfiguration parameters = this.Parameters as TSImpactAnalysisConfiguration;
             if (parameters.ShowFunctions)
             {
-                result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TS_Function));
-                // With ShowFunctions on, non-system functions are added a second time here, since
-                // the line above already added every TSQLFunction. System functions end up in
-                // result even when ShowSystemFunctions is off.
+                // Only functions outside the T-SQL system-object root are included here; those
+                // inside it are governed by ShowSystemFunctions.
                 result.AddRange(tempResult.FindAll((X) => X.Type == VEItemType.TS_Function
                     && !X.GetSqlHierarchyId().IsDescendantOf(sqlIdTSRoot).Value));
             }
