@@ -164,9 +164,9 @@ namespace Talmerex.VisualExpert.UI.Effects
         }
         private void UpdateGuidedTourSettings()
         {
-			// Both branches make the same call, so the check box state does not change what is
-			// saved.
+			// A ticked check box records the tour as started, so it is not proposed again.
 			if(chkDoNotShow.IsChecked.Value)            	{
+                VEConfigRecorder.GuidedTourSettings.GuidedTourStarted = true;
                 VEConfigRecorder.SaveGuidedTourSetting();
 			} 
 			else
