@@ -904,6 +904,7 @@ namespace Talmerex.VisualExpert.UI.Managers
 				installerProcess.StartInfo.Verb = "runas";
 				installerProcess.StartInfo.FileName = "msiexec";
 				installerProcess.StartInfo.Arguments = "/i \"" + msiPath + "\" /passive  /norestart";
+				installerProcess.EnableRaisingEvents = true;
 				installerProcess.Exited += InstallerProcess_Exited;
 				installerProcess.Start();
 				VETraceHelper.Write("Installing updates.");
