@@ -173,8 +173,9 @@ namespace Talmerex.VisualExpert.UI.Managers
         }
 
         /// <summary>
-        /// Activation, timeout and user cancel each hand the slot to the next queued notification
-        /// of the same kind. Other results leave the counters unchanged.
+        /// Every result, whether the notification was activated, timed out, cancelled, dropped or
+        /// hidden with the application, hands the slot to the next queued notification of the
+        /// same kind.
         /// </summary>
         private void OnNotificationShown(Task<NotificationResult> obj, CustomNotificationViewModel model)
         {
@@ -198,6 +199,7 @@ namespace Talmerex.VisualExpert.UI.Managers
                 case NotificationResult.Dropped:
                 case NotificationResult.ApplicationHidden:
                 default:
+                   Notify(model);
                    break;
             }
 
