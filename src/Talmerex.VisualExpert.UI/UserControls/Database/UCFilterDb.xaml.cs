@@ -269,6 +269,9 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
             set
             {
                 this._currentDatabase = value;
+                // SetDatabase first replaces all UI collections with the database's saved filters,
+                // so the getter read by the checkbox handlers and the preview keeps them.
+                this.SetDatabase(this._currentDatabase);
                 if (_currentDatabase.DatabaseType == DatabaseType.Oracle && this.IsAdvancedActived)
                 {
                     this.ShowIncludeSystemItems = true;
@@ -280,9 +283,6 @@ namespace Talmerex.VisualExpert.UI.UserControls.Database
                 {
                     this.ShowIncludeSystemItems = false;
                 }
-                // SetDatabase runs last and replaces all UI collections with the database's saved
-                // filters.
-                this.SetDatabase(this._currentDatabase);
             }
         }
 
