@@ -48,6 +48,13 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
 
     public delegate void EditorViewSelectionEventHandler(object sender, EditorViewSelectionEventArgs e);
 
+    /// <summary>The change made to the editor's document.</summary>
+    public class EditorSnapshotChangedEventArgs : RoutedEventArgs
+    {
+        public EditorSnapshotChangedEventArgs(ITextChange textChange) { TextChange = textChange; }
+        public ITextChange TextChange { get; }
+    }
+
     public enum HitTestResultType { None, ViewTextArea, ViewTextAreaOverCharacter, ViewTextAreaOverLine, ViewMargin, Other }
 
     public interface IHitTestResult
@@ -151,6 +158,8 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
         public ObservableCollection<IEditorViewMarginFactory> ViewMarginFactories { get; } = new ObservableCollection<IEditorViewMarginFactory>();
         public event EditorViewSearchEventHandler ViewSearch;
         public event EditorViewSelectionEventHandler ViewSelectionChanged;
+        // Raised for the user's edits of the document, which the stand-in has none of.
+        public event System.EventHandler<EditorSnapshotChangedEventArgs> DocumentTextChanged;
 
         public string Text { get { return Document.CurrentSnapshot.Text; } set { Document.SetText(value); } }
 

@@ -62,6 +62,22 @@ namespace ActiproSoftware.Text
         TextRange GetLineTextRange(int lineIndex);
     }
 
+    /// <summary>One change of a document's text: its operations, each applied to the text the previous one left.</summary>
+    public interface ITextChange
+    {
+        IList<ITextChangeOperation> Operations { get; }
+    }
+
+    /// <summary>One replace: DeletionLength characters from StartOffset give way to InsertionLength others; SetText replaces the whole text programmatically.</summary>
+    public interface ITextChangeOperation
+    {
+        int StartOffset { get; }
+        int DeletionEndOffset { get; }
+        int DeletionLength { get; }
+        int InsertionLength { get; }
+        bool IsProgrammaticTextReplacement { get; }
+    }
+
     /// <summary>Reads a snapshot's tokens (words, numbers, white space, single punctuation characters) from an offset.</summary>
     public interface ITextSnapshotReader
     {

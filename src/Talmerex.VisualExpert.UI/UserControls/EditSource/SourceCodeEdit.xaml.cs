@@ -55,6 +55,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.EditSource
             listOfslashR = new List<int>();
             InitializeComponent();
             this.PreviewKeyDown += HandleEsc;
+            editor.DocumentTextChanged += KeepSlashROffsets;
             // SetHeader opens a database connection on the UI thread while the window is still
             // being built.
             SetHeader();
@@ -225,11 +226,12 @@ namespace Talmerex.VisualExpert.UI.UserControls.EditSource
         }
 
         /// <summary>
-        /// Indexes are appended to listOfslashR and never cleared, so every Revert adds the same
-        /// positions again.
+        /// listOfslashR is cleared first, so after a Revert it holds only the reloaded text's
+        /// positions.
         /// </summary>
         private string ReplaceSlashRWithSpace(string sourceCode)
         {
+            listOfslashR.Clear();
             StringBuilder sb = new StringBuilder(sourceCode);
             for (int i = 0; i < sourceCode.Length; i++)
             {
@@ -245,7 +247,7 @@ namespace Talmerex.VisualExpert.UI.UserControls.EditSource
         }
         /// <summary>
         /// A recorded position is restored only if it is still in range and still holds a space;
-        /// edits that move text shift offsets, so restoration can hit the wrong character.
+        /// KeepSlashROffsets has moved the positions along with the user's edits.
         /// </summary>
         private string ReplaceSpaceWithSlash(string sourceCode)
         {
@@ -258,6 +260,22 @@ namespace Talmerex.VisualExpert.UI.UserControls.EditSource
             return sb.ToString();
         }
         
+        /// <summary>
+        /// Keeps each recorded carriage-return position on its space while the user edits: a
+        /// position at or after an operation's start moves by what it inserted less what it
+        /// deleted, and one whose space it deleted is dropped. The SetText of a load or Revert,
+        /// which records its own positions, is left out.
+        /// </summary>
+        private void KeepSlashROffsets(object sender, ActiproSoftware.Windows.Controls.SyntaxEditor.EditorSnapshotChangedEventArgs e)
+        {
+            foreach (ITextChangeOperation op in e.TextChange.Operations)
+            {
+                if (!op.IsProgrammaticTextReplacement)
+                    listOfslashR = listOfslashR.Where(num => num < op.StartOffset || num >= op.DeletionEndOffset)
+                        .Select(num => num < op.StartOffset ? num : num + op.InsertionLength - op.DeletionLength).ToList();
+            }
+        }
+
         private void ScrollSelectedItemText()
         {
             if (!string.IsNullOrEmpty(editSourceCode.SourceCode))
