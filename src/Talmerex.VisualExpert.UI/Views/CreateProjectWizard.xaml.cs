@@ -503,11 +503,9 @@ namespace Talmerex.VisualExpert.UI.Views
 
                     ThreadPool.QueueUserWorkItem((x) =>
                     {
-                        // Both work items marshal their whole body onto the UI dispatcher, so the
-                        // progress loop and the download run on the UI thread one after the other,
-                        // not in parallel.
-                        dispacher.Invoke(() =>
-                        {
+                        // The progress loop runs on its pool thread (VELogProgresInfo marshals each
+                        // write to the UI thread), so the UI thread stays free for the download
+                        // dispatched by the second work item, which sets isCompleted.
                             while (!isCompleted)
                             {
                                 VELogProgresInfo.Title = GetLocalizedString("VEU_VELogDownloading");
@@ -522,7 +520,6 @@ namespace Talmerex.VisualExpert.UI.Views
                             }
                             VELogProgresInfo.Title = GetLocalizedString("EntryPoint_StatusReady");
 
-                        });
                     });
 
                     ThreadPool.QueueUserWorkItem((x) =>
