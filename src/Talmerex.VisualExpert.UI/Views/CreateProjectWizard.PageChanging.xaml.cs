@@ -49,7 +49,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 }
                 else if (PLSetupPage == e.NewSelectedPage)
                 {
-                    this.CurrentSourceLocationLanguage = VELanguage.CSharp;
+                    this.CurrentSourceLocationLanguage = VELanguage.Pl_Sql;
                     VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_LanguageSelected, this.CurrentSourceLocationLanguage.ToString());
                 }
                 else if (SqlSetupPage == e.NewSelectedPage)
