@@ -54,7 +54,7 @@ namespace Talmerex.VisualExpert.UI.Views
                 }
                 else if (SqlSetupPage == e.NewSelectedPage)
                 {
-                    this.CurrentSourceLocationLanguage = VELanguage.GenericSQL;
+                    this.CurrentSourceLocationLanguage = VELanguage.SqlServer;
                     VETracking.Obs.AddEvent(VETrackingEventId.Software_Create_Project_LanguageSelected, this.CurrentSourceLocationLanguage.ToString());
                 }
                 else if (PBVersionPage == e.NewSelectedPage)
