@@ -15,8 +15,8 @@ namespace Talmerex.VisualExpert.Engine.API
         }
 
         /// <summary>
-        /// Each read returns the current count and then increments it; the field is static, so the
-        /// count is shared by all instances. For example, reads give 0, then 1, then 2.
+        /// Each read returns the current count and then increments it; Export sets it back to 0, so
+        /// each file numbers its rows 0, 1, 2 and so on.
         /// </summary>
         static int RowNumber => _rowNumber++;
 
@@ -25,6 +25,7 @@ namespace Talmerex.VisualExpert.Engine.API
             // The writer is disposed once every row is written, even if an item throws.
             using (CsvFileWriter writer = new CsvFileWriter(folderPath))
             {
+                _rowNumber = 0;
                 List<string> columns = new List<string>();
                 // Rows must put their values in this same order to line up under the header.
                 AddColumn(columns, "Row", "Level", "Name", "Comment");
@@ -36,6 +37,8 @@ namespace Talmerex.VisualExpert.Engine.API
         void ExportToCsv(CsvFileWriter writer, VETreeviewItem item)
         {
             List<string> columns = new List<string>();
+            VEItemUI veItem = item as VEItemUI;
+            AddColumn(columns, RowNumber.ToString(), veItem?.Level.ToString(), veItem?.Name ?? item.Name, veItem?.Description);
             writer.WriteRow(columns);
             // Depth-first: a parent's row is written before its children's rows, and recursion
             // goes as deep as the tree.
