@@ -312,6 +312,7 @@ namespace Talmerex.VisualExpert.Engine.API
                 var defectsData = query.ToList();
 
                 object[][] u = null;
+                List<string> joinKeys = null;
                 bool useJoinData = queryRequest.TimeMachineViewRequest != null && queryRequest.TimeMachineViewRequest.UseJoinDataCriteria;
 
                 if (useJoinData)
@@ -324,9 +325,10 @@ namespace Talmerex.VisualExpert.Engine.API
                         .GroupBy(x => x.DefectKey)
                         .Select(g => new { g.Key, VEDataClauseIds = g.OrderByDescending(y => y.Id).Select(y => y.VEDataClauseId).Distinct().ToList() })
                         .ToDictionary(x => x.Key, x => x.VEDataClauseIds);
+                    joinKeys = join_query.Keys.ToList();
 
                     // u holds one array per join criterion. Each inner array is filled in the
-                    // enumeration order of join_query and later read by occurrence-link position.
+                    // enumeration order of join_query, the order of joinKeys.
                     u = new object[queryRequest.TimeMachineViewRequest.JoinDataModel.JoinDataElementsCriteria.Count][];
 
                     for (int i = 0; i < queryRequest.TimeMachineViewRequest.JoinDataModel.JoinDataElementsCriteria.Count; i++)
@@ -508,9 +510,9 @@ namespace Talmerex.VisualExpert.Engine.API
 
                                 defect.OccurrencesLinks?.RemoveAll(x => x.LineNumber < 0);
 
-                                // k is the link position within this defect and selects the
-                                // matching join value u[i][k]. It restarts at 0 for each defect.
-                                int k = 0;
+                                // k is the position of this defect's key in joinKeys and selects
+                                // its join value u[i][k] for every link of the defect.
+                                int k = useJoinData ? joinKeys.IndexOf(defect.DefectKey) : -1;
 
                                 defect.OccurrencesLinks?.ForEach(x =>
                                 {
@@ -549,8 +551,6 @@ namespace Talmerex.VisualExpert.Engine.API
 
                                         x.JoinDataElementResultValues = lJoinDataElementResultValues;
                                     }
-
-                                    ++k;
                                 });
 
                                 // Reference resolution is skipped only for a CS export that has no
