@@ -157,9 +157,9 @@ namespace Talmerex.VisualExpert.Engine.API
                             attributes = veItemParent.Attributes;
 
                         if (veItemParent.DisplayIcon == VEDisplayIconType.PL_PackageBody || veItemParent.DisplayIcon == VEDisplayIconType.Package)
-                            databaseName = veItemParent.Name;
+                            containerName = veItemParent.Name;
                         else if (veItemParent.DisplayIcon == VEDisplayIconType.Server || veItemParent.DisplayIcon == VEDisplayIconType.Database)
-                            schemaAndDatabaseName = veItemParent.Name;
+                            databaseName = schemaAndDatabaseName = veItemParent.Name;
 
                         // The direct parent, one level up, gives the container name and its
                         // readable type for the texts below.
