@@ -1980,10 +1980,10 @@ WHERE VELinksAnsTmp.VeLinkType_Id = 5151 " +
                                 missingParent = tempParent;
                                 continue;
                             }
-                            // The ordinal for the virtual node starts from the database child
-                            // count of the existing ancestor. With 3 children, the virtual node
-                            // becomes ordinal 4.
-                            var lastParent = GetChildrenCount(connection, missingParent, executeQueryContext.AnalyseId, cancel);
+                            // The ordinal for the virtual node follows the database children of
+                            // the anchor and the deleted nodes already grafted under it. With 3
+                            // children and 1 grafted, the virtual node becomes ordinal 5.
+                            var lastParent = GetChildrenCount(connection, missingParent, executeQueryContext.AnalyseId, cancel) + missingParent.Children.Count(x => ((VEItemUI)x).LinkType == LinkInfo.Deleted);
                             var itemToAdd = CreateVirtualUIItem(pItem, missingParent, lastParent);
                             itemToAdd.SetDeletedStyle();
                             if (!VEItemUIHelper.Contains(missingParent, itemToAdd, false))
@@ -1992,6 +1992,10 @@ WHERE VELinksAnsTmp.VeLinkType_Id = 5151 " +
                                 {
                                     cache.Add(itemToAdd.HierarchyId, itemToAdd);
                                     missingParent.Children.Add(itemToAdd);
+                                    // The virtual node is joined to the tree up to the root, and
+                                    // the next missing ancestor goes under it.
+                                    AddHierarchyTillRootNode(connection, HierarchyIdForCodeHighlighting, executeQueryContext, cancel, cache, itemToAdd);
+                                    tempParent = itemToAdd;
                                 }
                             }
                             
@@ -1999,9 +2003,9 @@ WHERE VELinksAnsTmp.VeLinkType_Id = 5151 " +
                         }
 
                         // The nearest ancestor found so far becomes the anchor for the next,
-                        // deeper ancestor in the list.
+                        // deeper ancestor in the list; its instance in the tree when it has one.
                         if (tempParent != null)
-                            missingParent = tempParent;
+                            missingParent = cache.TryGetValue(tempParent.HierarchyId, out VEItemUI cachedParent) ? cachedParent : tempParent;
 
                     }
 
