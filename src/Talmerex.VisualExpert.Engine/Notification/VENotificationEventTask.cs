@@ -70,9 +70,9 @@ namespace Talmerex.VisualExpert.Engine.Notification
                 int projectId = Engine.CurrentProject.Project.Id;
                 int analyseId = Engine.CurrentProject.Analysis.Id;
                 // Uses the first created task that has an assignee, otherwise the first such
-                // updated task. If none has one, firstTask is null and the next line throws.
-                VETask firstTask = taskData.CreatedTasks?.FirstOrDefault(t => t.AssignedUserId.HasValue) ?? taskData.UpdatedTasks?.FirstOrDefault(t => t.AssignedUserId.HasValue);
-                User assignedUser = Engine.Users.GetUser(firstTask.AssignedUserId.Value);
+                // updated task. If none has one, the first task is used and there is no assignee.
+                VETask firstTask = taskData.CreatedTasks?.FirstOrDefault(t => t.AssignedUserId.HasValue) ?? taskData.UpdatedTasks?.FirstOrDefault(t => t.AssignedUserId.HasValue) ?? taskData.CreatedTasks?.FirstOrDefault() ?? taskData.UpdatedTasks?.FirstOrDefault();
+                User assignedUser = firstTask.AssignedUserId.HasValue ? Engine.Users.GetUser(firstTask.AssignedUserId.Value) : null;
 
                 // Keeps at most five task previews per list while still counting every task.
                 // Example: 12 created tasks give 5 entries and a total of 12.
@@ -122,7 +122,7 @@ namespace Talmerex.VisualExpert.Engine.Notification
                     TotalCreatedTasks = taskLists.totalCreatedTasks,
                     TotalUpdatedTasks = taskLists.totalUpdatedTasks,
                     ExpectedDate = taskData.ExpectedDate ?? (taskData.OperationType == VETaskOperationType.DueDateChanged ? firstTask.ExpectedDate : null),
-                    AssignedUser = new VENotificationUserModel()
+                    AssignedUser = assignedUser == null ? null : new VENotificationUserModel()
                     {
                         UserId = assignedUser.Id,
                         FirstName = assignedUser.FirstName,
