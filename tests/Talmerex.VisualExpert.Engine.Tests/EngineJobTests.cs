@@ -268,5 +268,19 @@ INSERT INTO [dbo].[Projects] ([OwnerId], [Name], [ConnectionString], [IsSamplePr
                 "CREATE TABLE CATEGORY (ID INT)\r\nGO\r\nSELECT ID,\r\n    GOODS FROM CATEGORY\r\nGO\r\n");
             Assert.Equal(new[] { "CREATE TABLE CATEGORY (ID INT)\r\n", "SELECT ID,\r\n    GOODS FROM CATEGORY\r\n" }, batches.Where(b => b.Length > 0));
         }
+
+        /// <summary>
+        /// Two Git sources declared alike (the project wizard compares sources this way) give the same identity hash.
+        /// </summary>
+        [Fact]
+        public void GitSources_DeclaredAlike_HaveTheSameHash()
+        {
+            SourceCode.Localization.SourceControl.Git.VESourceCodeLocationGit Git() => new(
+                "app", new SourceCode.Localization.SourceControl.VESourceControlConnection { ConnectionType = SourceCode.Localization.SourceControl.ConnectionType.GITHUB },
+                new List<SourceCode.Localization.SourceControl.VESourceControlItem> { new() { Path = "/src/app" } }, Common.VELanguage.CSharp, "repo", "main");
+
+            Assert.Equal(Git().GetUniqueHashCode(), Git().GetUniqueHashCode());
+        }
+
     }
 }

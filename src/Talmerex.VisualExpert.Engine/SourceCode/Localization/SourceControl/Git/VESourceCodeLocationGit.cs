@@ -216,9 +216,8 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
         }
 
         /// <summary>
-        /// The hash is taken over the language and the concatenation of all entry paths in order.
-        /// StringBuilder does not override GetHashCode, so the value identifies this builder
-        /// instance, not its content, and differs on every call.
+        /// The hash is taken over the language and the concatenation of all entry paths in order,
+        /// so identical entries give the same value.
         /// </summary>
         public override int GetUniqueHashCode()
         {
@@ -230,7 +229,7 @@ namespace Talmerex.VisualExpert.Engine.SourceCode.Localization.SourceControl.Git
                 {
                     StringBuilder.Append(item.Path);
                 }
-                return StringBuilder.GetHashCode();
+                return StringBuilder.ToString().GetHashCode();
             }
             catch (Exception Ex)
             {
