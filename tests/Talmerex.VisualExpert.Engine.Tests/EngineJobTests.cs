@@ -282,5 +282,19 @@ INSERT INTO [dbo].[Projects] ([OwnerId], [Name], [ConnectionString], [IsSamplePr
             Assert.Equal(Git().GetUniqueHashCode(), Git().GetUniqueHashCode());
         }
 
+        /// <summary>
+        /// Two VELog imports started in the same minute (not in the same second) write their sources to different folders,
+        /// since an import empties its folder first.
+        /// </summary>
+        [Fact]
+        public void VELogImports_StartedInTheSameMinute_TakeTheirOwnSourceFolders()
+        {
+            while (DateTime.Now.Second >= 58) Thread.Sleep(200);
+            using var first = new VELog.VELogManager(new VELog.VELogArgument(), new Common.VEProgressInfo());
+            Thread.Sleep(1100);
+            using var second = new VELog.VELogManager(new VELog.VELogArgument(), new Common.VEProgressInfo());
+
+            Assert.NotEqual(first.VELogSourceFolder, second.VELogSourceFolder);
+        }
     }
 }

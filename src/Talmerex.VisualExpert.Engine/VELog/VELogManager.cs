@@ -154,8 +154,8 @@ namespace Talmerex.VisualExpert.Engine.VELog
             VELogEncryptedFolder = Path.Combine(VELogStorageFolder, @"Encrypted");
             VELogDecryptedFolder = Path.Combine(VELogStorageFolder, @"Decrypted");
             VELogUnzipperFolder = Path.Combine(VELogStorageFolder, @"Unzipper");
-            // Imported source goes to a fixed folder stamped to the minute.
-            VELogSourceFolder = Path.Combine(@"C:\temp\sc", DateTime.Now.ToString("dd_MM_yyyy_HH_mm"));
+            // Imported source goes to a fixed folder stamped to the second.
+            VELogSourceFolder = Path.Combine(@"C:\temp\sc", DateTime.Now.ToString("dd_MM_yyyy_HH_mm_ss"));
         }
 
         private void ValidateArguments(VELogArgument veLogArgument, IVEProgress progress)
@@ -712,8 +712,8 @@ namespace Talmerex.VisualExpert.Engine.VELog
                 // Create Log
                 VELogInfo logInfo = new VELogInfo();
 
-                // The source folder name also has minute resolution, so a second import in the
-                // same minute deletes and refills the same folder.
+                // The source folder name has second resolution, so an import started in another
+                // second gets its own folder.
                 string destinationCodeSourceFolder = VELogSourceFolder;
 
                 // Deleting the source files folder if we already exsit
@@ -1229,9 +1229,8 @@ namespace Talmerex.VisualExpert.Engine.VELog
 
                 // Create source location
                 var builder = new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(VEDBConfig.MasterDatabaseCS);
-                // The database name has minute resolution. Two imports within the same minute
-                // therefore produce the same catalog name.
-                string projectNewName = @"VELog_Project_" + DateTime.Now.ToString("dd_MM_yyyy_HH_mm");
+                // The database name has second resolution, as the source folder has.
+                string projectNewName = @"VELog_Project_" + DateTime.Now.ToString("dd_MM_yyyy_HH_mm_ss");
                 builder.InitialCatalog = projectNewName;
 
                 VEEngine veEngine = new VEEngine(VEDBConfig.MasterDatabaseCS);
