@@ -26,6 +26,7 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Snapin
             // There is a single view description, and DefaultIndex 0 makes it the one that opens.
             MmcListViewDescription description = new MmcListViewDescription();
             description.DisplayName = "Users (MmcListView)";
+            description.ViewType = typeof(VGAzureListView);
             // ExcludeHeadersFromSave keeps column header layout out of the saved console file.
             description.Options = MmcListViewOptions.UseFontLinking | MmcListViewOptions.ExcludeHeadersFromSave;
 

@@ -81,6 +81,18 @@ namespace Talmerex.VisualGuard.Tools.VGServer.Tests
             }
         }
 
+        // Selecting the Azure node opens its default view, as the console does: the list of services.
+        [Fact]
+        public void AzureNodeOpensItsServiceList()
+        {
+            VGAzureManagerNode node = new VGAzureManagerNode();
+            ViewDescription description = node.ViewDescriptions[node.ViewDescriptions.DefaultIndex];
+
+            MmcListView view = (MmcListView)Activator.CreateInstance(description.ViewType, true);
+
+            Assert.Equal("VGAzureListView", view.GetType().Name);
+        }
+
         private static object Field(object target, string name)
         {
             return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
