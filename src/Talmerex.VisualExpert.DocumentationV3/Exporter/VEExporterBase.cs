@@ -174,7 +174,7 @@ public abstract class VEExporterBase
         }
 
         // The task is scheduled on the priority queue and not awaited; callers watch
-        // Queue.WaitingTasks to know when the work has drained.
+        // Queue.IsRunning to know when the work has drained.
         Task.Factory.StartNew(_action, node, _cancelToken, TaskCreationOptions.None, _schedulerPriority1);
     }
 

@@ -65,15 +65,15 @@ public class VEHtmlExporter : VEExporterBase
                 }
             }
             
-            // WaitingTasks counts only queued tasks, so pages that are still running may overlap
-            // with the next group.
-            while (0 < Queue.WaitingTasks)
+            // IsRunning also counts the pages still being written, so the next group starts after
+            // them.
+            while (Queue.IsRunning)
             {
                 Thread.Sleep(DelayTicks);
             }
         }
         
-        while (0 < Queue.WaitingTasks)
+        while (Queue.IsRunning)
         {
             Thread.Sleep(DelayTicks);
         }
