@@ -81,8 +81,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
             List<VEDependantLink>? invalidSymmetricencryptLinks = null; //list link crypterobject.symmetricencrypt -> invalid SymmetricEncrypt
 
             VEParserItemBase? knowItem = parentItem;
-            // A "symmetricencrypt" reference list, if present and non-empty, is handled on its
-            // own. The CryptAlgorithm branch then never runs for this component.
+            // SymmetricEncrypt calls are checked first, then CryptAlgorithm assignments, so a
+            // component holding both has each reported.
             componentData.CurrentComponent.GlobalDependantReferences.TryGetValue("symmetricencrypt", out invalidSymmetricencryptLinks);
 
             if (invalidSymmetricencryptLinks != null && invalidSymmetricencryptLinks.Count > 0)
@@ -111,7 +111,6 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     }
                 }
             }
-            else
             {
                 // With no DES assignment found in the tree, property references need not be looked
                 // up.
