@@ -21,7 +21,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         }
 
         public VEPBRule51()
-            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true, VEMatchType.Regex, true, new List<string>() { @"^[(]*(\(\(.*\))[$)*]"})
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Low, VELanguage.PowerBuilder, true, VEMatchType.Regex, true, new List<string>() { @"^[(]*(\(\(.*\))[)]$"})
         {
             this.TechDebt = 1;
         }

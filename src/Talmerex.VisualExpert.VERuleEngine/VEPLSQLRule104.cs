@@ -22,7 +22,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         /// <Summary>
         /// Default constructor.
         /// </Summary>
-        public VEPLSQLRule104() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true, VEMatchType.Regex, true, new List<string>() { @"^[(]*(\(\(.*\))[$)*]" }) { TechDebt = 1; }
+        public VEPLSQLRule104() : this(VERuleType.Maintainability, VERuleImpactLevel.Major, VELanguage.Pl_Sql, true, VEMatchType.Regex, true, new List<string>() { @"^[(]*(\(\(.*\))[)]$" }) { TechDebt = 1; }
 
         /// <Summary>
         /// Constructor with parameters.

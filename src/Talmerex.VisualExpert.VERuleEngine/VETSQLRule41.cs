@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.VERuleEngine
         ////Rule is created with parameter
 
         public VETSQLRule41()
-            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, true, VEMatchType.Regex, true, new List<string>() { @"^[(]*(\(\(.*\))[$)*]" })
+            : this(VERuleType.Maintainability, VERuleImpactLevel.Minor, VELanguage.SqlServer, true, VEMatchType.Regex, true, new List<string>() { @"^[(]*(\(\(.*\))[)]$" })
         {
             // TechDebt set here rather than passed through the base constructor, so only the
             // parameterless constructor gets a value of 1.

@@ -516,6 +516,22 @@ namespace Talmerex.VisualExpert.CodeRules.Tests
         }
 
         [Fact]
+        public void TSqlParenthesesAreRedundantOnlyWhenDoubledAroundTheWholeGroup()
+        {
+            const string script =
+                "CREATE PROCEDURE dbo.p_ratio @a INT, @b INT, @c INT AS\n" +
+                "BEGIN\n" +
+                "  SELECT ((@a+@b)*@c)/2\n" +
+                "  SELECT ((@a + @b))\n" +
+                "END\n" +
+                "GO\n";
+
+            // the group whose inner sum is multiplied is not a doubled pair
+            VEDBLink finding = Assert.Single(Findings(AnalyseTSql(script, "VETSQLRULE41"), "VETSQLRULE41"));
+            Assert.Equal(4, finding.LineNumber);
+        }
+
+        [Fact]
         public void TSqlEmptyStatementsAreFoundOnTheirLinesWithLineFeedEndings()
         {
             const string script =
