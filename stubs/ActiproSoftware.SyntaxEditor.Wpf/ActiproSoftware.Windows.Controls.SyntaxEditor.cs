@@ -51,7 +51,6 @@ namespace ActiproSoftware.Windows.Controls.SyntaxEditor
     /// <summary>The change made to the editor's document.</summary>
     public class EditorSnapshotChangedEventArgs : RoutedEventArgs
     {
-        public EditorSnapshotChangedEventArgs(ITextChange textChange) { TextChange = textChange; }
         public ITextChange TextChange { get; }
     }
 
