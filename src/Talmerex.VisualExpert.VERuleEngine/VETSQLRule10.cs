@@ -97,12 +97,6 @@ GO ");
                 {
                     startLine = rule.StartToken.Line;
                 }
-                // The end line is recorded before the start line is tested, so a conditional on
-                // one line never matches itself unless an earlier conditional also ended there.
-                if (!conditionalsLines.ContainsKey(endLine))
-                {
-                    conditionalsLines.Add(endLine, null);
-                }
                 // A nested IF whose start line equals the outer IF's end line is reported, because
                 // the outer node is visited and recorded before its children.
                 if (conditionalsLines.ContainsKey(startLine))
@@ -111,6 +105,12 @@ GO ");
                     var searchMatch = new SearchMatch(VERuleID, locationInfo, sourceCodeExtractedId, FindMatch.Items);
                     searchMatch.ReferencedRule = this;
                     failResults.Add(searchMatch);
+                }
+                // The end line is recorded after the start line is tested, so a conditional on
+                // one line never matches itself unless an earlier conditional also ended there.
+                if (!conditionalsLines.ContainsKey(endLine))
+                {
+                    conditionalsLines.Add(endLine, null);
                 }
             }
             // Children are visited after the parent's check, so parents always register their end

@@ -547,5 +547,22 @@ namespace Talmerex.VisualExpert.CodeRules.Tests
             List<int> found = Findings(AnalyseTSql(script, "VETSQLRULE55"), "VETSQLRULE55").Select(f => f.LineNumber).OrderBy(l => l).ToList();
             Assert.Equal(new List<int> { 3, 5, 5 }, found);
         }
+
+        [Fact]
+        public void TSqlConditionalIsFoundOnlyWhereAnotherConditionalEndedOnItsLine()
+        {
+            const string script =
+                "CREATE PROCEDURE dbo.p_levels @qty INT AS\n" +
+                "BEGIN\n" +
+                "  IF @qty > 10 PRINT 'many'\n" +
+                "  IF @qty > 50 PRINT 'lots' IF @qty > 90 PRINT 'most'\n" +
+                "END\n" +
+                "GO\n";
+
+            // a conditional alone on its line is not reported; the second one sharing line 4 is
+            VEDBLink finding = Assert.Single(Findings(AnalyseTSql(script, "VETSQLRULE10"), "VETSQLRULE10"));
+            Assert.Equal(4, finding.LineNumber);
+            Assert.Equal(script.IndexOf("IF @qty > 90", StringComparison.Ordinal), finding.StartIndex);
+        }
     }
 }
