@@ -213,8 +213,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
         {
             if ((PBBodyRuleType)rule.RuleId == PBBodyRuleType.ifThenElseStatement)
             {
-                // An IF already in the set is not examined again; the outer IF adds its inner IF
-                // to the set when it matches.
+                // An IF already in the set is not examined again; an inner IF is examined in its
+                // own turn, so it matches too when it directly holds another IF.
                 if (rule.Children.Count > 0 && !processRules.Contains(rule))
                 {
                     processRules.Add(rule);
@@ -229,7 +229,6 @@ namespace Talmerex.VisualExpert.VERuleEngine
                             var innerRule = listRule.Children[0];
                             if ((PBBodyRuleType)innerRule.RuleId == PBBodyRuleType.ifThenElseStatement)
                             {
-                                processRules.Add(innerRule);
                                 // The location is the outer IF, so a chain of five nested IFs
                                 // gives four matches, one for each IF that directly holds another.
                                 failResults.Add(new SearchMatch(this.VERuleID, rule.SetLinkLocationInfo(), sourceCodeExtractedId));
