@@ -6,8 +6,8 @@ using System.Linq;
 namespace Talmerex.VisualExpert.VERuleEngine
 {
     /// <summary>
-    /// Flags an IF statement when every condition in it, IF and ELSIF alike, tests the same
-    /// relational expression text and none of them uses AND or OR.
+    /// Flags an IF statement when every condition in it, IF and ELSIF alike, compares the same
+    /// name (the left operand, by its text) and none of them uses AND or OR.
     /// </summary>
     public class VEPLSQLRule181 : VECodeRule
     {
@@ -96,8 +96,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
                     //Check if any elsif_part exists
                     if (rule.Children.Any(c => string.Equals("elsif_part", c.RuleName, StringComparison.OrdinalIgnoreCase)))
                     {
-                        // Holds one hash per distinct condition text, so after the loop a count of
-                        // 1 means every hashed condition was identical.
+                        // Holds one hash per distinct left operand text, so after the loop a count
+                        // of 1 means every hashed condition tests the same name.
                         HashSet<string> hashSet = new HashSet<string>();
                         string hashKey = null;
 
@@ -166,8 +166,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
                                 hashSet.Add(hashKey);
                         }
 
-                        // Example: "flag = FALSE" and "flag = TRUE" have different text and give a
-                        // count of 2, so only conditions with repeated text are flagged.
+                        // Example: "flag = FALSE" and "flag = TRUE" both test flag and give a count
+                        // of 1, so the statement is flagged; tests of different names give more.
                         if (hashSet.Count == 1)
                             SetFailResult(rule.SetLinkLocationInfo(), failResults, sourceCodeExtractedId);
                     }

@@ -9,8 +9,8 @@ namespace Talmerex.VisualExpert.VERuleEngine
     using Talmerex.VisualExpert.ParserV2.Model;
 
     /// <summary>
-    /// Reports every parameter whose argument_type starts with out_key. It does not check whether
-    /// the parameter is ever assigned in the body.
+    /// Reports every parameter whose argument_type starts with out_key and whose parameter item
+    /// has no links after the analysis (PostProcess), that is, which the body never refers to.
     /// </summary>
     public class VEPLSQLRule48 : VECodeRule
     {
