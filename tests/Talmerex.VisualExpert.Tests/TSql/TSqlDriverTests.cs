@@ -294,6 +294,19 @@ namespace Talmerex.VisualExpert.Tests.TSql
             Assert.Contains("OrderLine", LinksFrom(support, "usp_lines"));
         }
 
+        // A CREATE TABLE whose element list holds an entry no element kind starts: after the error the
+        // table's scope is closed, so the UPDATE of the next batch belongs to the file, not to the table.
+        [Fact]
+        public void AStatementAfterABrokenCreateTableBelongsToTheFile()
+        {
+            SqlDriverTestSupport support = Run(
+                "CREATE TABLE dbo.Sensor (sensor_id int, 5)\nGO\n" +
+                "UPDATE dbo.Sensor SET sensor_id = 1\nGO\n");
+
+            Assert.StartsWith("Parser Error in 'LE dbo.Sensor (sensor_id int, 5)' near '5'", support.Log[0], StringComparison.Ordinal);
+            Assert.Contains(support.Items, i => i.Type == VEItemType.TS_DMLStatement && i.ParserId == "SqlFile1|Update_1");
+        }
+
         // NO MAXVALUE and NO CYCLE in CREATE SEQUENCE: the NO of each clause is taken only with its own
         // keyword, so the statement parses without an error.
         [Fact]

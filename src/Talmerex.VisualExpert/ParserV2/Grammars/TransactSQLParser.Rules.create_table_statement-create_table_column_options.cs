@@ -80,8 +80,8 @@ public partial class TransactSQLParser : BaseParser
     	    	
     	    	  	    			      // Creates the item as soon as the name is known, before
     	    	  	    			      // any column is read, with the TABLE item type.
-    	    	  	    			      // CloseItemScope at the end of this rule is the matching
-    	    	  	    			      // closing step.
+    	    	  	    			      // CloseItemScope at the end of this rule, or in its catch
+    	    	  	    			      // block after an error, is the matching closing step.
     	    	  	    			      VEParserItemBase tableItem = CreateTableOrView(a, Talmerex.VisualExpert.Common.Model.VEItemType.TS_Table);
     	    	  	    			
     	    	}
@@ -1019,6 +1019,12 @@ public partial class TransactSQLParser : BaseParser
     	    // by the callers. The exception does not propagate, so the caller continues as if the
     	    // rule had returned normally.
     	    Recover(input, e);
+    	    // The errors caught here come after the table item was created, so its scope is
+    	    // closed as the final actions would have done.
+    	    if ( (state.backtracking == 0) )
+    	    {
+    	        CloseItemScope();
+    	    }
     	}
         finally 
     	{
