@@ -2390,7 +2390,7 @@ public partial class transactSqlServerLexer : BaseLexer
     	        int LA68_378 = input.LA(1);
 
     	       	s = -1;
-    	        if ( (LA68_378 == HIERARCHYID) ) { s = ROWS; }
+    	        if ( (LA68_378 == HIERARCHYID) ) { s = 378; }
 
     	        else if ( ((LA68_378 >= 0 && LA68_378 <= HEX_DIGIT) || (LA68_378 >= HOLDLOCK && LA68_378 <= 65535)) ) { s = 67; }
 
