@@ -488,5 +488,19 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             VEDBItem numberFmt = support.Items.Single(i => i.Type == VEItemType.PL_Function && i.LineNumber == 2);
             Assert.DoesNotContain(support.Links, l => l.SourceItemId.StartsWith(useIt.HierarchyId, StringComparison.Ordinal) && l.DestinationItemId == numberFmt.HierarchyId);
         }
+
+        // A LOB storage clause with its partition list, an ADD OVERFLOW and an ALTER VIEW each parse, and
+        // the statement after them is analysed.
+        [Theory]
+        [InlineData("ALTER TABLE orders ADD (doc CLOB) LOB (doc) STORE AS (TABLESPACE users) (PARTITION p1 LOB (doc) STORE AS (TABLESPACE users2));\n")]
+        [InlineData("ALTER TABLE orders ADD OVERFLOW TABLESPACE users;\n")]
+        [InlineData("ALTER VIEW v_orders COMPILE;\n")]
+        public void AnAlterStatementParsesAndTheNextStatementIsKept(string alter)
+        {
+            List<string> items = Analyse(alter + "DELETE FROM order_tmp;\n", out Provider provider);
+
+            Assert.Empty(provider.Warnings);
+            Assert.Contains("link PL_TableOrView_Reference DELETE -> ORDER_TMP", items);
+        }
     }
 }

@@ -145,7 +145,7 @@ alts = {}
 descs = {}
 for f, t in files:
     c = strip_comments(t)
-    for m in re.finditer(r"(\w+)\s*=\s*dfa(\d+)\.Predict\(\s*input\s*\)", c):
+    for m in re.finditer(r"(\w+)\s*=\s*(?:this\.)?dfa(\d+)\.Predict\(\s*[(\w)]*?(?:this\.)?input\s*\)*", c):
         var, n = m.group(1), int(m.group(2))
         sm = re.compile(r"switch\s*\(\s*%s\s*\)\s*\{" % re.escape(var)).search(c, m.end())
         if not sm or sm.start() - m.end() > 600:
@@ -178,7 +178,7 @@ for f, t in files:
             cases.append(int(im[-1].group(1)))
         if cases:
             alts[n] = max(alts.get(n, 0), max(cases))
-    for m in re.finditer(r"(\w+)\s*=\s*dfa(\d+)\.Predict\(\s*input\s*\)", t):
+    for m in re.finditer(r"(\w+)\s*=\s*(?:this\.)?dfa(\d+)\.Predict\(\s*[(\w)]*?(?:this\.)?input\s*\)*", t):
         n = int(m.group(2))
         back = t[max(0, m.start() - 4000):m.start()]
         g = re.findall(r"//\s*\S*\.g4?:\d+:\d+:\s*(.*)", back)

@@ -447,7 +447,10 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
             public override string Description { get { return "decision 382"; } }
 
-            // InitDFAs creates this decision but no rule asks it for a prediction.
+            public override int Predict(IIntStream input)
+            {
+                return ((PLSQLALLV1Parser)recognizer).PredictByTrial(this, 382, 2);
+            }
         }
 
         partial class DFA397
@@ -606,6 +609,14 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             }
         }
 
+        partial class DFA634
+        {
+            public override int Predict(IIntStream input)
+            {
+                return ((PLSQLALLV1Parser)recognizer).PredictByTrial(this, 634, 2);
+            }
+        }
+
         partial class DFA642
         {
             public override int Predict(IIntStream input)
@@ -759,7 +770,10 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
         partial class DFA881
         {
-            // InitDFAs creates this decision but no rule asks it for a prediction.
+            public override int Predict(IIntStream input)
+            {
+                return ((PLSQLALLV1Parser)recognizer).PredictByTrial(this, 881, 5);
+            }
         }
 
         partial class DFA901
@@ -1680,6 +1694,12 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 
         /// <summary>The decision has no special states: the prediction by trial never walks DFA states.</summary>
         private int SpecialStateTransition612(DFA dfa, int s, IIntStream _input)
+        {
+            return -1;
+        }
+
+        /// <summary>The decision has no special states: the prediction by trial never walks DFA states.</summary>
+        private int SpecialStateTransition634(DFA dfa, int s, IIntStream _input)
         {
             return -1;
         }

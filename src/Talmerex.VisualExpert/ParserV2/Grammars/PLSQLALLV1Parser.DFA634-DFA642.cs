@@ -13,7 +13,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
 	{
 		private partial class DFA634 : DFA
 		{
-			public DFA634(BaseRecognizer recognizer)
+			public DFA634(BaseRecognizer recognizer, SpecialStateTransitionHandler specialStateTransition)
+				: base(specialStateTransition)
 			{
 				this.recognizer = recognizer;
 				this.decisionNumber = 634;

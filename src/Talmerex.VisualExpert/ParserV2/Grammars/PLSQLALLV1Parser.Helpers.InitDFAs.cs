@@ -182,7 +182,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
             this.dfa602 = new DFA602(this, this.SpecialStateTransition602);
             this.dfa608 = new DFA608(this, this.SpecialStateTransition608);
             this.dfa612 = new DFA612(this, this.SpecialStateTransition612);
-            this.dfa634 = new DFA634(this);
+            this.dfa634 = new DFA634(this, this.SpecialStateTransition634);
             this.dfa642 = new DFA642(this, this.SpecialStateTransition642);
             this.dfa646 = new DFA646(this, this.SpecialStateTransition646);
             this.dfa653 = new DFA653(this, this.SpecialStateTransition653);
