@@ -502,5 +502,14 @@ namespace Talmerex.VisualExpert.Tests.PlSql
             Assert.Empty(provider.Warnings);
             Assert.Contains("link PL_TableOrView_Reference DELETE -> ORDER_TMP", items);
         }
+
+        // A managed standby recovery is read as such, not skipped as a general recovery that fails.
+        [Fact]
+        public void AManagedStandbyRecoveryIsAnalysed()
+        {
+            TSql.SqlDriverTestSupport support = Resolve("ALTER DATABASE RECOVER MANAGED STANDBY DATABASE CANCEL;\n");
+
+            Assert.DoesNotContain(support.Log, l => l.Contains("Statement not analysed", StringComparison.Ordinal));
+        }
     }
 }

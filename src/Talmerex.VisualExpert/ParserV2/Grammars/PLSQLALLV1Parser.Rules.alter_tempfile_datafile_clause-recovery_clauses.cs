@@ -593,13 +593,13 @@ public partial class PLSQLALLV1Parser : BaseParser
 							{
 								int LA101_7 = input.LA(5);
 
-								// The text test here is the same one that already held on the
-								// outer level, so this path sets alt101 to 1.
-								if ((Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "recover")))
+								// Four words in a row: the second decides. MANAGED starts a
+								// managed standby recovery, any other word a general recovery.
+								if ((Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "recover")) && !(Extensions.equalsIgnoreCase(Extensions.getText(input.LT(2)), "managed")))
 								{
 									alt101 = 1;
 								}
-								else if ((Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "recover")))
+								else if ((Extensions.equalsIgnoreCase(Extensions.getText(input.LT(1)), "recover")) && (Extensions.equalsIgnoreCase(Extensions.getText(input.LT(2)), "managed")))
 								{
 									alt101 = 2;
 								}
