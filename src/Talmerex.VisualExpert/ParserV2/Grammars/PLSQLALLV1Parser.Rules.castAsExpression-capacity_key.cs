@@ -12,7 +12,7 @@ using Hashtable 	= System.Collections.Hashtable;
 public partial class PLSQLALLV1Parser : BaseParser 
 {
     // $ANTLR start "castAsExpression"
-    // Parser/PLSQLALLV1Parser.g:20696:1: castAsExpression[string scopeID, string filePath] returns [PlSqlExpressionDetails expLinks] : LEFT_PAREN e1= expression[scopeID, filePath] as_key e2= expression[scopeID, filePath] ( PERIOD e3= expression[scopeID, filePath] )? RIGHT_PAREN ;
+    // Parser/PLSQLALLV1Parser.g:20696:1: castAsExpression[string scopeID, string filePath] returns [PlSqlExpressionDetails expLinks] : LEFT_PAREN e1= expression[scopeID, filePath] as_key e2= expression[scopeID, filePath] RIGHT_PAREN ( PERIOD e3= expression[scopeID, filePath] )? ;
     [GrammarRule("castAsExpression")]
     private PLSQLALLV1Parser.castAsExpression_return castAsExpression() //throws RecognitionException [1032]
     {   
@@ -28,8 +28,8 @@ public partial class PLSQLALLV1Parser : BaseParser
          
         try 
     	{
-    	    // Parser/PLSQLALLV1Parser.g:21098:82: ( LEFT_PAREN e1= expression[scopeID, filePath] as_key e2= expression[scopeID, filePath] ( PERIOD e3= expression[scopeID, filePath] )? RIGHT_PAREN )
-            // Parser/PLSQLALLV1Parser.g:21099:5: LEFT_PAREN e1= expression[scopeID, filePath] as_key e2= expression[scopeID, filePath] ( PERIOD e3= expression[scopeID, filePath] )? RIGHT_PAREN
+    	    // Parser/PLSQLALLV1Parser.g:21098:82: ( LEFT_PAREN e1= expression[scopeID, filePath] as_key e2= expression[scopeID, filePath] RIGHT_PAREN ( PERIOD e3= expression[scopeID, filePath] )? )
+            // Parser/PLSQLALLV1Parser.g:21099:5: LEFT_PAREN e1= expression[scopeID, filePath] as_key e2= expression[scopeID, filePath] RIGHT_PAREN ( PERIOD e3= expression[scopeID, filePath] )?
             {
             	Match(input,LEFT_PAREN,Follow._LEFT_PAREN_in_castAsExpression65268); if (state.failed) return retval;
             	PushFollow(Follow._expression_in_castAsExpression65272);
