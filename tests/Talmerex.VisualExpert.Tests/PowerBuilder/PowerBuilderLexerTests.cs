@@ -69,6 +69,16 @@ namespace Talmerex.VisualExpert.Tests.PowerBuilder
         }
 
         [Fact]
+        public void UnsignedTypeKeywordsLexAsTheirTypes()
+        {
+            List<IToken> tokens = Pb("uint lu_a\nulong lu_b\nunit lu_c\n");
+
+            Assert.Equal(new[] { PBTypesGrammarV3ExtLexer.UINT, PBTypesGrammarV3ExtLexer.ID, PBTypesGrammarV3ExtLexer.NEWLINE,
+                PBTypesGrammarV3ExtLexer.ULONG, PBTypesGrammarV3ExtLexer.ID, PBTypesGrammarV3ExtLexer.NEWLINE,
+                PBTypesGrammarV3ExtLexer.ID, PBTypesGrammarV3ExtLexer.ID, PBTypesGrammarV3ExtLexer.NEWLINE }, tokens.Select(t => t.Type).ToArray());
+        }
+
+        [Fact]
         public void NumberFormsAndANameBeforeAnExponentSign()
         {
             List<IToken> tokens = Pb("x = 1.5e2 + .5 - 12. + e+5");

@@ -1797,8 +1797,8 @@ public partial class PBTypesGrammarV3ExtLexer : BaseLexer
 	    	
 	    	// UINT and ULONG differ from the second letter on.
 	    	mU(); if (state.failed) return ;
-	    	mN(); if (state.failed) return ;
 	    	mI(); if (state.failed) return ;
+	    	mN(); if (state.failed) return ;
 	    	mT(); if (state.failed) return ;
 	    	
 	    }
