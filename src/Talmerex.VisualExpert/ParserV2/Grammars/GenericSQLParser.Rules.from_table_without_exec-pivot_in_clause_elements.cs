@@ -868,7 +868,7 @@ public partial class GenericSQLParser : BaseParser
             			        		// Each name's links are added only during a real parse;
             			        		// the same call runs for the single name and for every
             			        		// name in the list form.
-            			        		AddPivotColumnLinks( result, pivot_element_name24 );
+            			        		AddPivotColumnLinks( ref result, pivot_element_name24 );
             			        	}
 
             			        }
@@ -887,7 +887,7 @@ public partial class GenericSQLParser : BaseParser
             			        	DebugLocation(3615, 3);
             			        	if ( (state.backtracking)==0 )
             			        	{
-            			        		AddPivotColumnLinks( result, pivot_element_name25 );
+            			        		AddPivotColumnLinks( ref result, pivot_element_name25 );
             			        	}
             			        	DebugLocation(2912, 5);
             			        	// GenericSQLParser.g:2912:5: ( COMMA pivot_element_name )*
@@ -933,7 +933,7 @@ public partial class GenericSQLParser : BaseParser
             			        					DebugLocation(3615, 3);
             			        					if ( (state.backtracking)==0 )
             			        					{
-            			        						AddPivotColumnLinks( result, pivot_element_name26 );
+            			        						AddPivotColumnLinks( ref result, pivot_element_name26 );
             			        					}
 
             			        				}

@@ -653,8 +653,8 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars {
 		/// Pivot columns are handled exactly like other columns and are passed unchanged to
 		/// AddColumnLinksToSqlExpressionDetails.
 		/// </summary>
-		private void AddPivotColumnLinks(ExpressionDetails colLinks, ParserRuleReturnScope<IToken> column) {
-			AddColumnLinksToSqlExpressionDetails(colLinks, column);
+		private void AddPivotColumnLinks(ref ExpressionDetails colLinks, ParserRuleReturnScope<IToken> column) {
+			AddColumnLinksToSqlExpressionDetails(ref colLinks, column);
 		}
 	}
 }

@@ -19,7 +19,7 @@ namespace Talmerex.VisualExpert.ParserV2.Grammars
         /// </summary>
         /// <param name="colLinks">The col links.</param>
         /// <param name="column">The column.</param>
-        private void AddColumnLinksToSqlExpressionDetails(ExpressionDetails colLinks,
+        private void AddColumnLinksToSqlExpressionDetails(ref ExpressionDetails colLinks,
                                                           ParserRuleReturnScope<IToken> column)
         {
             var links = CreateColumnLinks(column);
