@@ -561,14 +561,16 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                             }
                             AddToDictionary(links, previous);
                         }
+                        // With no table part along the chain, the first part is taken as the
+                        // table or alias, as for an unresolved first part.
+                        if (link == null)
+                            link = firsLink;
                     }
                 }
 
                 // Find matching alias link
                 VETSqlServerLink destinationLink = null;
 
-                // link can still be null here when no part along the chain is a table, which makes
-                // this lookup throw.
                 if (TableMapper.FindAliasTarget(link.Name, link.Source, out destinationLink))
                 {
                     link.LinkID = destinationLink.LinkID;

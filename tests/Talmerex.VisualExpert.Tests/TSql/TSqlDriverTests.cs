@@ -319,6 +319,20 @@ namespace Talmerex.VisualExpert.Tests.TSql
             Assert.DoesNotContain(support.Log, l => l.StartsWith("Parser Error", StringComparison.Ordinal));
             Assert.Contains("usp_next_invoice", support.Items.Select(i => i.Name));
         }
+
+        // A column named with its schema and table ("dbo.Invoice.total") in a select list: the parts
+        // are filed as the statement's links and the file's objects are kept.
+        [Fact]
+        public void ASchemaQualifiedColumnInASelectListKeepsTheObjectsOfTheFile()
+        {
+            SqlDriverTestSupport support = Run(
+                "CREATE TABLE dbo.Invoice (id int, total money)\nGO\n" +
+                "CREATE PROCEDURE dbo.usp_totals AS\nBEGIN\n  SELECT dbo.Invoice.total FROM dbo.Invoice\nEND\nGO\n");
+
+            Assert.DoesNotContain(support.Log, l => l.StartsWith("Error in Parsing Sql Server Code", StringComparison.Ordinal));
+            Assert.Contains(support.Items, i => i.Type == VEItemType.TS_Table && i.Name == "Invoice");
+            Assert.Contains("total", LinksFrom(support, "usp_totals"));
+        }
     }
 }
 
