@@ -191,8 +191,8 @@ namespace Talmerex.VisualExpert.ParserV2
                     break;
 
                 case VEItemType.DB_PackageBody:
-                    if (globalItem.Type == VEItemType.PL_PackageBody || globalItem.Type == VEItemType.PL_Package)
-                        globalItem.Type = VEItemType.PL_Package;
+                    if (globalItem.Type == VEItemType.PL_PackageBody || globalItem.Type == VEItemType.PL_PackageBody)
+                        globalItem.Type = VEItemType.PL_PackageBody;
                     break;
                 case VEItemType.DB_Procedure:
                     // PROCEDURE and SQL_SERVER_FUNCTION meeting each other, in either order,

@@ -118,5 +118,16 @@ namespace Talmerex.VisualExpert.Tests.TSql
             Assert.True(Links(support, Item(support, VEItemType.SQL_Insert, "Insert"), "CarrierHistory"), "insert -> CarrierHistory");
             Assert.DoesNotContain(support.Items, i => i.Name == "DERIVEDTABLE");
         }
+
+        // A generic package body merged into a PL/SQL package body leaves it a package body.
+        [Fact]
+        public void AGenericPackageBodyMergedIntoAPackageBodyKeepsItABody()
+        {
+            var body = new VESqlServerItem { Name = "billing", Type = VEItemType.PL_PackageBody };
+
+            GenericSQLItemsMerger.SetGenericTypeIfApplicable(new VESqlServerItem { Name = "billing", Type = VEItemType.DB_PackageBody }, body);
+
+            Assert.Equal(VEItemType.PL_PackageBody, body.Type);
+        }
     }
 }
