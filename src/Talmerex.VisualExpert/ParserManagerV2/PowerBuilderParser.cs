@@ -684,6 +684,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                 case PBTypeReader.e_PbType_DATAWINDOW:
                 case PBTypeReader.e_PbType_USEROBJECT:
                 case PBTypeReader.e_PbType_WINDOW:
+                case PBTypeReader.e_PbType_MENU:
+                case PBTypeReader.e_PbType_FUNCTION:
+                case PBTypeReader.e_PbType_STRUCTURE:
                 case PBTypeReader.e_PbType_USERVISUALOBJECT:
                 case PBTypeReader.e_PbType_INHERITEDVISUALOBJECT:
                 case PBTypeReader.e_PbType_INHERITEDINVOBJECT:

@@ -284,6 +284,37 @@ namespace Talmerex.VisualExpert.Tests.PowerBuilder
             Assert.DoesNotContain(fromChild, l => l.destination.Contains("VirtualItems"));
         }
 
+        // Menus, global functions and structures of a library are analysed like its windows and
+        // user objects: their items, code and embedded SQL are recorded.
+        [Fact]
+        public void MenusGlobalFunctionsAndStructuresAreAnalysed()
+        {
+            const string menu =
+                "$PBExportHeader$m_main.srm\n" +
+                "forward\nglobal type m_main from menu\nend type\ntype m_file from menu within m_main\nend type\nend forward\n\n" +
+                "global type m_main from menu\nm_file m_file\nend type\nglobal m_main m_main\n\n" +
+                "type m_file from menu within m_main\nend type\n\n" +
+                "event clicked;DELETE FROM menu_log WHERE id = 1;\nend event\n";
+            const string function =
+                "$PBExportHeader$f_double.srf\n" +
+                "global type f_double from function_object\nend type\n\n" +
+                "forward prototypes\nglobal function integer f_double (integer ai_n)\nend prototypes\n\n" +
+                "global function integer f_double (integer ai_n);UPDATE totals SET amount = :ai_n * 2;\nreturn ai_n * 2\nend function\n";
+            const string structure =
+                "$PBExportHeader$s_point.srs\n" +
+                "global type s_point from structure\n\tinteger\t\tx\n\tinteger\t\ty\nend type\n";
+
+            RecordingProvider provider = Analyse(("m_main", PBTypeReader.e_PbType_MENU, menu), ("f_double", PBTypeReader.e_PbType_FUNCTION, function),
+                ("s_point", PBTypeReader.e_PbType_STRUCTURE, structure));
+
+            Assert.Equal(VEItemType.PBMenu, Item(provider, "APP|m_main").Type);
+            Assert.Contains(LinksFrom(provider, "APP|m_main|m_file&type|clicked|Delete#1"), l => l.destination.EndsWith("|menu_log"));
+            Assert.Equal(VEItemType.PBParameter, Item(provider, "APP|f_double|f_double|ai_n").Type);
+            Assert.Contains(LinksFrom(provider, "APP|f_double|f_double|Update#1"), l => l.destination.EndsWith("|totals"));
+            Assert.Equal(VEItemType.PBStructure, Item(provider, "APP|s_point").Type);
+            Assert.Equal(VEItemType.PBVariable, Item(provider, "APP|s_point|y").Type);
+        }
+
         // In a local declaration list each name has only its own initial value.
         [Fact]
         public void ANameInADeclarationListDoesNotTakeTheInitialValueOfTheNameBefore()
