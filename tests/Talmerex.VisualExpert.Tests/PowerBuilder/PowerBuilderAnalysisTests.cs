@@ -3,6 +3,7 @@ using Talmerex.VisualExpert.Common.Model;
 using Talmerex.VisualExpert.Common.Model.DB;
 using Talmerex.VisualExpert.Common.Parser;
 using Talmerex.VisualExpert.Common.PowerBuilder;
+using Talmerex.VisualExpert.CommonV2.DTO;
 using Talmerex.VisualExpert.ParserManagerV2;
 using Talmerex.VisualExpert.ParserV2;
 using Talmerex.VisualExpert.ParserV2.ItemRecorder;
@@ -313,6 +314,39 @@ namespace Talmerex.VisualExpert.Tests.PowerBuilder
             Assert.Contains(LinksFrom(provider, "APP|f_double|f_double|Update#1"), l => l.destination.EndsWith("|totals"));
             Assert.Equal(VEItemType.PBStructure, Item(provider, "APP|s_point").Type);
             Assert.Equal(VEItemType.PBVariable, Item(provider, "APP|s_point|y").Type);
+        }
+
+        // The storage form of a component survives a write and a read with its shared items: a child
+        // that is also a container and a link destination is read back as that same child, and its
+        // parent as the stored component.
+        [Fact]
+        public void AStoredComponentKeepsItsSharedItemsThroughAWriteAndARead()
+        {
+            var window = new VEStorageItem { Name = "w_main", ParserId = "APP|w_main" };
+            var button = new VEStorageItem { Name = "cb_ok&type", ParserId = "APP|w_main|cb_ok&type", Parent = window };
+            window.Children.Add(button.ParserId, button);
+            var clicked = new VEStorageItem { Name = "clicked", ParserId = "APP|w_main|cb_ok&type|clicked", Container = button };
+            var link = new VEStorageLink { Name = "cb_ok", Source = clicked, Destination = button };
+            clicked.SourceLinks.Add(link);
+            button.Links.Add(link);
+            string file = Path.GetTempFileName();
+            try
+            {
+                Assert.True(VEStorageDataSerializer.WriteItem(file, new VEPowerBuilderStorageContainer(
+                    new Dictionary<string, VEStorageItem> { { window.ParserId, window }, { clicked.ParserId, clicked } }, new List<VEStorageLink>())));
+                VEPowerBuilderStorageContainer read = VEStorageDataSerializer.ReadItem(file);
+
+                VEStorageItem readWindow = read.Items["APP|w_main"];
+                VEStorageItem readButton = readWindow.Children["APP|w_main|cb_ok&type"];
+                VEStorageItem readClicked = read.Items["APP|w_main|cb_ok&type|clicked"];
+                Assert.Same(readButton, readClicked.Container);
+                Assert.Same(readButton, readClicked.SourceLinks[0].Destination);
+                Assert.Same(readWindow, readButton.Parent);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         // In a local declaration list each name has only its own initial value.

@@ -15,7 +15,7 @@ namespace Talmerex.VisualExpert.CommonV2.DTO
         {
         }
 
-        [ProtoMember(1, AsReference = false)]
+        [ProtoMember(1, AsReference = true)]
         public Dictionary<string, VEStorageItem> Items { get; set; }
 
         /// <summary>

@@ -100,10 +100,10 @@ namespace Talmerex.VisualExpert.CommonV2.DTO
         public List<VEStorageLink> Links { get; set; }
 
         /// <summary>
-        /// Children are not reference-tracked, so each child is written inline under its parent.
-        /// The shared entries come from the Parent, Container and link references.
+        /// Children are reference-tracked like the Parent, Container and link references, so a
+        /// child that one of them also points to is rebuilt as the same instance.
         /// </summary>
-        [ProtoMember(14, AsReference = false)]
+        [ProtoMember(14, AsReference = true)]
         public Dictionary<string, VEStorageItem> Children { get; set; }
 
         [ProtoMember(15, AsReference = true)]
