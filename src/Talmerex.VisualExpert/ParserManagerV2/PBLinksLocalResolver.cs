@@ -109,10 +109,9 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         if (foundType != null)
                         {
                             SetSystemTypeLinks(pair.Value, foundType, VELinkType.PBContainer);
-                            // The break is safe because SetSystemTypeLinks has already resolved
-                            // every component link in the group; the rest of the list is not
-                            // visited.
-                            break;
+                            // SetSystemTypeLinks has already resolved every container link in the
+                            // group; the rest of the list is still visited for its item links.
+                            continue;
                         }
 
                         foundType = FindTypeInComponent(link, Component.Children);
@@ -120,7 +119,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                         if (foundType != null)
                         {
                             SetLinks(pair.Value, foundType, VELinkType.PBContainer);
-                            break;
+                            continue;
                         }
                     }
                 }
