@@ -308,7 +308,7 @@ namespace Talmerex.VisualExpert.ParserManagerV2
                     else
                         mainSqlServerDataCreateCrossApp = new SqlServerCrossAppParserGlobalData(mainSqlServerData, AnalyzeInfo);
                     mainSqlServerDataCreateCrossApp.Fill(mainSqlServerData);
-                    if(mergedData is PlSqlCrossAppParserGlobalData)
+                    if(isOracle)
                         mainSqlServerDataCreateCrossApp.GenerateHierarchyIds(VELanguage.Pl_Sql);
                     else
                         mainSqlServerDataCreateCrossApp.GenerateHierarchyIds();
